@@ -1,0 +1,5 @@
+namespace CharacterData.data;
+
+public interface IElementWithEditableSpeciality : IElementWithSpeciality, IElementWithLabel {
+    string Speciality { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace CharacterData.data;
+
+public interface IElementWithLabel {
+    string Label { get; }
+}

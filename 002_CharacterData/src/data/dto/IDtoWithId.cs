@@ -1,0 +1,5 @@
+namespace CharacterData.data.dto;
+
+public interface IDtoWithId {
+    long Id { get; }
+}

@@ -1,0 +1,5 @@
+namespace CharacterData.data.dto.aptitude;
+
+public interface ICharacterAptitude : IDtoWithId {
+    long AptitudeId { get; }
+}

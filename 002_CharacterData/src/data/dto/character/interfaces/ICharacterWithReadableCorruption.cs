@@ -1,0 +1,5 @@
+namespace CharacterData.data.dto.character.interfaces;
+
+public interface ICharacterWithReadableCorruption {
+    int Corruption { get; }
+}

@@ -1,0 +1,6 @@
+namespace CharacterData.data.dto.power;
+
+public interface IPower
+{
+    public string Name { get; }
+}

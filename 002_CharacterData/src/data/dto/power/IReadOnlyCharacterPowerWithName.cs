@@ -1,0 +1,6 @@
+namespace CharacterData.data.dto.power;
+
+public interface IReadOnlyCharacterPowerWithName : IReadOnlyCharacterPower, IPower
+{
+    public bool IsBought { get; }
+}

@@ -1,0 +1,6 @@
+namespace CharacterData.data.dto.talent;
+
+public interface ITalent
+{
+    public long TalentId { get; }
+}

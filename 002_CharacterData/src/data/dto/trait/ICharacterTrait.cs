@@ -1,0 +1,6 @@
+namespace CharacterData.data.dto.trait;
+
+public interface ICharacterTrait : IReadOnlyCharacterTrait
+{
+    public new int? HowMany { get; set; }
+}

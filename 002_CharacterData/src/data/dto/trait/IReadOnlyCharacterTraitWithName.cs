@@ -1,0 +1,8 @@
+namespace CharacterData.data.dto.trait;
+
+public interface IReadOnlyCharacterTraitWithName: IReadOnlyCharacterTrait
+{
+    public string Name { get; }
+    
+    public string Description { get; }
+}

@@ -1,0 +1,3 @@
+namespace CharacterData.data.entities;
+
+public delegate void NewIdHandler(EntityWithId sender, long id);

@@ -1,0 +1,16 @@
+namespace CharacterData.data.entities.power;
+
+public class PowerInsanityRequirementEntity {
+    private PowerInsanityRequirementEntity() { }
+
+    public long id { get; private set; }
+
+    public long powerId { get; private set; }
+
+    public int value { get; private set; }
+
+    // ------------------------------
+    // Relationships
+
+    public PowerEntity Power { get; private set; }
+}

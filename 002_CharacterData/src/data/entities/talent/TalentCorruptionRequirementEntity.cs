@@ -1,0 +1,9 @@
+namespace CharacterData.data.entities.talent;
+public class TalentCorruptionRequirementEntity {
+    private TalentCorruptionRequirementEntity() { }
+
+    public long id { get; private set; }
+    public long talentId { get; private set; }
+    public int value { get; private set; }
+    public TalentEntity Talent { get; private set; }
+}

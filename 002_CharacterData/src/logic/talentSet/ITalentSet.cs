@@ -1,0 +1,7 @@
+namespace CharacterData.logic.talentSet;
+
+public interface ITalentSet
+{
+    string Name { get; }
+    string Label { get; }
+}

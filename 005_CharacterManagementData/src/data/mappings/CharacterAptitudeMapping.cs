@@ -1,0 +1,9 @@
+using CharacterData.data.entities;
+using CharacterData.data.mappings;
+using CharacterManagementData.data.dto;
+
+namespace CharacterManagementData.data.mappings;
+
+public class CharacterAptitudeMapping: SavingMapping<CharacterAptitude, CharacterAptitudeEntity>
+{
+}

@@ -1,0 +1,36 @@
+namespace CharacterManagementData.logic.characteristics;
+
+using System.Collections.Frozen;
+using System.Linq;
+using CharacterManagementData.logic.characteristics.creation;
+using CharacterManagementData.logic.creation.step;
+using CharacterManagementData.logic.dice;
+using CharacterManagementData.logic.dice.resolvement;
+using data.dto.character;
+using data.dto.characteristic;
+using data.enums;
+
+public class CharacteristicsGenerator : ICharacteristicsGenerator
+{
+    public CharacteristicsGenerator(
+        CharacteristicGenerationData config,
+        IReadOnlyList<StandaloneCharacteristicWithAptitudes> basicCharacteristics,
+        ICreationStepsStorage creationStepsStorage)
+    {
+        CreationManagers = basicCharacteristics.ToDictionary(c => c.Type, c =>
+        {
+            if (!config.RollingWithDiscard)
+            {
+                return new SimpleCharacteristicCreationManager(config, creationStepsStorage, c);
+            }
+            return (CharacteristicCreationManager)new CharacteristicCreationManagerWithDiscarding(config, creationStepsStorage, c);
+        }).ToFrozenDictionary();
+    }
+
+    public IReadOnlyDictionary<CharacteristicType, CharacteristicCreationManager> CreationManagers { get; }
+
+    public void Generate(ICharacterWithEditableCharacteristics character)
+    {
+        character.SetCharacteristics(CreationManagers.Select(m => m.Value.GenerateCharacteristic()));
+    }
+}

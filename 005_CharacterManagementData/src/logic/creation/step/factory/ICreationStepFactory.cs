@@ -1,0 +1,6 @@
+namespace CharacterManagementData.logic.creation.step.factory;
+
+public interface ICreationStepFactory
+{
+	IReadOnlyList<CommonCreationStepChoicesSet> GetSteps();
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using CharacterData.data.dto.trait;
+using CharacterManagementData.data.dto;
+using CharacterManagementData.logic.characteristic;
+using CharacterManagementData.logic.characteristic.interfaces;
+using CharacterManagementData.logic.creationStep;
+using static CharacterData.data.enums.CreationStage;
+using static CharacterData.data.enums.EliteAdvanceType;
+
+namespace CharacterManagementData.logic.elite.dh2;
+
+public sealed class DH2EliteAdvanceGenerator<TraitDto> : EliteAdvanceGenerator<TraitDto>
+    where TraitDto : ExtendedCharacterTrait
+{
+    public DH2EliteAdvanceGenerator(AdvanceGeneratorContext<TraitDto> advanceGeneratorContext) : base(
+        advanceGeneratorContext)
+    {
+    }
+
+    protected override IEnumerable<EliteAdvance> GetAdvances()
+    {
+        if (CreationStepsStorage.IsStepChosen("Mystic", Chapter))
+        {
+            yield return CreateNewAdvance(Psyker, true);
+        }
+    }
+}

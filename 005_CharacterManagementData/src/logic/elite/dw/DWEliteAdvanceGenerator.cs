@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using CharacterData.data.dto.trait;
+using CharacterManagementData.logic.characteristic;
+using CharacterManagementData.logic.characteristic.interfaces;
+
+namespace CharacterManagementData.logic.elite.dw;
+
+public sealed class DWEliteAdvanceGenerator<TraitDto> : EliteAdvanceGenerator<TraitDto>
+    where TraitDto : ExtendedCharacterTrait
+{
+    public DWEliteAdvanceGenerator(AdvanceGeneratorContext<TraitDto> advanceGeneratorContext) : base(
+        advanceGeneratorContext)
+    {
+    }
+
+    protected override IEnumerable<EliteAdvance> GetAdvances()
+    {
+        return Array.Empty<EliteAdvance>();
+    }
+}

@@ -1,0 +1,42 @@
+using CharacterData.data.enums;
+using CharacterManagementData.data.dto.choiceResult;
+using System.Collections.Generic;
+#pragma warning disable CS0162
+#pragma warning disable S125
+
+namespace CharacterManagementData.logic.elite.ow.priest
+{
+    internal class IncinerantPriestAdvance : DeactivableHiddenAdvance
+    {
+        public IncinerantPriestAdvance(IRequirementsDataSource requirementsDataSource) : base(EliteAdvanceType.IncinerantPriestAdvance, requirementsDataSource)
+        {
+        }
+
+        private static readonly List<AptitudeBaseData> Aptitudes =
+        [
+            new(AptitudeType.Charisma),
+            new(AptitudeType.Social),
+            new(AptitudeType.Fieldcraft),
+            new(AptitudeType.Leadership),
+            new(AptitudeType.WeaponSkill),
+            new(AptitudeType.Defence),
+            new(AptitudeType.Perception)
+        ];
+
+        protected override List<AptitudeBaseData> ForcedAptitudesAdvanceSpecific => Aptitudes;
+
+        protected override TalentBaseData[] GetMultipleTalentsOption()
+        {
+            return
+            [
+                new TalentBaseData("Radiant Presence"),
+                new TalentBaseData("Sure Strike")
+            ];
+        }
+
+        protected override TalentBaseData GetSingleTalentOption()
+        {
+            return new TalentBaseData("Litany of Condemnation");
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CharacterManagementData.logic.mutation.factories;
+
+public interface ISingleMutationGeneratorFactory
+{
+	ISingleMutationGenerator GetSingleMutationGenerator(IRandomMutationSource mutationSource);
+}

@@ -1,0 +1,19 @@
+using CharacterData.data.enums;
+using CharacterManagementData.data.dto.choiceResult;
+using CharacterManagementData.logic.creation.step;
+
+namespace CharacterManagementData.logic.officer;
+
+public class CholericBuilder : OfficerBuilderBase
+{
+    protected override string GetStepName()
+        => "Choleric";
+
+    protected override IEnumerable<SkillBaseData>? BuildForcedSkills()
+        => null;
+
+    protected override IEnumerable<TalentBaseData>? BuildForcedTalents()
+    {
+        yield return CommonCreationStepBuilder.GetTalentByName("Rapid Reaction");
+    }
+}

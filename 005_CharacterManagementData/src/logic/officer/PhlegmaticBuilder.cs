@@ -1,0 +1,28 @@
+using CharacterData.data.enums;
+using CharacterData.data.factories.damage;
+using CharacterManagementData.data.factories;
+using CharacterManagementData.logic.creation.step;
+using CharacterManagementData.logic.skill;
+using System.Collections.Generic;
+
+namespace CharacterManagementData.logic.officer
+{
+    public class PhlegmaticBuilder : OfficerBuilderBase
+    {
+        protected override string GetStepName()
+        {
+            return "Phlegmatic";
+        }
+
+        protected override IEnumerable<data.dto.choiceResult.SkillBaseData> BuildForcedSkills()
+        {
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "Imperial Guard");
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "War");
+        }
+
+        protected override IEnumerable<data.dto.choiceResult.TalentBaseData> BuildForcedTalents()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using CharacterData.data.enums;
+using CharacterData.data.factories.damage;
+using CharacterManagementData.data.factories;
+using CharacterManagementData.logic.creation.step;
+using CharacterManagementData.logic.skill;
+using System.Collections.Generic;
+
+namespace CharacterManagementData.logic.officer
+{
+    public class SupineBuilder : OfficerBuilderBase
+    {
+        protected override string GetStepName()
+        {
+            return "Supine";
+        }
+
+        protected override IEnumerable<data.dto.choiceResult.SkillBaseData> BuildForcedSkills()
+        {
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "Imperial Creed");
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "Ecclesiarchy");
+        }
+
+        protected override IEnumerable<data.dto.choiceResult.TalentBaseData> BuildForcedTalents()
+        {
+            return null;
+        }
+    }
+}

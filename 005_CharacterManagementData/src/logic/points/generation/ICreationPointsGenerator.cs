@@ -1,0 +1,6 @@
+namespace CharacterManagementData.logic.points.generation;
+
+public interface ICreationPointsGenerator
+{
+	int GetPointsAmount();
+}

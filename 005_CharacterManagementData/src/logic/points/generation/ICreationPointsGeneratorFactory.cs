@@ -1,0 +1,8 @@
+using CharacterManagementData.data.enums;
+
+namespace CharacterManagementData.logic.points.generation;
+
+public interface ICreationPointsGeneratorFactory
+{
+	ICreationPointsGenerator GetGenerator(int fixedAmount, RollType rollType);
+}

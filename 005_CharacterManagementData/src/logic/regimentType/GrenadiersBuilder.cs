@@ -1,0 +1,32 @@
+using CharacterData.data.enums;
+using CharacterManagementData.data.dto.choiceResult;
+using CharacterManagementData.logic.creation.step;
+
+
+namespace CharacterManagementData.logic.regimentType;
+
+public class GrenadiersBuilder : RegimentTypeBuilderBase
+{
+    protected override string GetStepName() => "Grenadiers";
+
+    protected override IEnumerable<CharacteristicModifierData>? BuildForcedCharacteristicModifiers()
+    {
+        yield return new CharacteristicModifierData(CharacteristicType.Perception, -3);
+        yield return new CharacteristicModifierData(CharacteristicType.BallisticSkill, 3);
+        yield return new CharacteristicModifierData(CharacteristicType.Strength, 3);
+    }
+    protected override IEnumerable<SkillBaseData[]>? BuildChoiceSkills()
+        => null;
+
+    protected sealed override IEnumerable<IOneOrMoreTalents[]>? BuildChoiceTalents() => null;
+
+    protected override IEnumerable<SkillBaseData>? BuildForcedSkills()
+    {
+        yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Survival);
+    }
+
+    protected override IEnumerable<TalentBaseData>? BuildForcedTalents()
+    {
+        yield return CommonCreationStepBuilder.GetTalentByName("Bombardier");
+    }
+}

@@ -1,0 +1,31 @@
+using CharacterData.data.enums;
+using CharacterManagementData.data.dto.choiceResult;
+using CharacterManagementData.logic.creation.step;
+
+
+namespace CharacterManagementData.logic.regimentType;
+
+public class ReconnaissanceRegimentBuilder : RegimentTypeBuilderBase
+{
+    protected override string GetStepName() => "Reconnaissance Regiment";
+
+    protected override IEnumerable<CharacteristicModifierData>? BuildForcedCharacteristicModifiers()
+    {
+        yield return new CharacteristicModifierData(CharacteristicType.Intelligence, -3);
+        yield return new CharacteristicModifierData(CharacteristicType.Perception, 3);
+    }
+    protected override IEnumerable<SkillBaseData[]>? BuildChoiceSkills()
+        => null;
+
+    protected sealed override IEnumerable<IOneOrMoreTalents[]>? BuildChoiceTalents() => null;
+
+    protected override IEnumerable<SkillBaseData>? BuildForcedSkills()
+    {
+        yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Cool);
+    }
+
+    protected override IEnumerable<TalentBaseData>? BuildForcedTalents()
+    {
+        yield return CommonCreationStepBuilder.GetTalentByName("Combat Sense");
+    }
+}

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.error;
+
+public interface IUnexpectedExceptionHandler
+{
+    Task HandleAsync(Exception e);
+}

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.error.character;
+
+public interface ICharacterDetailsForErrorGenerator
+{
+    Task<CharacterDetailsForErrorMessage?> GenerateCharacterDetailsIfPresentAsync();
+}

@@ -1,0 +1,5 @@
+using CharacterManagementData.data.dto.character;
+
+namespace WH40kCharacterManager.gui.characterCreation.events;
+
+public delegate void HandleCharacterCreationFinished(CreatedCharacter character);

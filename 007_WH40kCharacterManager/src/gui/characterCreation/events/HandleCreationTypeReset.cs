@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.gui.characterCreation.events;
+
+public delegate void HandleCreationTypeReset();

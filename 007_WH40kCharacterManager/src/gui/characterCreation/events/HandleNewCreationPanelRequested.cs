@@ -1,0 +1,5 @@
+using System.Windows.Forms;
+
+namespace WH40kCharacterManager.gui.characterCreation.events;
+
+public delegate void HandleNewCreationPanelRequested(UserControl controlPanel);

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.characteristic.factory;
+
+public interface ICharacteristicsPanelFactory
+{
+    CharacteristicsPanel GetPanel();
+}

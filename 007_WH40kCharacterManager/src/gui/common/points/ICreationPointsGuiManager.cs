@@ -1,0 +1,7 @@
+namespace WH40kCharacterManager.gui.common.points;
+
+public interface ICreationPointsGuiManager
+{
+    int GetCorruptionPoints();
+    int GetInsanityPoints();
+}

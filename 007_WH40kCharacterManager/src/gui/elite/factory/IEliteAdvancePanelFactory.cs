@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.elite.factory;
+
+public interface IEliteAdvancePanelFactory
+{
+    EliteAdvancePanel GetPanel();
+}

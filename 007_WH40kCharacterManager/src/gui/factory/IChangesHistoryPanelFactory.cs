@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.factory;
+
+public interface IChangesHistoryPanelFactory
+{
+    ChangesHistoryPanel GetPanel();
+}

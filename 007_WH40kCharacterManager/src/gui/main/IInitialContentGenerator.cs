@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.main;
+
+public interface IInitialContentGenerator
+{
+    void Generate();
+}

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.plan.factory;
+
+public interface IPlanPanelFactory
+{
+    PlanPanel GetPanel();
+}

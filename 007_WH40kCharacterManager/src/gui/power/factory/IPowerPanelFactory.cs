@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.power.factory;
+
+public interface IPowerPanelFactory
+{
+    PowerPanel GetPanel();
+}

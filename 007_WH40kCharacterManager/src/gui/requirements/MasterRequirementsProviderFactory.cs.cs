@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+namespace WH40kCharacterManager.gui.requirements;
+
+public sealed class MasterRequirementsProviderFactory : IRequirementsProviderFactory
+{
+    public IRequirementsProvider GetRequirementsProvider(
+        Control controlToAttachRequirementsInfoTo,
+        string requirementsText
+    )
+    {
+        return new HiddenRequirementsProvider();
+    }
+}

@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.gui.skill;
+
+public delegate void HandleSkillCheckboxPressed(int xpCost);

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.skill.factory;
+
+public interface ISkillPanelFactory
+{
+    SkillPanel GetPanel();
+}

@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.gui.talent;
+
+public delegate void HandleNewSpecialistTalentRequest();

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.gui.talent.factory;
+
+public interface ITalentPanelFactory
+{
+    TalentPanel GetPanel();
+}

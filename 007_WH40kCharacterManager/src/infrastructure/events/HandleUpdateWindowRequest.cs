@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.infrastructure.events;
+
+public delegate void HandleUpdateCharacterDependentComponentsRequest();

@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.io;
+
+public delegate void HandleRowsPerPageChange(int newRowsPerPage);

@@ -1,0 +1,8 @@
+using CharacterManagementData.data.dto;
+
+namespace WH40kCharacterManager.io;
+
+public interface ICharacterSourceForExternalSynchronization
+{
+    Task<SimpleCharacter> ReadChosenSimpleCharacterAsync(long characterId);
+}

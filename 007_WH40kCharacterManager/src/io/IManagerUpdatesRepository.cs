@@ -1,0 +1,8 @@
+namespace WH40kCharacterManager.io;
+
+public interface IManagerUpdatesRepository
+{
+    Task<string> GetNewestManagerVersionAsync();
+
+    Task<Stream> GetNewestUpdatePackageAsync();
+}

@@ -1,0 +1,24 @@
+using System.Net.Http.Headers;
+using CharacterData.data.dto.character;
+using CharacterManagementData.data.dto;
+
+namespace WH40kCharacterManager.io.remote;
+
+public interface IRemoteCharacterClientWithAuthenticationHeader
+{
+    public const string AuthenticationAudienceName = "DesktopManager";
+    
+    Task<SimpleCharacter> CreateCharacterInExternalStoreAsync(SimpleCharacter characterToCreate,
+        AuthenticationHeaderValue authenticationHeader);
+    
+    Task DeleteCharacterInExternalStoreAsync(long id, AuthenticationHeaderValue authenticationHeader);
+    
+    Task<SimpleCharacter> GetCharacterFromExternalStoreAsync(
+        long characterId, AuthenticationHeaderValue authenticationHeader);
+    
+    Task<IReadOnlyList<BasicCharacterData>> GetCharactersListFromExternalStoreAsync(
+        AuthenticationHeaderValue authenticationHeader);
+    
+    Task<SimpleCharacter> UpdateCharacterInExternalStoreAsync(
+        SimpleCharacter characterToUpdate, AuthenticationHeaderValue authenticationHeader);
+}

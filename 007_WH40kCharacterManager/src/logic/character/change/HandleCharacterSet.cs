@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.logic.character.change;
+
+public delegate void HandleCharacterSet();

@@ -1,0 +1,12 @@
+namespace WH40kCharacterManager.logic.character.change;
+
+public interface ICharacterStateChangeNotifier
+{
+    void NotifyCharacterHasChanged();
+
+    void NotifyCharacterSet();
+
+    void NotifyActiveCharacterSaved();
+    
+    void NotifyCharacterReset();
+}

@@ -1,0 +1,10 @@
+using WH40kCharacterManager.data.dto.character;
+using WH40kCharacterManager.logic.character.save;
+
+namespace WH40kCharacterManager.logic.character.save
+{
+    public sealed class StandardCharacterSavePreparationHandler : ICharacterSavePreparationHandler
+    {
+        public void PrepareCharacterToSave(Character character) { }
+    }
+}

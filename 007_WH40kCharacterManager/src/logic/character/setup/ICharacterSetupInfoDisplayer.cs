@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.logic.character.setup;
+
+public interface ICharacterSetupInfoDisplayer
+{
+    void DisplayCharacterSetupInfo();
+}

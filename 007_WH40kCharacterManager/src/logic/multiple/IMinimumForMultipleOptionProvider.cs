@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.logic.multiple;
+
+public interface IMinimumForMultipleOptionProvider
+{
+    int GetMinimumForMultipleOption(int individualMinimum);
+}

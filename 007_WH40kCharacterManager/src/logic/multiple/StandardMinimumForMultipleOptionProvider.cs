@@ -1,0 +1,7 @@
+namespace WH40kCharacterManager.logic.multiple
+{
+    public sealed class StandardMinimumForMultipleOptionProvider : IMinimumForMultipleOptionProvider
+    {
+        public int GetMinimumForMultipleOption(int individualMinimum) => individualMinimum;
+    }
+}

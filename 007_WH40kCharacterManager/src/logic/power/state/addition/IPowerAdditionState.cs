@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.logic.power.state.addition;
+
+public interface IPowerAdditionState
+{
+    IPowerAdditionState HandleHowManyChangedOrPlanAdded();
+}

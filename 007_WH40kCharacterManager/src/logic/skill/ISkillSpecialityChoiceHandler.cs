@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.logic.skill;
+
+public interface ISkillSpecialityChoiceHandler
+{
+    string? GetChosenSkillSpeciality();
+}

@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.message;
+
+public interface IMessageEventPublisher
+{
+    event HandleMessageNeededToDisplay MessageRequestedToDisplay;
+}

@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.update;
+
+public delegate void HandleApplicationClosing();

@@ -1,0 +1,8 @@
+namespace WH40kCharacterManager.viewModel.main.state;
+
+public interface IMainFormViewModelState
+{
+    void SetupCharacterDependentComponentsIfNecessary();
+    IMainFormViewModelState HandleCurrentCharacterSet();
+    IMainFormViewModelState HandleCurrentCharacterReset();
+}

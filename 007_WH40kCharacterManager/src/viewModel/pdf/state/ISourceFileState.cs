@@ -1,0 +1,11 @@
+namespace WH40kCharacterManager.viewModel.pdf.state;
+
+public interface ISourceFileState
+{
+    public const string NoCustomFileChosenText = "No PDF file chosen.";
+    string ChosenSourceFileName { get; }
+    string ChosenSourceFileLabel { get; }
+    ISourceFileState BackToDefaultFile();
+    ISourceFileState ReadyToAcceptCustomFile();
+    ISourceFileState CustomFileChosen(string chosenSourceFileName);
+}

@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.viewModel.plans;
+
+public delegate void HandlePerformButtonEnableChange(bool shouldBeEnabled);

@@ -1,0 +1,4 @@
+namespace WH40kCharacterManager.viewModel.power;
+
+public delegate void HandlePowerPlanUsed();
+public delegate void HandleAdjustPlanButtonRequest();

@@ -1,0 +1,4 @@
+namespace WH40kCharacterManager.viewModel.talents;
+
+public delegate void HandleUpgradeFromPlan();
+public delegate void HandleAdjustPlanButtonRequest();
