@@ -1,0 +1,7 @@
+namespace GuiBaseClasses.logic.filtering;
+
+public interface IFiltersEventNotifier
+{
+    void NotifyAllFiltersAreInactive();
+    void NotifySomeFiltersAreActive();
+}

@@ -1,0 +1,6 @@
+namespace GuiBaseClasses.logic.filtering;
+
+public interface ISetFilterGroupEventPublisher
+{
+    event SetFilters? SetFiltersRequested;
+}

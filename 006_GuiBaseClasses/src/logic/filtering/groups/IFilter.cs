@@ -1,0 +1,6 @@
+namespace GuiBaseClasses.logic.filtering.groups;
+
+public interface IFilter<FilterTarget>
+{
+    bool Check(FilterTarget target);
+}

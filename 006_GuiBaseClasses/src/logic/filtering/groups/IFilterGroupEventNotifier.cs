@@ -1,0 +1,7 @@
+namespace GuiBaseClasses.logic.filtering.groups;
+
+public interface IFilterGroupEventNotifier
+{
+    void NotifySomeFiltersInGroupAreActive();
+    void NotifyAllFiltersInGroupAreInactive();
+}

@@ -1,0 +1,3 @@
+namespace GuiBaseClasses.logic.filtering.groups.exclusive;
+
+public delegate bool CheckExclusiveFilter<FilterTarget>(FilterTarget target, IEnumerable<string> options);
