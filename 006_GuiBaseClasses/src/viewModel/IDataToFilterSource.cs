@@ -1,0 +1,6 @@
+namespace GuiBaseClasses.viewModel;
+
+public interface IDataToFilterSource<FilterTarget>
+{
+    IEnumerable<FilterTarget> GetDataToFilter();
+}
