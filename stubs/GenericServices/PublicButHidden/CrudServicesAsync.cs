@@ -1,6 +1,8 @@
 // Stand-in for EfCore.GenericServices (no registry here serves it), written from its callers in this tree.
 // Reads project entity sets to DTOs (AutoMapper ProjectTo); creates map a DTO to a new entity; updates load the
 // entity with its [IncludeWhenSave] collections and map the DTO onto it; all through EF Core.
+// The database work is done with EF Core's synchronous calls: its async ones fail on Mono (EF Core 3.1 builds
+// them over the ValueTask of System.Threading.Tasks.Extensions, Mono's System.Data returns mscorlib's).
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -24,7 +26,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
     public IQueryable<T> ReadManyNoTracked<T>() where T : class =>
         Context.Model.FindEntityType(typeof(T)) is not null
             ? Context.Set<T>().AsNoTracking()
-            : (IQueryable<T>)CallForDto(nameof(ProjectAll), typeof(T));
+            : (IQueryable<T>)CallForDto(nameof(ProjectAll), typeof(T))!;
 
     public IQueryable<TDto> ProjectFromEntityToDto<TEntity, TDto>(Func<IQueryable<TEntity>, IQueryable<TEntity>> query)
         where TEntity : class =>
@@ -36,7 +38,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
         }
         var entity = _configAndMapper.Mapper.Map(entityOrDto, typeof(T), LinkedEntity.Of(typeof(T)));
         Context.Add(entity);
-        await SaveAsync(typeof(T));
+        Save(typeof(T));
         var entry = Context.Entry(entity);
         foreach (var key in entry.Metadata.FindPrimaryKey().Properties) {
             var dtoKey = KeyOfDto(typeof(T), key.Name);
@@ -51,24 +53,24 @@ public class CrudServicesAsync : ICrudServicesAsync {
             throw new NotSupportedException($"Only updates through AutoMapper are supported, not '{methodName}'.");
         }
         var entityType = LinkedEntity.Of(typeof(T));
-        var entity = await (Task<object?>)CallForDto(nameof(LoadForUpdateAsync), typeof(T), entityOrDto)
+        var entity = CallForDto(nameof(LoadForUpdate), typeof(T), entityOrDto)
                      ?? throw new InvalidOperationException($"No {entityType.Name} has the key of this {typeof(T).Name}.");
         _configAndMapper.Mapper.Map(entityOrDto, entity, typeof(T), entityType);
-        await SaveAsync(typeof(T));
+        Save(typeof(T));
     }
 
     public async Task DeleteAndSaveAsync<TEntity>(params object[] keys) where TEntity : class {
-        var entity = await Context.Set<TEntity>().FindAsync(keys);
+        var entity = Context.Set<TEntity>().Find(keys);
         if (entity is not null) {
             Context.Remove(entity);
-            await Context.SaveChangesAsync();
+            Context.SaveChanges();
         }
     }
 
     private IQueryable<TDto> ProjectAll<TDto, TEntity>() where TEntity : class =>
         ProjectFromEntityToDto<TEntity, TDto>(query => query);
 
-    private async Task<object?> LoadForUpdateAsync<TDto, TEntity>(TDto dto) where TEntity : class {
+    private object? LoadForUpdate<TDto, TEntity>(TDto dto) where TEntity : class {
         IQueryable<TEntity> query = Context.Set<TEntity>();
         foreach (var path in IncludeWhenSavePaths(typeof(TEntity), "", new HashSet<Type>())) {
             query = query.Include(path);
@@ -82,7 +84,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
                 Expression.Constant(value, key.ClrType));
             sameKey = sameKey is null ? equal : Expression.AndAlso(sameKey, equal);
         }
-        return await query.SingleOrDefaultAsync(Expression.Lambda<Func<TEntity, bool>>(sameKey!, entity));
+        return query.SingleOrDefault(Expression.Lambda<Func<TEntity, bool>>(sameKey!, entity));
     }
 
     private static IEnumerable<string> IncludeWhenSavePaths(Type entityType, string prefix, HashSet<Type> onPath) {
@@ -105,20 +107,20 @@ public class CrudServicesAsync : ICrudServicesAsync {
         dtoType.GetProperty(keyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
         ?? throw new InvalidOperationException($"{dtoType.Name} has no property for the key {keyName}.");
 
-    private async Task SaveAsync(Type dtoType) {
+    private void Save(Type dtoType) {
         if (_configAndMapper.FindConfig(dtoType)?.UseSaveChangesWithValidation == true) {
             foreach (var entry in Context.ChangeTracker.Entries()
                          .Where(e => e.State is EntityState.Added or EntityState.Modified)) {
                 Validator.ValidateObject(entry.Entity, new ValidationContext(entry.Entity), validateAllProperties: true);
             }
         }
-        await Context.SaveChangesAsync();
+        Context.SaveChanges();
     }
 
-    private object CallForDto(string methodName, Type dtoType, params object?[] arguments) {
+    private object? CallForDto(string methodName, Type dtoType, params object?[] arguments) {
         try {
             return typeof(CrudServicesAsync).GetMethod(methodName, BindingFlags.NonPublic | BindingFlags.Instance)!
-                .MakeGenericMethod(dtoType, LinkedEntity.Of(dtoType)).Invoke(this, arguments)!;
+                .MakeGenericMethod(dtoType, LinkedEntity.Of(dtoType)).Invoke(this, arguments);
         } catch (TargetInvocationException exception) when (exception.InnerException is not null) {
             ExceptionDispatchInfo.Capture(exception.InnerException).Throw();
             throw;
