@@ -26,16 +26,21 @@ public abstract class PerDtoConfig<TDto, TEntity> : PerDtoConfig {
         AlterReadMapping?.Invoke(readMapping);
 
         var saveMapping = configuration.CreateMap<TDto, TEntity>();
-        // DTO properties marked [ReadOnly(true)] (e.g. the key) are never written into the entity
+        // DTO properties marked [ReadOnly(true)] fill a new entity but don't change one already stored:
+        // they are written only where the entity's property still holds its default value
         foreach (var property in typeof(TDto).GetProperties()) {
             var entityProperty = typeof(TEntity).GetProperty(property.Name,
                 BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             if (entityProperty is not null && property.GetCustomAttribute<ReadOnlyAttribute>()?.IsReadOnly == true) {
-                saveMapping.ForMember(entityProperty.Name, member => member.Ignore());
+                saveMapping.ForMember(entityProperty.Name,
+                    member => member.Condition((_, _, _, entityValue) => IsDefault(entityValue)));
             }
         }
         AlterSaveMapping?.Invoke(saveMapping);
     }
+
+    private static bool IsDefault(object? value) =>
+        value is null || (value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType())));
 }
 
 internal sealed class DefaultPerDtoConfig<TDto, TEntity> : PerDtoConfig<TDto, TEntity> {
