@@ -60,7 +60,8 @@ public class CrudServicesAsync : ICrudServicesAsync {
     }
 
     public async Task DeleteAndSaveAsync<TEntity>(params object[] keys) where TEntity : class {
-        var entity = Context.Set<TEntity>().Find(keys);
+        // the [IncludeWhenSave] collections are loaded so that they are deleted with the entity
+        var entity = LoadWithSavedCollections<TEntity>(keys);
         if (entity is not null) {
             Context.Remove(entity);
             Context.SaveChanges();
@@ -70,18 +71,22 @@ public class CrudServicesAsync : ICrudServicesAsync {
     private IQueryable<TDto> ProjectAll<TDto, TEntity>() where TEntity : class =>
         ProjectFromEntityToDto<TEntity, TDto>(query => query);
 
-    private object? LoadForUpdate<TDto, TEntity>(TDto dto) where TEntity : class {
+    private object? LoadForUpdate<TDto, TEntity>(TDto dto) where TEntity : class =>
+        LoadWithSavedCollections<TEntity>(Context.Model.FindEntityType(typeof(TEntity)).FindPrimaryKey().Properties
+            .Select(key => KeyOfDto(typeof(TDto), key.Name).GetValue(dto)).ToArray());
+
+    private TEntity? LoadWithSavedCollections<TEntity>(object?[] keyValues) where TEntity : class {
         IQueryable<TEntity> query = Context.Set<TEntity>();
         foreach (var path in IncludeWhenSavePaths(typeof(TEntity), "", new HashSet<Type>())) {
             query = query.Include(path);
         }
         var entity = Expression.Parameter(typeof(TEntity), "entity");
         Expression? sameKey = null;
-        foreach (var key in Context.Model.FindEntityType(typeof(TEntity)).FindPrimaryKey().Properties) {
-            var value = Convert.ChangeType(KeyOfDto(typeof(TDto), key.Name).GetValue(dto), key.ClrType);
+        var keys = Context.Model.FindEntityType(typeof(TEntity)).FindPrimaryKey().Properties;
+        for (var i = 0; i < keys.Count; i++) {
             var equal = Expression.Equal(
-                Expression.Call(typeof(EF), nameof(EF.Property), new[] { key.ClrType }, entity, Expression.Constant(key.Name)),
-                Expression.Constant(value, key.ClrType));
+                Expression.Call(typeof(EF), nameof(EF.Property), new[] { keys[i].ClrType }, entity, Expression.Constant(keys[i].Name)),
+                Expression.Constant(Convert.ChangeType(keyValues[i], keys[i].ClrType), keys[i].ClrType));
             sameKey = sameKey is null ? equal : Expression.AndAlso(sameKey, equal);
         }
         return query.SingleOrDefault(Expression.Lambda<Func<TEntity, bool>>(sameKey!, entity));
