@@ -41,8 +41,11 @@ public class CrudServicesAsync : ICrudServicesAsync {
         Save(typeof(T));
         var entry = Context.Entry(entity);
         foreach (var key in entry.Metadata.FindPrimaryKey().Properties) {
-            var dtoKey = KeyOfDto(typeof(T), key.Name);
-            dtoKey.SetValue(entityOrDto, Convert.ChangeType(entry.Property(key.Name).CurrentValue, dtoKey.PropertyType));
+            // the new key goes back into the DTO where it has a settable property for it
+            var dtoKey = typeof(T).GetProperty(key.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (dtoKey?.CanWrite == true) {
+                dtoKey.SetValue(entityOrDto, Convert.ChangeType(entry.Property(key.Name).CurrentValue, dtoKey.PropertyType));
+            }
         }
         return entityOrDto;
     }
