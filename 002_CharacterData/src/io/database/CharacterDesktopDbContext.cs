@@ -18,8 +18,6 @@ public class CharacterDesktopDbContext : CharacterDbContextBase
     {
         optionsBuilder.EnableSensitiveDataLogging();
         base.OnConfiguring(optionsBuilder);
-        optionsBuilder.UseSqlite(
-            this.ConnectionString,
-            o => o.UseQuerySplittingBehavior(QuerySplittingBehavior.SingleQuery));
+        optionsBuilder.UseSqlite(this.ConnectionString); // EF Core 3.1 always runs a single query
     }
 }

@@ -19,16 +19,16 @@ namespace CharacterData.io.database {
             CharacterSkillDto>(
             this SpecificUseData configData)
             where TalentDto : StandaloneTalent
-            where CharacterTalentDto : ICharacterTalent, IReadOnlyCharacterTalentWithName
+            where CharacterTalentDto : class, ICharacterTalent, IReadOnlyCharacterTalentWithName
             where PowerDto : StandalonePower
-            where CharacterPowerDto : ICharacterPower, IReadOnlyCharacterPowerWithName
+            where CharacterPowerDto : class, ICharacterPower, IReadOnlyCharacterPowerWithName
             where CharacterDto : CharacterBase<ExtendedCharacterAptitude, CharacterCharacteristicDto, CharacterSkillDto,
                 CharacterTalentDto, ExtendedCharacterTrait, CharacterPowerDto, ExtendedCharacterMutation,
                 ExtendedCharacterMalignancy>
             where CharacteristicDto : StandaloneCharacteristic
-            where CharacterCharacteristicDto : ICharacterCharacteristic, IReadOnlyCharacterCharacteristicWithName
+            where CharacterCharacteristicDto : class, ICharacterCharacteristic, IReadOnlyCharacterCharacteristicWithName
             where SkillDto : StandaloneSkill
-            where CharacterSkillDto : ICharacterSkill, IReadOnlyCharacterSkillWithName {
+            where CharacterSkillDto : class, ICharacterSkill, IReadOnlyCharacterSkillWithName {
             configData.AddSingleDto<StandaloneAptitude>();
             configData.AddSingleDto<ExtendedCharacterAptitude>();
             configData.AddSingleDto<CharacteristicDto>();

@@ -1,4 +1,3 @@
-using CharacterData.data.dto.disorder;
 
 namespace CharacterData.data.dto.character.interfaces.disorder;
 

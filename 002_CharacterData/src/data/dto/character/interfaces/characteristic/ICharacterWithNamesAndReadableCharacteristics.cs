@@ -1,0 +1,8 @@
+using CharacterData.data.dto.characteristic;
+
+namespace CharacterData.data.dto.character.interfaces.characteristic;
+
+public interface ICharacterWithNamesAndReadableCharacteristics<out CharacteristicDto> : ICharacterWithReadableCharacteristics<CharacteristicDto>
+    where CharacteristicDto : IReadOnlyCharacterCharacteristicWithName
+{
+}

@@ -1,0 +1,8 @@
+using CharacterData.data.dto.skill;
+
+namespace CharacterData.data.dto.character.interfaces.skill;
+
+public interface ICharacterWithNamesAndReadableSkills<out SkillDto> : ICharacterWithReadableSkills<SkillDto>
+    where SkillDto : IReadOnlyCharacterSkillWithName
+{
+}

@@ -1,0 +1,6 @@
+namespace CharacterData.data.dto.talent;
+
+public interface IReadOnlyCharacterTalentWithName : IReadOnlyCharacterTalent, ITalentWithName
+{
+	bool IsMultiple { get; }
+}
