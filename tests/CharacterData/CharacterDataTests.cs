@@ -1,10 +1,16 @@
 using CharacterData.data.dto;
 using CharacterData.data.dto.aptitude;
+using CharacterData.data.dto.character;
 using CharacterData.data.dto.characteristic;
 using CharacterData.data.dto.creationStep;
+using CharacterData.data.dto.malignancy;
+using CharacterData.data.dto.mutation;
+using CharacterData.data.dto.power;
 using CharacterData.data.dto.skill;
+using CharacterData.data.dto.talent;
 using CharacterData.data.dto.trait;
 using CharacterData.data.enums;
+using CharacterData.logic;
 using CharacterData.logic.elite;
 using CharacterData.logic.mutation;
 using CharacterData.logic.talentSet;
@@ -88,5 +94,39 @@ public sealed class CharacterDataTests
         Assert.Equal(homeworld, CreationStep.GetHomeworldTypeForCreationType(creationType));
         Assert.Equal(background, step.GetStageType(creationType));
         Assert.Equal(background, CreationStep.GetBackgroundTypeForCreationType(creationType));
+    }
+}
+
+public sealed class CharacterChangesCheckerTests
+{
+    private sealed class TestCharacter : StandardCharacter<ExtendedCharacterAptitude, ExtendedCharacterCharacteristic, ExtendedCharacterSkill,
+        ExtendedCharacterTalent, ExtendedCharacterTrait, ExtendedCharacterPower, ExtendedCharacterMutation, ExtendedCharacterMalignancy>;
+
+    private static readonly StandaloneCharacteristic Agility = new("Agility") { Id = 5 };
+    private static readonly StandaloneSkill Acrobatics = new("Acrobatics") { Id = 1 };
+
+    private static TestCharacter Create(string name, int xpToSpend, int agility, int acrobaticsRank, params EliteAdvanceData[] advances) => new()
+    {
+        Name = name, CreationType = "DH2Default", TalentSet = TalentSet.ParseTalentSetName("DH2Default"), Wounds = 10,
+        XpSpent = 100, XpToSpend = xpToSpend,
+        Characteristics = [new ExtendedCharacterCharacteristic(Agility, agility)],
+        Skills = [new ExtendedCharacterSkill(Acrobatics) { Rank = acrobaticsRank }],
+        EliteAdvances = advances,
+    };
+
+    [Fact]
+    public void ListsWhatChangedSinceTheStoredCharacterAndNothingWhenNothingDid()
+    {
+        var stored = Create("Bob", 200, 30, 1);
+        var saved = Create("Robert", 300, 35, 2, new EliteAdvanceData(EliteAdvanceType.PSYKER) { Rating = 1 });
+
+        var changes = new CharacterChangesChecker(stored).Check(saved)!;
+
+        Assert.Equal(("Bob", "Robert", 100), (changes.OldName, changes.NewName, changes.XpAdded));
+        Assert.Equal((5L, 5), (changes.CharacteristicChanges.Single().Id, changes.CharacteristicChanges.Single().ValueChange));
+        Assert.Equal((1L, 1), (changes.SkillChanges.Single().Id, changes.SkillChanges.Single().ValueChange));
+        Assert.True(changes.EliteAdvanceChanges.Single().New);
+        Assert.Null(changes.TalentChanges);
+        Assert.Null(new CharacterChangesChecker(stored).Check(Create("Bob", 200, 30, 1)));
     }
 }
