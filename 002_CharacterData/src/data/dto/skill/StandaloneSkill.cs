@@ -68,7 +68,6 @@ public class StandaloneSkill : DtoWithId, ISkill, IEquatable<StandaloneSkill>, I
 		[SkillType.KnowledgeSkill] = "Knowledge Skill",
 		[SkillType.LIP_READING] = "Lip Reading",
 		[SkillType.LORE_ADEPTUS_MINISTRORUM] = "Lore Adeptus Ministrorum",
-		[SkillType.LORE_LANGUAGE] = "Lore Language",
 		[SkillType.Literacy] = "Literacy",
 		[SkillType.NAVIGATE] = "Navigate",
 		[SkillType.Navigate_Primitive] = "Navigate Primitive",
