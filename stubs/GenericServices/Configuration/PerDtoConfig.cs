@@ -1,5 +1,6 @@
 // Stand-in for EfCore.GenericServices (no registry here serves it), written from its callers in this tree.
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Reflection;
 using AutoMapper;
 
@@ -12,7 +13,8 @@ public abstract class PerDtoConfig {
     /// <summary>true: the added/changed entities are checked with their DataAnnotations before saving.</summary>
     public virtual bool? UseSaveChangesWithValidation => null;
 
-    internal abstract void AddMappings(IMapperConfigurationExpression configuration);
+    internal abstract void AddMappings(IMapperConfigurationExpression configuration,
+        IReadOnlyDictionary<string, LambdaExpression> constructorCollections);
 }
 
 /// <summary>Derive from it beside TDto (same assembly): it is found and applied when TDto is registered.</summary>
@@ -21,8 +23,13 @@ public abstract class PerDtoConfig<TDto, TEntity> : PerDtoConfig {
 
     public virtual Action<IMappingExpression<TDto, TEntity>>? AlterSaveMapping => null;
 
-    internal sealed override void AddMappings(IMapperConfigurationExpression configuration) {
+    internal sealed override void AddMappings(IMapperConfigurationExpression configuration,
+        IReadOnlyDictionary<string, LambdaExpression> constructorCollections) {
         var readMapping = configuration.CreateMap<TEntity, TDto>();
+        foreach (var parameter in constructorCollections) {
+            readMapping.ForCtorParam(parameter.Key, options => MapFrom.MakeGenericMethod(parameter.Value.ReturnType)
+                .Invoke(options, new object[] { parameter.Value }));
+        }
         AlterReadMapping?.Invoke(readMapping);
 
         var saveMapping = configuration.CreateMap<TDto, TEntity>();
@@ -38,6 +45,10 @@ public abstract class PerDtoConfig<TDto, TEntity> : PerDtoConfig {
         }
         AlterSaveMapping?.Invoke(saveMapping);
     }
+
+    private static readonly MethodInfo MapFrom = typeof(ICtorParamConfigurationExpression<TEntity>).GetMethods()
+        .Single(method => method.Name == nameof(ICtorParamConfigurationExpression<TEntity>.MapFrom)
+                          && method.GetParameters()[0].ParameterType.IsSubclassOf(typeof(LambdaExpression)));
 
     private static bool IsDefault(object? value) =>
         value is null || (value.GetType().IsValueType && value.Equals(Activator.CreateInstance(value.GetType())));

@@ -43,7 +43,7 @@ internal sealed class EqualityCollectionMapper : IObjectMapper {
         return null;
     }
 
-    private static Type? ItemType(Type type, Type openInterface) =>
+    internal static Type? ItemType(Type type, Type openInterface) =>
         new[] { type }.Concat(type.GetInterfaces())
             .FirstOrDefault(t => t.IsGenericType && t.GetGenericTypeDefinition() == openInterface)
             ?.GetGenericArguments()[0];
