@@ -1,7 +1,6 @@
 using CharacterData.data.dto.character;
 using CharacterData.data.dto.character.interfaces;
 using CharacterData.data.enums;
-using CharacterDataPdfCreation.pdf.converter;
 
 namespace CharacterDataPdfCreation.pdf.dh;
 

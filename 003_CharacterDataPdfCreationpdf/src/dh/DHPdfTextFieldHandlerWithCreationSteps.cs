@@ -1,6 +1,5 @@
 using CharacterData.data.dto.creationStep;
 using CharacterData.data.enums;
-using CharacterDataPdfCreation.pdf.converter;
 
 namespace CharacterDataPdfCreation.pdf.dh;
 

@@ -21,7 +21,8 @@ public interface IReadOnlyCharacterWithNames<out TalentSetDto, out CreationStepD
     ICharacterWithNamesAndReadableCharacteristics<CharacteristicDto>,
     ICharacterWithNamesAndReadableSkills<SkillDto>,
     IReadOnlyCharacterWithNamesTalentsAndTraits<CharacteristicDto, TalentDto, TraitDto>,
-    ICharacterWithNamesAndReadablePowers<PowerDto>
+    ICharacterWithNamesAndReadablePowers<PowerDto>,
+    IReadOnlyCharacterWithWoundsAndFate
     where TalentSetDto : ITalentSet
     where CreationStepDto : ICreationStep
     where AptitudeDto : ICharacterAptitudeWithName

@@ -2,7 +2,7 @@ using CharacterData.data.dto.skill;
 
 namespace CharacterData.data.dto.character.interfaces.skill;
 
-public interface ICharacterWithNamesAndReadableSkills<out SkillDto> : ICharacterWithReadableSkills<SkillDto>
+public interface ICharacterWithNamesAndReadableSkills<out SkillDto> : ICharacterWithReadableSkills<SkillDto>, IReadOnlyCharacterWithName
     where SkillDto : IReadOnlyCharacterSkillWithName
 {
 }
