@@ -29,7 +29,12 @@ public class PdfDocument : IDisposable
         _form = null;
     }
 
-    public void SaveToFile( string fileName ) => Document.Save( fileName );
+    public void SaveToFile( string fileName )
+    {
+        // Viewers redraw the fields from their values, also those whose look PDFsharp can't draw (several widgets).
+        Document.AcroForm?.Elements.SetBoolean( "/NeedAppearances", true );
+        Document.Save( fileName );
+    }
 
     public void Dispose() => _document?.Dispose();
 

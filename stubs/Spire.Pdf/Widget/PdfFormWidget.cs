@@ -20,7 +20,7 @@ public class PdfFormWidget
         for ( int i = 0; i < fields.Count; i++ )
         {
             PdfAcroField field = fields[ i ];
-            if ( field.HasKids )
+            if ( HasChildFields( field ) )
                 AddTerminalFields( field.Fields, list );
             else if ( field is PdfTextField textField )
                 list.Add( new PdfTextBoxFieldWidget( textField ) );
@@ -28,6 +28,10 @@ public class PdfFormWidget
                 list.Add( new PdfCheckBoxWidgetFieldWidget( checkBoxField ) );
         }
     }
+
+    // Kids without a name are the widgets of their field, not fields of their own.
+    private static bool HasChildFields( PdfAcroField field )
+        => field.HasKids && Enumerable.Range( 0, field.Fields.Count ).Any( i => field.Fields[ i ].Elements.ContainsKey( PdfAcroField.Keys.T ) );
 }
 
 public class PdfCollection
