@@ -42,3 +42,7 @@ public interface IRequirementsDataSource<out TalentDto>
 	bool IsSkillSpecialist(string name);
 	bool IsTalentSpecialist(string name);
 }
+
+public interface IRequirementsDataSource : IRequirementsDataSource<ITalentFullInfo>
+{
+}

@@ -1,0 +1,6 @@
+namespace CharacterManagementData.data;
+
+public interface IElementThatCanBeEmpty
+{
+    bool IsEmpty { get; }
+}

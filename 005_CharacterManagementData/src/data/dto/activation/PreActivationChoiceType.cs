@@ -1,0 +1,8 @@
+namespace CharacterManagementData.data.dto.activation;
+
+public enum PreActivationChoiceType
+{
+    NONE,
+    POWERS,
+    TALENTS
+}

@@ -1,0 +1,54 @@
+using System;
+using CharacterData.data;
+using System.Text.Json.Serialization;
+
+namespace CharacterManagementData.data.dto.choiceResult;
+
+public sealed class TalentBaseData : IElementThatCanBeEmpty,
+                                     IElementWithEditableSpeciality,
+                                     IOneOrMoreTalents,
+                                     IEquatable<TalentBaseData>
+{
+    public static TalentBaseData Empty { get; } = new(string.Empty);
+
+    [JsonConstructor]
+    public TalentBaseData(string name, string? speciality = null, bool canBeMultiple = false, bool withRequirementToGetSpeciality = false)
+    {
+        Name                           = name;
+        Speciality                     = speciality;
+        CanBeMultiple                  = canBeMultiple;
+        WithRequirementToGetSpeciality = withRequirementToGetSpeciality;
+    }
+
+    public string Name { get; }
+
+    public string? Speciality { get; set; }
+
+    public bool CanBeMultiple { get; }
+
+    public bool WithRequirementToGetSpeciality { get; }
+
+    [JsonIgnore]
+    public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality;
+
+    [JsonIgnore]
+    public bool IsEmpty => string.IsNullOrEmpty(Name);
+
+    [JsonIgnore]
+    public string Label => string.IsNullOrEmpty(Speciality) ? Name : $"{Name} ({Speciality})";
+
+    public IEnumerable<TalentBaseData> AsEnumerable()
+    {
+        yield return this;
+    }
+
+    public bool Equals(TalentBaseData? other) => !ReferenceEquals(other, null)
+                                                 && Name == other.Name
+                                                 && Speciality == other.Speciality;
+
+    public override bool Equals(object? obj) => ReferenceEquals(this, obj) || Equals(obj as TalentBaseData);
+
+    public override int GetHashCode() => HashCode.Combine(Name, Speciality);
+
+    public override string ToString() => Label;
+}

@@ -1,0 +1,10 @@
+namespace CharacterManagementData.data.enums;
+
+public enum PointsChoiceType
+{
+    NONE,
+    CORRUPTION,
+    INSANITY,
+    CHOICE,
+    BOTH
+}
