@@ -1,9 +1,10 @@
 namespace CharacterManagementData.logic.characteristics;
 
 using data;
-using data.dto.characteristic;
+using CharacterData.data;
+using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
-using data.enums;
+using CharacterData.data.enums;
 using System.Text.Json.Serialization;
 
 public sealed class AlternativeCharacteristicModifier<

@@ -1,6 +1,6 @@
 namespace CharacterManagementData.logic.common;
 
-using data;
+using CharacterData.data;
 
 public class ElementsToReceiveManager<Element> where Element : IElementWithLabel
 {
