@@ -1,7 +1,5 @@
 using CharacterData.data.enums;
 using CharacterManagementData.data.dto.choiceResult;
-using CharacterManagementData.data.interfaces;
-using CharacterManagementData.data.steps.creation;
 using CharacterManagementData.logic.creation.step;
 
 namespace CharacterManagementData.logic.background;

@@ -2,8 +2,6 @@ using CharacterData.data.enums;
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.data.dto.creation;
 using CharacterManagementData.data.enums;
-using CharacterManagementData.data.interfaces;
-using CharacterManagementData.data.steps.creation;
 using CharacterManagementData.logic.creation.step;
 
 namespace CharacterManagementData.logic.birthright;

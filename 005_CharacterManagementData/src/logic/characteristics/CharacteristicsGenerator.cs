@@ -4,8 +4,6 @@ using System.Collections.Frozen;
 using System.Linq;
 using CharacterManagementData.logic.characteristics.creation;
 using CharacterManagementData.logic.creation.step;
-using CharacterManagementData.logic.dice;
-using CharacterManagementData.logic.dice.resolvement;
 using data.dto.character;
 using data.dto.characteristic;
 using data.enums;

@@ -8,9 +8,7 @@ using CharacterData.data.dto.talent;
 using CharacterManagementData.data.dto.character;
 using CharacterManagementData.data.dto.characteristic;
 using CharacterManagementData.data.dto.choiceResult;
-using CharacterManagementData.data.dto.finishing.characteristic;
 using CharacterData.data.enums;
-using CharacterManagementData.logic.utils;
 using CharacterData.data.dto.character.interfaces;
 
 namespace CharacterManagementData.logic.elite

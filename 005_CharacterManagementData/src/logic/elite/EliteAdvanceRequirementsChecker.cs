@@ -13,7 +13,6 @@ using CharacterManagementData.data.dto.character;
 using CharacterManagementData.data.dto.choiceResult;
 using System.Collections.Generic;
 using System.Linq;
-using CharacterData.data.dto.extensions;
 using CharacterData.data.dto.aptitude;
 using CharacterData.data.dto.characteristic;
 

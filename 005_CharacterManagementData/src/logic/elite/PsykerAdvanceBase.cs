@@ -5,13 +5,11 @@ using CharacterData.data.dto.talent;
 using CharacterData.data.enums;
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.logic.elite.choiceResult;
-using CharacterManagementData.logic.utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using CharacterData.data.dto.trait;
 using CharacterManagementData.data.enums;
-using CharacterManagementData.logic.talents.base_talents;
 
 namespace CharacterManagementData.logic.elite
 {

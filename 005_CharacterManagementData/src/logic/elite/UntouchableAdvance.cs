@@ -2,13 +2,11 @@ using CharacterData.data.dto.character.interfaces;
 using CharacterData.data.dto.mutation;
 using CharacterData.data.enums;
 using CharacterManagementData.data.dto.choiceResult;
-using CharacterManagementData.logic.talents.base_talents;
 using System.Linq;
 using CharacterData.data.dto.power;
 using CharacterData.data.dto.skill;
 using CharacterData.data.dto.talent;
 using CharacterData.data.dto.trait;
-using CharacterData.logic.json.converters.multi_option;
 using CharacterManagementData.logic.elite.choiceResult;
 
 namespace CharacterManagementData.logic.elite

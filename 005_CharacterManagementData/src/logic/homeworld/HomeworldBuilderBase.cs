@@ -3,7 +3,6 @@ using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.data.dto.creation;
 using CharacterManagementData.data.enums;
 using CharacterManagementData.logic.creation.step;
-using CharacterManagementData.logic.xml.mapper.creation;
 using System.Collections.Generic;
 
 namespace CharacterManagementData.logic.homeworld

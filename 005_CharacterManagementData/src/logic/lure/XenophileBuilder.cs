@@ -1,7 +1,6 @@
 using CharacterData.data.enums;
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.logic.creation.step;
-using CharacterManagementData.logic.xml.mapper.creation;
 using System.Collections.Generic;
 
 namespace CharacterManagementData.logic.lure

@@ -1,6 +1,4 @@
 using CharacterData.data.enums;
-using CharacterData.data.factories.damage;
-using CharacterManagementData.data.factories;
 using CharacterManagementData.logic.creation.step;
 using CharacterManagementData.logic.skill;
 using System.Collections.Generic;

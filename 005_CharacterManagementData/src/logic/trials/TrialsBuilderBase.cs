@@ -3,7 +3,6 @@ using CharacterData.io;
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.data.dto.creation;
 using CharacterManagementData.data.enums;
-using CharacterManagementData.data.model.creation;
 using CharacterManagementData.logic.creation.step;
 
 namespace CharacterManagementData.logic.trials

@@ -11,11 +11,10 @@ public sealed class TalentBaseData : IElementThatCanBeEmpty,
 {
     public static TalentBaseData Empty { get; } = new(string.Empty);
 
-    [JsonConstructor]
-    public TalentBaseData(string name, string? speciality = null, bool canBeMultiple = false, bool withRequirementToGetSpeciality = false)
+    public TalentBaseData(string name, string? specialisation = null, bool canBeMultiple = false, bool withRequirementToGetSpeciality = false)
     {
         Name                           = name;
-        Speciality                     = speciality;
+        Speciality                     = specialisation;
         CanBeMultiple                  = canBeMultiple;
         WithRequirementToGetSpeciality = withRequirementToGetSpeciality;
     }

@@ -3,7 +3,6 @@ using CharacterData.logic.talentSet;
 using CharacterManagementData.exceptions;
 using CharacterManagementData.io.malignancy;
 using CharacterManagementData.logic;
-using CharacterManagementData.logic.malignancy;
 using GenericServices;
 
 namespace CharacterManagementData.io.database.malignancy;

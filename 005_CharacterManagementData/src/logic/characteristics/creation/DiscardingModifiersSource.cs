@@ -1,5 +1,4 @@
 using CharacterData.data.enums;
-using CharacterData.logic.aggregator;
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.logic.characteristics.random;
 using CharacterManagementData.logic.creation.step;

@@ -5,7 +5,6 @@ using CharacterManagementData.data.dto.characteristic;
 using CharacterManagementData.logic.activation;
 using CharacterManagementData.logic.elite;
 using CharacterManagementData.logic.elite.ow;
-using CharacterManagementData.logic.health;
 using CharacterManagementData.logic.mutation.factories;
 
 namespace CharacterManagementData.logic.creation.builder;

@@ -91,19 +91,20 @@ namespace CharacterManagementData.logic.creation.step
             return new SkillBaseData(type, withRequirementToGetSpeciality: true);
         }
 
-        protected static SkillBaseData GetSkillByType(SkillType type, string? speciality = null)
+        protected static SkillBaseData GetSkillByType(SkillType type, string? speciality = null, string? language = null)
         {
+            speciality ??= language;
             return new SkillBaseData(type, speciality, withRequirementToGetSpeciality: !string.IsNullOrEmpty(speciality));
         }
 
-        protected static TalentBaseData GetTalentLackingSpecialityByName(string name, bool canBeMultiple = false)
+        protected static TalentBaseData GetTalentLackingSpecialityByName(string name, bool canBeMultiple = false, bool forceSpeciality = true, bool isBase = false)
         {
-            return new TalentBaseData(name, null, canBeMultiple, true);
+            return new TalentBaseData(name, null, canBeMultiple, forceSpeciality);
         }
 
-        protected static TalentBaseData GetTalentByName(string name, string? speciality = null, bool canBeMultiple = false)
+        protected static TalentBaseData GetTalentByName(string name, string? speciality = null, bool canBeMultiple = false, bool? forceSpeciality = null, bool? mustProvideSpecialization = null, bool isMandatory = false)
         {
-            return new TalentBaseData(name, speciality, canBeMultiple, !string.IsNullOrEmpty(speciality));
+            return new TalentBaseData(name, speciality, canBeMultiple, forceSpeciality ?? mustProvideSpecialization ?? !string.IsNullOrEmpty(speciality));
         }
 
         protected virtual int BuildChoiceCharacteristicModifiersLimit()

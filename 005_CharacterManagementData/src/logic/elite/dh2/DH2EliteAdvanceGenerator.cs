@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using CharacterData.data.dto.trait;
 using CharacterManagementData.data.dto;
-using CharacterManagementData.logic.characteristic;
-using CharacterManagementData.logic.characteristic.interfaces;
-using CharacterManagementData.logic.creationStep;
 using static CharacterData.data.enums.CreationStage;
 using static CharacterData.data.enums.EliteAdvanceType;
 

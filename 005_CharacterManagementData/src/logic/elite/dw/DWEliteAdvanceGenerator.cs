@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CharacterData.data.dto.trait;
-using CharacterManagementData.logic.characteristic;
-using CharacterManagementData.logic.characteristic.interfaces;
 
 namespace CharacterManagementData.logic.elite.dw;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using CharacterData.data.dto;
 using CharacterData.data.dto.trait;
 using CharacterData.data.enums;
-using CharacterManagementData.logic.elite.ow.creationStep;
 
 namespace CharacterManagementData.logic.elite.ow;
 

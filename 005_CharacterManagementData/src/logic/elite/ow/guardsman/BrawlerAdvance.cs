@@ -1,10 +1,6 @@
-using CharacterData.data.enums.done;
 using CharacterManagementData.data.dto;
 using CharacterManagementData.data.dto.choiceResult;
-using CharacterManagementData.data.dto.interfaces;
-using CharacterManagementData.data.enums.done;
 using CharacterManagementData.logic.elite.choiceResult;
-using CharacterManagementData.logic.resolvers.specific.guardsman;
 using CharacterData.data.enums;
 
 namespace CharacterManagementData.logic.elite.ow.guardsman;

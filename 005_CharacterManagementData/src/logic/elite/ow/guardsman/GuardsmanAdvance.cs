@@ -2,14 +2,9 @@ using System.Text;
 using CharacterData.data.dto;
 using CharacterData.data.dto.character.interfaces;
 using CharacterData.data.enums;
-using CharacterData.data.enums.done;
 using CharacterManagementData.data.dto;
 using CharacterManagementData.data.dto.choiceResult;
-using CharacterManagementData.data.dto.interfaces;
-using CharacterManagementData.data.enums.done;
 using CharacterManagementData.logic.elite.choiceResult;
-using CharacterManagementData.logic.resolvers.specific.guardsman;
-using CharacterManagementData.logic.resolvers.specific.ogryn;
 
 namespace CharacterManagementData.logic.elite.ow.guardsman
 {

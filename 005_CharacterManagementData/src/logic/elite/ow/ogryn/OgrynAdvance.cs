@@ -2,15 +2,9 @@ using System.Text;
 using CharacterData.data.dto;
 using CharacterData.data.dto.character.interfaces;
 using CharacterData.data.enums;
-using CharacterData.logic.resolvers;
 using CharacterManagementData.data.dto;
 using CharacterManagementData.data.dto.choiceResult;
-using CharacterManagementData.data.dto.interfaces;
-using CharacterManagementData.data.enums.done;
 using CharacterManagementData.logic.elite.choiceResult;
-using CharacterManagementData.logic.resolvers.specific.guardsman;
-using CharacterManagementData.logic.resolvers.specific.ogryn;
-using CharacterManagementData.logic.resolvers.specific.scholar;
 
 namespace CharacterManagementData.logic.elite.ow.ogryn
 {

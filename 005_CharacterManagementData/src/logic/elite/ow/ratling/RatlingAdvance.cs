@@ -1,6 +1,5 @@
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterData.data.enums;
-using CharacterData.data.Extensions;
 using System.Collections.Generic;
 using System;
 using System.Text;

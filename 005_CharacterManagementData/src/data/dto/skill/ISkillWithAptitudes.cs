@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.dto.skill;
+
+public interface ISkillWithAptitudes : IAdvanceWithMandatoryAptitudes
+{
+}

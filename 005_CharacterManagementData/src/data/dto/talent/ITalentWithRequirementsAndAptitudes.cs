@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.dto.talent;
+
+public interface ITalentWithRequirementsAndAptitudes : ITalentWithRequirements, ITalentWithAptitudes
+{
+}

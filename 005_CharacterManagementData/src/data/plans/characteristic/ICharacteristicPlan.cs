@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.plans.characteristic;
+
+public interface ICharacteristicPlan : IReadOnlyCharacteristicPlan
+{
+}

@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.plans.power;
+
+public interface IPowerPlan : IReadOnlyPowerPlan
+{
+}

@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.plans.skill;
+
+public interface ISkillPlan : IReadOnlySkillPlan
+{
+}

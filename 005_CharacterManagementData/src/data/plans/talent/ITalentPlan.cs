@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.plans.talent;
+
+public interface ITalentPlan : IReadOnlyTalentPlan
+{
+}
