@@ -44,7 +44,7 @@ namespace CharacterManagementData.io.database.talent
 
         public CharacterTalentDto GetCharacterTalentByBaseData(TalentBaseData baseData)
         {
-            var talentMatch = AllTalents.Single(talent => talent.TalentId == baseData.Id);
+            var talentMatch = AllTalents.Single(talent => talent.Name == baseData.Name);
 
             return GetCharacterTalent(talentMatch, baseData.Speciality);
         }

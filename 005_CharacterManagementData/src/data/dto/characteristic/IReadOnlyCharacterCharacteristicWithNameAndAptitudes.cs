@@ -1,0 +1,7 @@
+using CharacterData.data.dto.characteristic;
+
+namespace CharacterManagementData.data.dto.characteristic;
+
+public interface IReadOnlyCharacterCharacteristicWithNameAndAptitudes : IReadOnlyCharacterCharacteristicWithName, IAdvanceWithThreeAptitudes
+{
+}

@@ -1,0 +1,5 @@
+namespace CharacterManagementData.io.malignancy;
+
+public interface IFullMalignancySource : IMalignancySource, IRandomMalignancySource
+{
+}

@@ -1,0 +1,7 @@
+using CharacterManagementData.logic.mutation;
+
+namespace CharacterManagementData.io.mutation;
+
+public interface IFullMutationSource : IMutationSource, IRandomMutationSource
+{
+}
