@@ -2,24 +2,30 @@ namespace CharacterManagementData.logic.character;
 
 using creation;
 using data;
-using data.dto.aptitude;
+using CharacterData.data;
+using CharacterData.data.dto.aptitude;
 using data.dto.character;
-using data.dto.character.interfaces;
+using CharacterData.data.dto.character;
+using CharacterData.data.dto.character.interfaces;
 using data.dto.characteristic;
-using data.dto.malignancy;
-using data.dto.mutation;
+using CharacterData.data.dto.characteristic;
+using CharacterData.data.dto.malignancy;
+using CharacterData.data.dto.mutation;
 using data.dto.power;
+using CharacterData.data.dto.power;
 using data.dto.skill;
+using CharacterData.data.dto.skill;
 using data.dto.talent;
+using CharacterData.data.dto.talent;
 using data.dto.trait;
-using io;
+using CharacterData.data.dto.trait;
+using CharacterData.io;
 using io.malignancy;
 using io.mutation;
 using io.power;
 using io.skill;
 using io.talent;
-using requirement;
-using talentSet;
+using CharacterData.logic.talentSet;
 
 public abstract class CharacterManagementSet<AptitudeDto, CharacteristicDto, SkillDto, TalentDto, TraitDto, PowerDto, CharacterDto, CharacterTalentSource, CharacterPowerSource>
     : ICharacterManagementSet<AptitudeDto, CharacteristicDto, SkillDto, TalentDto, TraitDto, PowerDto, CharacterDto, CharacterTalentSource, CharacterPowerSource>

@@ -1,10 +1,12 @@
 namespace CharacterManagementData.logic.characteristics;
 
-using data.dto.character.interfaces.characteristic;
-using data.dto.character.interfaces.skill;
+using CharacterData.data.dto.character.interfaces.characteristic;
+using CharacterData.data.dto.character.interfaces.skill;
 using data.dto.characteristic;
+using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
 using data.dto.skill;
+using CharacterData.data.dto.skill;
 using skill;
 
 public sealed partial class AlternativeCharacteristicModifierForSkillHandler<CharacterDto>

@@ -1,10 +1,12 @@
 namespace CharacterManagementData.logic.characteristics;
 
-using data.dto.character.interfaces.characteristic;
-using data.dto.character.interfaces.talent;
+using CharacterData.data.dto.character.interfaces.characteristic;
+using CharacterData.data.dto.character.interfaces.talent;
 using data.dto.characteristic;
+using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
 using data.dto.talent;
+using CharacterData.data.dto.talent;
 using talent;
 
 public sealed partial class AlternativeCharacteristicModifierForTalentHandler<CharacterDto>

@@ -1,8 +1,10 @@
 namespace CharacterManagementData.logic.characteristics;
 
 using data;
-using data.dto.character.interfaces.characteristic;
+using CharacterData.data;
+using CharacterData.data.dto.character.interfaces.characteristic;
 using data.dto.characteristic;
+using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
 
 public abstract class AlternativeCharacteristicModifierHandler<PrimaryUpdateBaseData, FullPrimaryUpdate, CharacterDto>

@@ -5,8 +5,11 @@ using System.Linq;
 using CharacterManagementData.logic.characteristics.creation;
 using CharacterManagementData.logic.creation.step;
 using data.dto.character;
+using CharacterData.data.dto.character;
 using data.dto.characteristic;
+using CharacterData.data.dto.characteristic;
 using data.enums;
+using CharacterData.data.enums;
 
 public class CharacteristicsGenerator : ICharacteristicsGenerator
 {

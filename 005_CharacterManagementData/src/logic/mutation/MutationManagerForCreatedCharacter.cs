@@ -28,7 +28,7 @@ namespace CharacterManagementData.logic.mutation
         {
         }
 
-        protected override EliteAdvanceCreatedCharacterAdapter<TraitDto> GetEliteAdvanceAdapter(CreatedCharacter<TraitDto> character)
+        protected override IEliteAdvanceCharacterAdapter<ExtendedCharacterAptitude, ExtendedCharacterCharacteristic, ExtendedCharacterSkill, ExtendedCharacterTalent, TraitDto, ExtendedCharacterPower> GetEliteAdvanceAdapter(CreatedCharacter<TraitDto> character)
         {
             return new EliteAdvanceCreatedCharacterAdapter<TraitDto>(character);
         }

@@ -1,3 +1,5 @@
+using CharacterData.data.enums;
+
 namespace CharacterManagementData.data.dto.choiceResult;
 
 /// <summary>
@@ -11,14 +13,22 @@ public class ChoiceResultsChoicesOnlySet
 
     public List<SkillBaseData> SpecialitySkillsData { get; set; } = [];
 
+    public IReadOnlyList<long> ChoiceCharacteristicsData { get; set; } = [];
+
+    public List<EliteAdvanceType> ChoiceEliteAdvancesData { get; set; } = [];
+
     public bool HasAnyChoiceData() => ChoiceAptitudesData.Count > 0
                                       || ChoiceTalentsData.Count > 0
-                                      || SpecialitySkillsData.Count > 0;
+                                      || SpecialitySkillsData.Count > 0
+                                      || ChoiceCharacteristicsData.Count > 0
+                                      || ChoiceEliteAdvancesData.Count > 0;
 
     public ChoiceResultsChoicesOnlySet GetDataThatRequiresChoice() => new()
     {
         ChoiceAptitudesData  = [.. ChoiceAptitudesData],
         ChoiceTalentsData    = [.. ChoiceTalentsData],
-        SpecialitySkillsData = [.. SpecialitySkillsData]
+        SpecialitySkillsData = [.. SpecialitySkillsData],
+        ChoiceCharacteristicsData = [.. ChoiceCharacteristicsData],
+        ChoiceEliteAdvancesData = [.. ChoiceEliteAdvancesData]
     };
 }

@@ -2,19 +2,21 @@ namespace CharacterManagementData.logic.creation.builder;
 
 using activation;
 using common;
-using data.creation;
 using data.dto.character;
+using CharacterData.data.dto.character;
 using data.dto.characteristic;
+using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
 using data.dto.trait;
-using data.dto.wound;
+using CharacterData.data.dto.trait;
 using data.enums;
-using data.io;
+using CharacterData.data.enums;
 using elite;
+using CharacterData.logic.elite;
 using elite.rt2;
 using logic.trait;
 using mutation.factories;
-using talentSet;
+using CharacterData.logic.talentSet;
 
 public class RT2DefaultCreationBuilder : CreationTypeBaseDataBuilderBase, ICreationTypeBuilder
 {

@@ -13,6 +13,10 @@ public sealed class EliteAdvanceChoiceResultsSet : ChoiceResultsChoicesOnlySet, 
 
     public EliteAdvanceType? TriggeredEliteAdvance { get; set; }
 
+    public EliteAdvanceType? DeactivatedEliteAdvance { get; set; }
+
+    public bool BumpXpThresholds { get; set; }
+
     public IList<AptitudeBaseData> MandatoryAptitudesData { get; set; } = [];
 
     public bool DiscardOldAptitudes { get; set; }
