@@ -14,8 +14,8 @@ public sealed class AlternativeCharacteristicModifier<
 {
     public AlternativeCharacteristicModifier(
         PrimaryUpdateType primaryUpdate,
-        CharacteristicType characteristicType,
-        int characteristicModifier,
+        CharacteristicType characteristicType = CharacteristicType.UNKNOWN,
+        int characteristicModifier = 0,
         params string[] availableSpecialities)
     {
         PrimaryUpdate = primaryUpdate;

@@ -3,7 +3,6 @@ namespace CharacterManagementData.logic.characteristics;
 using CharacterData.data.dto.character.interfaces.characteristic;
 using CharacterData.data.dto.character.interfaces.talent;
 using data.dto.characteristic;
-using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
 using data.dto.talent;
 using CharacterData.data.dto.talent;

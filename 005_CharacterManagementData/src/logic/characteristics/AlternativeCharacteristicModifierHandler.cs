@@ -4,7 +4,6 @@ using data;
 using CharacterData.data;
 using CharacterData.data.dto.character.interfaces.characteristic;
 using data.dto.characteristic;
-using CharacterData.data.dto.characteristic;
 using data.dto.choiceResult;
 
 public abstract class AlternativeCharacteristicModifierHandler<PrimaryUpdateBaseData, FullPrimaryUpdate, CharacterDto>

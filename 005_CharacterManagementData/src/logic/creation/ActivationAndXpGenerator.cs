@@ -1,5 +1,6 @@
 using CharacterData.data.dto.character.interfaces;
 using CharacterManagementData.logic.activation;
+using CharacterManagementData.logic.creation.step;
 using System.Linq;
 
 namespace CharacterManagementData.logic.creation

@@ -16,15 +16,7 @@ public class AstropathAdvance : SelfSavedEliteAdvance
     {
         EliteAdvanceChoiceResultsSet resultsData = resultsSet ??= new EliteAdvanceChoiceResultsSet();
 
-        List<TraitBaseData> traitsData = [];
-        CollectionsMarshal.SetCount(traitsData, 2);
-
-        int index = 0;
-        Span<TraitBaseData> traitsSpan = CollectionsMarshal.AsSpan(traitsData);
-        traitsSpan[index] = new TraitBaseData(TraitType.SoulBound, null, null);
-        index++;
-        traitsSpan[index] = new TraitBaseData(TraitType.UnnaturalSenses, -1, 8);
-        index++;
+        List<TraitBaseData> traitsData = [new TraitBaseData(TraitType.SoulBound, null, null), new TraitBaseData(TraitType.UnnaturalSenses, -1, 8)];
 
         resultsData.TraitsData = traitsData;
 

@@ -39,6 +39,26 @@ public abstract class EliteAdvanceCharacterAdapterBase<AptitudeDto, Characterist
 
     protected CharacterDto Character { get; } = character;
 
+    public long Id => Character.Id;
+
+    public int Corruption
+    {
+        get => Character.Corruption;
+        set => Character.Corruption = value;
+    }
+
+    public EliteAdvanceData GetCharacterAdvanceByType(EliteAdvanceType type) => Character.GetAdvanceByType(type);
+    public IEnumerable<string> GetAllTalentSets() => Character.GetAllTalentSets();
+    public IEnumerable<string> GetAllActivePowerSets() => Character.GetAllActivePowerSets();
+
+    public void ClearPlans()
+    {
+        foreach (var characteristic in Character.Characteristics) ClearCharacteristicPlans(characteristic);
+        foreach (var skill in Character.Skills) ClearSkillPlans(skill);
+        foreach (var talent in Character.Talents) ClearTalentPlans(talent);
+        foreach (var power in Character.Powers) ClearPowerPlans(power);
+    }
+
     public abstract void AddEliteAdvance(EliteAdvanceData eliteAdvanceData);
     public abstract ICharacterCharacteristic? GetCharacterCharacteristicByType(CharacteristicType type);
     public abstract ICharacterSkill? GetCharacterSkill(string name, string? speciality);
@@ -77,6 +97,7 @@ public abstract class EliteAdvanceCharacterAdapterWithNames<AptitudeDto, Charact
         CharacterData.data.dto.character.interfaces.aptitude.ICharacterWithEditableAptitudes<AptitudeDto>
 {
     public sealed override ICharacterWithEditableAptitudes<AptitudeDto> CharacterWithAptitudes => Character;
+    public sealed override IReadOnlyList<CharacteristicDto> CharacterCharacteristics => Character.Characteristics;
 
     public sealed override ICharacterCharacteristic? GetCharacterCharacteristicByType(CharacteristicType type)
     {

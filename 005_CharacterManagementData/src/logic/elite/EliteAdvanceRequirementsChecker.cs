@@ -39,7 +39,7 @@ namespace CharacterManagementData.logic.elite
         public Dictionary<string, int> TalentGroupRequirements { get; }
         public Dictionary<CreationStage, string> CreationStepRequirements { get; }
 
-        public void AddSimpleSkillRequirement(SkillType type, int rank, string speciality = null)
+        public void AddSimpleSkillRequirement(SkillType type, int rank = 1, string speciality = null)
         {
             SkillRequirements[new SkillBaseData(type, speciality)] = rank;
         }

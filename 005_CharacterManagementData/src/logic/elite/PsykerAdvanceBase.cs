@@ -1,3 +1,4 @@
+using CharacterData.data.dto;
 using CharacterData.data.dto.character.interfaces;
 using CharacterData.data.dto.mutation;
 using CharacterData.data.dto.skill;

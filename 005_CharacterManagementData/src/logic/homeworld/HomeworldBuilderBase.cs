@@ -48,13 +48,13 @@ namespace CharacterManagementData.logic.homeworld
 
         #endregion
 
-        protected CharacteristicModifierData GetCharacteristicModifier(CharacteristicType firstAptitudeType, bool isPositive)
+        protected CharacteristicModifierData GetCharacteristicModifier(CharacteristicType firstAptitudeType, bool isPositive = true)
         {
             return new(firstAptitudeType, isPositive ? 3 : -3);
         }
 
         protected CharacteristicModifierData GetCharacteristicModifierWithoutNumberInLabel(
-            CharacteristicType firstAptitudeType, bool isPositive)
+            CharacteristicType firstAptitudeType, bool isPositive = true)
         {
             return new CharacteristicModifierDataWithoutNumberInLabel(firstAptitudeType, isPositive ? 3 : -3);
         }

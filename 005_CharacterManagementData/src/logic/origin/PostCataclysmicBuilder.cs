@@ -48,7 +48,7 @@ public sealed class PostCataclysmicBuilder : OriginBuilderBase
         => null;
 
     protected sealed override CreationPointsData? BuildCreationPointsData()
-        => new (PointsChoiceType.INSANITY, rollType: RollType.D5);
+        => new (PointsChoiceType.INSANITY, 0, RollType.D5);
 
     protected override void BuildWoundsModifier()
         => _stepToBuild.WoundsModifier = 0;

@@ -1,4 +1,5 @@
 using CharacterData.data.dto.character;
+using CharacterData.data.dto.character.interfaces.talent;
 using CharacterData.data.dto.creationStep;
 using CharacterData.data.dto.power;
 using CharacterData.data.dto.skill;
@@ -15,7 +16,8 @@ namespace CharacterManagementData.data.dto.character;
 /// </summary>
 public class CreatedCharacter<TraitDto>
     : MoreEditableCharacter<ExtendedCharacterCharacteristic, ExtendedCharacterSkill, ExtendedCharacterTalent, TraitDto, ExtendedCharacterPower>,
-      ICharacterWithEditableCharacteristics
+      ICharacterWithEditableCharacteristics,
+      ICharacterWithNamesAndFullyEditableTalents<ExtendedCharacterTalent>
     where TraitDto : ExtendedCharacterTrait
 {
     private readonly List<CreationStep> _creationSteps = [];
@@ -27,6 +29,8 @@ public class CreatedCharacter<TraitDto>
         _creationSteps.Clear();
         _creationSteps.AddRange(steps);
     }
+
+    public void RemoveTalent(ExtendedCharacterTalent talent) => InternalTalents.Remove(talent);
 
     public void SetCharacteristics(IEnumerable<ExtendedCharacterCharacteristic> characteristics)
     {

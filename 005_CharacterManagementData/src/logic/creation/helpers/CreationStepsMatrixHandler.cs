@@ -45,8 +45,7 @@ public abstract class CreationStepsMatrixHandler<TDataType>
 
         var stagesToHandle = matchHelpRequest.CreationType.Stages.Except(UnimportantStages).ToImmutableArray();
         
-        _stepsGroupedByType = new Dictionary<CreationStage, IEnumerable<CommonCreationStepChoicesSet>>(
-            stagesToHandle.Select(s => new KeyValuePair<CreationStage, IEnumerable<CommonCreationStepChoicesSet>>(s, GetStepsForStage(s))));
+        _stepsGroupedByType = stagesToHandle.ToDictionary(s => s, s => (IEnumerable<CommonCreationStepChoicesSet>)GetStepsForStage(s));
         
         _stagesWithNoChanceForAnyMatch = stagesToHandle.Where(s => !_stepsGroupedByType[s].Any(DoesStepContainSearchedData)).ToList();
         
