@@ -12,6 +12,9 @@ public sealed class SkillBaseData : IElementThatCanBeEmpty,
 {
     public static SkillBaseData Empty { get; } = new(SkillType.NONE);
 
+    private static readonly SkillType[] SpecialistTypes =
+        [SkillType.COMMON_LORE, SkillType.FORBIDDEN_LORE, SkillType.LINGUISTICS, SkillType.SCHOLASTIC_LORE, SkillType.TRADE];
+
     public SkillBaseData(SkillType type, string? spec = null, bool withRequirementToGetSpeciality = false)
     {
         Type                           = type;
@@ -33,7 +36,7 @@ public sealed class SkillBaseData : IElementThatCanBeEmpty,
     public bool WithRequirementToGetSpeciality { get; }
 
     [JsonIgnore]
-    public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality;
+    public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality || SpecialistTypes.Contains(Type);
 
     [JsonIgnore]
     public bool IsEmpty => Type == SkillType.NONE;
