@@ -154,6 +154,46 @@ public abstract class EliteAdvance
         return result;
     }
 
+    private static readonly EliteAdvanceType[] Dh2Advances =
+    [
+        EliteAdvanceType.Inquisitor, EliteAdvanceType.XenoHybrisAgent, EliteAdvanceType.TemplarCalix, EliteAdvanceType.RisingRogueTrader,
+        EliteAdvanceType.GenHeretek, EliteAdvanceType.DaemonHunter, EliteAdvanceType.ServitorMaster, EliteAdvanceType.Exorcist,
+        EliteAdvanceType.TzeentchianFlameMaster, EliteAdvanceType.OrdoXenosCrusader, EliteAdvanceType.Diviner,
+        EliteAdvanceType.RadicalElectroPriest, EliteAdvanceType.XenotechInquisitiorialIndagator, EliteAdvanceType.SistersOfBattle,
+        EliteAdvanceType.XenoHybrisLoremaster, EliteAdvanceType.XenoHybrisAssassin, EliteAdvanceType.RadicalSecutor
+    ];
+
+    private static readonly EliteAdvanceType[] OwAdvances =
+    [
+        EliteAdvanceType.ChangeSpeciality, EliteAdvanceType.SpecialityCareerDedication, EliteAdvanceType.Guardsman,
+        EliteAdvanceType.HeavyGunner, EliteAdvanceType.Medic, EliteAdvanceType.RegimentSoldier, EliteAdvanceType.Sergeant,
+        EliteAdvanceType.WeaponSpecialist, EliteAdvanceType.Brawler, EliteAdvanceType.Breacher, EliteAdvanceType.Commander,
+        EliteAdvanceType.FieldChirurgeon, EliteAdvanceType.MasterOfOrdnance, EliteAdvanceType.Scout, EliteAdvanceType.Sentry,
+        EliteAdvanceType.Sharpshooter, EliteAdvanceType.TankAce, EliteAdvanceType.Commissar, EliteAdvanceType.MinistorumPriest,
+        EliteAdvanceType.IncinerantPriest, EliteAdvanceType.Praecentor, EliteAdvanceType.Prelate, EliteAdvanceType.RectorErudite,
+        EliteAdvanceType.Ogryn, EliteAdvanceType.BoneHead, EliteAdvanceType.Bulwark, EliteAdvanceType.GunLugger,
+        EliteAdvanceType.Ratling, EliteAdvanceType.Fixer, EliteAdvanceType.Longshooter, EliteAdvanceType.Trailblazer,
+        EliteAdvanceType.SanctionedPsyker, EliteAdvanceType.StormTrooper, EliteAdvanceType.TechPriestEnginseer,
+        EliteAdvanceType.ArchitectusMagna, EliteAdvanceType.CrimsonExemplar, EliteAdvanceType.EnginseerPrime,
+        EliteAdvanceType.VeteranOfManyLives
+    ];
+
+    /// <summary>
+    /// The elite advances of a creation type: those of its game line (the dh2, rt2, ow and tl advances),
+    /// with the psyker advances where the creation type has psychic powers.
+    /// </summary>
+    public static IEnumerable<EliteAdvanceType> GetAvailableEliteAdvancesPerCreationType(string creationTypeName) => creationTypeName switch
+    {
+        "DH2Default" or "DH2ObrivelDefault" => [EliteAdvanceType.Psyker, EliteAdvanceType.Astropath, EliteAdvanceType.Untouchable, .. Dh2Advances],
+        "Borderhammer" => [EliteAdvanceType.Psyker, EliteAdvanceType.Astropath, EliteAdvanceType.Untouchable, .. Dh2Advances,
+            EliteAdvanceType.SlaaneshFanboy, EliteAdvanceType.GangLeader, EliteAdvanceType.DoctorMutant, EliteAdvanceType.Terminator],
+        "RT2Default" or "RT2Obrivel" => [EliteAdvanceType.Psyker, EliteAdvanceType.Astropath, EliteAdvanceType.Untouchable,
+            EliteAdvanceType.UnrelentingSeeker, EliteAdvanceType.CaptainOfNikataPrime, EliteAdvanceType.TechArmOfTheInquisition, EliteAdvanceType.OneManArmy],
+        "OWDefault" or "OWObrivel" => [EliteAdvanceType.Psyker, .. OwAdvances],
+        "DWObrivel" => [],
+        _ => throw new ArgumentException("Invalid creation type: " + creationTypeName, nameof(creationTypeName))
+    };
+
     protected static SkillBaseData CreateSkillData(SkillType type, string? speciality = null)
     {
         return new SkillBaseData(type, speciality, false);
