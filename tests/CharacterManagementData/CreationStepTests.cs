@@ -1,5 +1,7 @@
+using CharacterData.data;
 using CharacterData.data.enums;
 using CharacterManagementData.data.dto.creation;
+using CharacterManagementData.logic.common;
 using CharacterManagementData.logic.creation.step.factory;
 using Xunit;
 
@@ -27,12 +29,18 @@ public sealed class CreationStepTests
     [InlineData(CreationStage.Chapter)]
     [InlineData(CreationStage.DeathwatchSpeciality)]
     [InlineData(CreationStage.OwSpeciality)]
-    public void EveryStageOffersStepsWithDistinctNames(CreationStage stage)
+    public void EveryStageOffersStepsWithDistinctNamesAndNamedElements(CreationStage stage)
     {
+        static IEnumerable<string> Labels<T>(ElementsToReceiveManager<T> manager) where T : IElementWithLabel
+            => manager.ForcedElements.Concat(manager.ChoiceElements.SelectMany(c => c)).Select(e => e.Label);
+
         var steps = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(stage));
 
         Assert.NotEmpty(steps);
         Assert.Equal(steps.Count, steps.Select(s => s.Name).Distinct().Count());
+        Assert.All(steps.SelectMany(s => Labels(s.SkillManager).Concat(Labels(s.TalentManager)).Concat(Labels(s.TraitManager))
+                .Concat(Labels(s.AptitudeManager)).Concat(Labels(s.CharacteristicModifierManager))),
+            label => Assert.False(string.IsNullOrWhiteSpace(label)));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using CharacterData.data;
+using CharacterData.data.dto.trait;
 using CharacterData.data.enums;
 
 namespace CharacterManagementData.data.dto.choiceResult;
@@ -22,7 +23,9 @@ public sealed class TraitBaseData : IElementWithLabel,
 
     public long? CharacteristicId { get; }
 
-    public string Label => HowMany == null ? Type.ToString() : $"{Type} ({HowMany})";
+    public string Name => StandaloneTrait.TraitDictionary[Type];
+
+    public string Label => HowMany == null ? Name : $"{Name} ({HowMany})";
 
     public bool Equals(TraitBaseData? other) => !ReferenceEquals(other, null)
                                                 && Type == other.Type
