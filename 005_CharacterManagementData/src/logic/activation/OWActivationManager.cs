@@ -15,9 +15,9 @@ public sealed class OWActivationManager : IActivationManager
     public string InactiveCharacterDisplayInfo
         => $"A Sanctioned Psyker starts with up to {PsychicPowersXp} XP worth of psychic powers. Choose them before the character is activated.";
 
-    public int? GetPreActivationXp(IRequirementsDataSource requirementsDataSource)
+    public int? GetPreActivationXp(IRequirementsDataSource? requirementsDataSource)
         => ShouldCharacterBeActive(requirementsDataSource) ? null : PsychicPowersXp;
 
-    public bool ShouldCharacterBeActive(IRequirementsDataSource requirementsDataSource)
-        => requirementsDataSource.Character.GetAdvanceByType(EliteAdvanceType.Psyker) == null;
+    public bool ShouldCharacterBeActive(IRequirementsDataSource? requirementsDataSource)
+        => requirementsDataSource?.Character.GetStepByStage(CreationStage.Speciality)?.Name != "Sanctioned Psyker";
 }
