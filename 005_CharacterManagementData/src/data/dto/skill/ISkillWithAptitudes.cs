@@ -1,5 +1,7 @@
+using CharacterData.data.dto.skill;
+
 namespace CharacterManagementData.data.dto.skill;
 
-public interface ISkillWithAptitudes : IAdvanceWithMandatoryAptitudes
+public interface ISkillWithAptitudes : IAdvanceWithMandatoryAptitudes, ISkill
 {
 }
