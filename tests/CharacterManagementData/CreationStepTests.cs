@@ -1,5 +1,15 @@
+using System.Collections.Immutable;
 using CharacterData.data;
+using CharacterData.data.dto;
+using CharacterData.data.dto.skill;
 using CharacterData.data.enums;
+using CharacterData.logic.talentSet;
+using CharacterManagementData.data.dto.character;
+using CharacterManagementData.data.dto.choiceResult;
+using CharacterManagementData.io.skill;
+using CharacterManagementData.logic.characteristics;
+using CharacterManagementData.logic.creation.step;
+using CharacterManagementData.logic.skill;
 using CharacterManagementData.data.dto.creation;
 using CharacterManagementData.logic.common;
 using CharacterManagementData.logic.creation.step.factory;
@@ -54,5 +64,37 @@ public sealed class CreationStepTests
         Assert.Equal(["Weapon Training (Solid Projectile)"], navy.TalentManager.ForcedElements.Select(t => t.Label));
         Assert.Equal(["Offence", "Tech"], navy.AptitudeManager.ChoiceElements.Single().Select(a => a.Name));
         Assert.Empty(navy.AptitudeManager.ForcedElements);
+    }
+
+    private sealed class Skills : ICharacterSkillSource<StandaloneSkill, ExtendedCharacterSkill>
+    {
+        public ExtendedCharacterSkill GetCharacterSkillByType(SkillType type, string? speciality = null)
+            => new(new StandaloneSkill(StandaloneSkill.SkillDictionary[type]) { Id = (long)type }, speciality);
+
+        public bool IsSkillSpecialist(string name) => false;
+    }
+
+    private static ChosenCreationStageOutput Output(CommonCreationStepChoicesSet step, params SkillBaseData[] chosenSkills)
+        => new(step.Name, [step.GetChosenStepBaseData()], step.AptitudeManager.ForcedElements, step.TalentManager.ForcedElements,
+            [.. step.SkillManager.ForcedElements, .. chosenSkills], step.TraitManager.ForcedElements,
+            step.CharacteristicModifierManager.ForcedElements, Array.Empty<Disorder>(), [], [],
+            [step.AlternativeCharacteristicModifierForTalent], [step.AlternativeCharacteristicModifierForSkill], 0, 0, 0, 0, 0, null);
+
+    [Fact]
+    public void ChosenStepsGiveTheCharacterTheirSkillsAndRaiseASkillGivenTwice()
+    {
+        var navy = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Background))
+            .Single(s => s.Name == "Imperial Navy");
+        var storage = new CreationStepsStorage(ImmutableList.Create(CreationStage.Background, CreationStage.Role));
+        storage.SetStandardCreationStageOutput(Output(navy, navy.SkillManager.ChoiceElements[0][1]), CreationStage.Background);
+        storage.SetStandardCreationStageOutput(Output(new CommonCreationStepChoicesSet("Drilled"), new SkillBaseData(SkillType.ATHLETICS)),
+            CreationStage.Role);
+        var character = new CreatedCharacter { CreationType = "DH2Default", TalentSet = new DH2DefaultTalentSetBuilder().GetTalentSet() };
+
+        new SkillGenerator(new Skills()).Generate(character, storage);
+
+        Assert.Equal(["Athletics 2", "Common Lore (Imperial Navy) 1", "Intimidate 1", "Navigate (Stellar) 1"],
+            character.Skills.Select(s => $"{s.Label} {s.Rank}").OrderBy(l => l));
+        Assert.Equal(["Imperial Navy", "Drilled"], storage.GetAllChosenStepsToSaveInCharacter().Select(s => s.Name));
     }
 }
