@@ -12,6 +12,7 @@ using CharacterManagementData.io.skill;
 using CharacterManagementData.io.talent;
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.characteristics;
+using CharacterManagementData.logic.creation;
 using CharacterManagementData.logic.elite;
 using Xunit;
 
@@ -117,5 +118,26 @@ public sealed class CharacterRulesTests
 
         character.AddEliteAdvance(gains.EliteAdvanceData);
         Assert.Null(exorcist.ApplyChoiceChanges(source)!.EliteAdvanceData);
+    }
+
+    [Theory]
+    [InlineData("DH2Default")]
+    [InlineData("DH2ObrivelDefault")]
+    [InlineData("Borderhammer")]
+    [InlineData("RT2Default")]
+    [InlineData("RT2Obrivel")]
+    [InlineData("OWDefault")]
+    [InlineData("OWObrivel")]
+    [InlineData("DWObrivel")]
+    public void EveryEliteAdvanceOfACreationTypeCanBeTaken(string creationTypeName)
+    {
+        var creationType = creationTypeName.ParseCreationType();
+        var fullData = creationTypeName.ToCreationBuilder().GetCreationTypeFullBaseData();
+        var character = new CreatedCharacter { Name = "Test", CreationType = creationTypeName, TalentSet = fullData.PossibleTalentSets[0] };
+        var source = Requirements(character);
+
+        var advances = creationType.EliteAdvances.Select(type => EliteAdvance.CreateNewAdvance(type, source, creationType.PsykerFactory)).ToList();
+
+        Assert.Equal(creationType.EliteAdvances.Count, advances.Select(a => a.Name).Distinct().Count());
     }
 }
