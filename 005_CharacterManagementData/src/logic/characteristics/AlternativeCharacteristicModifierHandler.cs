@@ -1,7 +1,8 @@
 namespace CharacterManagementData.logic.characteristics;
 
 using data;
-using data.dto.character.interfaces.characteristic;
+using CharacterData.data;
+using CharacterData.data.dto.character.interfaces.characteristic;
 using data.dto.characteristic;
 using data.dto.choiceResult;
 

@@ -4,11 +4,12 @@ using System.Collections.Frozen;
 using System.Linq;
 using CharacterManagementData.logic.characteristics.creation;
 using CharacterManagementData.logic.creation.step;
-using CharacterManagementData.logic.dice;
-using CharacterManagementData.logic.dice.resolvement;
 using data.dto.character;
+using CharacterData.data.dto.character;
 using data.dto.characteristic;
+using CharacterData.data.dto.characteristic;
 using data.enums;
+using CharacterData.data.enums;
 
 public class CharacteristicsGenerator : ICharacteristicsGenerator
 {

@@ -13,7 +13,6 @@ using CharacterManagementData.data.dto.character;
 using CharacterManagementData.data.dto.choiceResult;
 using System.Collections.Generic;
 using System.Linq;
-using CharacterData.data.dto.extensions;
 using CharacterData.data.dto.aptitude;
 using CharacterData.data.dto.characteristic;
 
@@ -40,7 +39,7 @@ namespace CharacterManagementData.logic.elite
         public Dictionary<string, int> TalentGroupRequirements { get; }
         public Dictionary<CreationStage, string> CreationStepRequirements { get; }
 
-        public void AddSimpleSkillRequirement(SkillType type, int rank, string speciality = null)
+        public void AddSimpleSkillRequirement(SkillType type, int rank = 1, string speciality = null)
         {
             SkillRequirements[new SkillBaseData(type, speciality)] = rank;
         }

@@ -3,7 +3,6 @@ using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.data.dto.creation;
 using CharacterManagementData.data.enums;
 using CharacterManagementData.logic.creation.step;
-using CharacterManagementData.logic.xml.mapper.creation;
 using System.Collections.Generic;
 
 namespace CharacterManagementData.logic.homeworld
@@ -49,13 +48,13 @@ namespace CharacterManagementData.logic.homeworld
 
         #endregion
 
-        protected CharacteristicModifierData GetCharacteristicModifier(CharacteristicType firstAptitudeType, bool isPositive)
+        protected CharacteristicModifierData GetCharacteristicModifier(CharacteristicType firstAptitudeType, bool isPositive = true)
         {
             return new(firstAptitudeType, isPositive ? 3 : -3);
         }
 
         protected CharacteristicModifierData GetCharacteristicModifierWithoutNumberInLabel(
-            CharacteristicType firstAptitudeType, bool isPositive)
+            CharacteristicType firstAptitudeType, bool isPositive = true)
         {
             return new CharacteristicModifierDataWithoutNumberInLabel(firstAptitudeType, isPositive ? 3 : -3);
         }
