@@ -1,0 +1,1 @@
+-- data: see CharacterData.schema.sql
