@@ -1,7 +1,9 @@
 -- Schema of CharacterData.db, the game database the program opens (LocalCharacterDbContext, Database.Migrate()).
 -- Produced once by EF Core 3.1.8's SQLite migrations SQL generator from the model in
 -- src/Migrations/LocalCharacterDbContextModelSnapshot.cs (the model after DH8EliteAdvances), with the talent and
--- power set matchers one-to-many as the entity classes in 002 declare them (TalentEntity.Sets, PowerEntity.Sets).
+-- power set matchers one-to-many as the entity classes in 002 declare them (TalentEntity.Sets, PowerEntity.Sets),
+-- and with PowerSkillRequirement.choice, which DH8EliteAdvances adds and PowerSkillRequirementEntity maps but the
+-- snapshot lacks.
 -- The build turns this file and CharacterData.data.sql into CharacterData.db in the output folder.
 PRAGMA foreign_keys = ON;
 CREATE TABLE "Aptitudes" (
@@ -161,6 +163,7 @@ CREATE TABLE "PowerCharacteristicRequirement" (
 );
 CREATE TABLE "PowerSkillRequirement" (
     "id" INTEGER NOT NULL CONSTRAINT "PK_PowerSkillRequirement" PRIMARY KEY AUTOINCREMENT,
+    "choice" INTEGER NOT NULL,
     "powerId" INTEGER NOT NULL,
     "rank" INTEGER NOT NULL,
     "skillId" INTEGER NOT NULL,
