@@ -1345,6 +1345,47 @@ INSERT INTO "Mutations" ("id", "set", "randomMinimum", "randomMaximum", "name", 
     (39, 'Obrivel', 96, 99, 'Hideous Strength', NULL, 'Unnatural Strength (1).'),
     (40, 'Obrivel', 100, 100, 'Multiple Appendages', NULL, 'Extra limbs; gains Multiple Arms.');
 
+-- What a mutation gives: traits (with their rating) and characteristic modifiers.
+INSERT INTO "MutationTraits" ("id", "mutationId", "traitId", "howMany", "characteristicId") VALUES
+    (1, 2, 17, 2, NULL),
+    (2, 6, 10, NULL, NULL),
+    (3, 11, 12, 1, NULL),
+    (4, 12, 18, NULL, NULL),
+    (5, 15, 18, NULL, NULL),
+    (6, 16, 20, 1, NULL),
+    (7, 18, 27, 1, NULL),
+    (8, 19, 30, 1, NULL),
+    (9, 20, 16, NULL, NULL),
+    (10, 22, 17, 2, NULL),
+    (11, 26, 10, NULL, NULL),
+    (12, 31, 12, 1, NULL),
+    (13, 32, 18, NULL, NULL),
+    (14, 35, 18, NULL, NULL),
+    (15, 36, 20, 1, NULL),
+    (16, 38, 27, 1, NULL),
+    (17, 39, 30, 1, NULL),
+    (18, 40, 16, NULL, NULL);
+
+INSERT INTO "MutationCharacteristics" ("id", "mutationId", "characteristicId", "value") VALUES
+    (1, 5, 3, 10),
+    (2, 5, 4, 10),
+    (3, 5, 5, -10),
+    (4, 8, 1, -10),
+    (5, 8, 2, -10),
+    (6, 9, 6, -10),
+    (7, 12, 6, -10),
+    (8, 14, 9, -10),
+    (9, 16, 4, 10),
+    (10, 25, 3, 10),
+    (11, 25, 4, 10),
+    (12, 25, 5, -10),
+    (13, 28, 1, -10),
+    (14, 28, 2, -10),
+    (15, 29, 6, -10),
+    (16, 32, 6, -10),
+    (17, 34, 9, -10),
+    (18, 36, 4, 10);
+
 -- Malignancies: the d100 malignancy roll, 1..100 covered without gaps.
 INSERT INTO "Malignancies" ("id", "randomMinimum", "randomMaximum", "name", "description") VALUES
     (1, 1, 5, 'Palsy', 'Tremors; -1d10 Agility.'),
