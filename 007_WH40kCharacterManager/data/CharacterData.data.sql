@@ -281,16 +281,14 @@ INSERT INTO "Talents" ("id", "name", "tier", "firstAptitudeId", "secondAptitudeI
     (114, 'Weapon Training', 1, 1, 12, 1, 0, 'Use weapons of the chosen group without penalty.'),
     (115, 'Weapon-Tech', 1, 7, 15, 0, 0, 'Tune a weapon to gain extra damage.');
 
--- Talent sets: every talent above belongs to each main talent set (one per creation type).
+-- Talent sets: every talent above belongs to each main talent set (the sets the creation types offer).
 INSERT INTO "TalentSetMatcher" ("talentId", "name")
 SELECT t."id", s."name" FROM "Talents" t CROSS JOIN (SELECT column1 AS "name" FROM (VALUES
     ('DH2Default'),
-    ('OWDefault'),
     ('RT2Default'),
-    ('Borderhammer'),
+    ('OWDefault'),
     ('ObrivelDefault'),
     ('OWObrivel'),
-    ('RT2Obrivel'),
     ('DWObrivel'))) s;
 
 -- Talent requirements: characteristic thresholds, skill ranks (1 known, 2 +10 ...), talents, traits.
