@@ -134,7 +134,7 @@ public sealed class GameDatabaseTests : IDisposable
         RulesSources().SelectMany(text => Regex.Matches(text, pattern).Cast<Match>().Select(m => m.Groups[1].Value)).Distinct();
 
     private static IEnumerable<T> NamedMembers<T>(T none) where T : struct, Enum =>
-        Literals(typeof(T).Name + @"\.(\w+)").Select(name => (T)Enum.Parse(typeof(T), name)).Where(t => !t.Equals(none)).Distinct();
+        Literals(@"\b" + typeof(T).Name + @"\.(\w+)").Select(name => (T)Enum.Parse(typeof(T), name)).Where(t => !t.Equals(none)).Distinct();
 
     private sealed class TraitSource(IReadOnlyCrudServicesAsync database) : TraitDatabaseSource<ExtendedCharacterTrait>(database)
     {
