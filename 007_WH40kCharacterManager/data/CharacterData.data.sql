@@ -98,72 +98,72 @@ INSERT INTO "Characteristics" ("id", "name", "firstAptitudeId", "secondAptitudeI
 
 -- Skills (StandaloneSkill.SkillDictionary) with their two aptitudes.
 INSERT INTO "Skills" ("id", "name", "firstAptitudeId", "secondAptitudeId", "isSpecialist") VALUES
-    (1, 'Acrobatics', 6, 1, 0),
-    (2, 'Athletics', 4, 1, 0),
-    (3, 'Awareness', 8, 18, 0),
-    (4, 'Charm', 10, 19, 0),
-    (5, 'Command', 10, 17, 0),
-    (6, 'Commerce', 7, 16, 0),
-    (7, 'Common Lore', 7, 1, 1),
-    (8, 'Deceive', 10, 19, 0),
-    (9, 'Dodge', 6, 13, 0),
-    (10, 'Forbidden Lore', 7, 16, 1),
-    (11, 'Inquiry', 10, 19, 0),
-    (12, 'Interrogation', 9, 19, 0),
-    (13, 'Intimidate', 4, 19, 0),
-    (14, 'Linguistics', 7, 1, 1),
-    (15, 'Logic', 7, 16, 0),
-    (16, 'Medicae', 7, 18, 0),
-    (17, 'Navigate (Surface)', 7, 18, 0),
-    (18, 'Navigate (Stellar)', 7, 18, 0),
-    (19, 'Navigate (Warp)', 7, 18, 0),
-    (20, 'Operate (Aeronautica)', 6, 18, 0),
-    (21, 'Operate (Surface)', 6, 18, 0),
-    (22, 'Operate (Voidship)', 6, 18, 0),
-    (23, 'Parry', 2, 13, 0),
-    (24, 'Psyniscience', 8, 14, 0),
-    (25, 'Scholastic Lore', 7, 16, 1),
-    (26, 'Scrutiny', 8, 1, 0),
-    (27, 'Security', 7, 15, 0),
-    (28, 'Sleight of Hand', 6, 16, 0),
-    (29, 'Stealth', 6, 18, 0),
-    (30, 'Survival', 8, 18, 0),
-    (31, 'Tech-Use', 7, 15, 0),
-    (32, 'Trade', 7, 1, 1),
-    (33, 'Barter', 10, 19, 1),
-    (34, 'CA', 6, 1, 0),
-    (35, 'CD', 6, 1, 0),
-    (36, 'Climb', 4, 1, 0),
-    (37, 'Codex', 7, 16, 1),
-    (38, 'Common Lore Tech', 7, 1, 0),
-    (39, 'Conceal', 6, 16, 0),
-    (40, 'Cool', 9, 13, 0),
-    (41, 'Drive', 6, 18, 0),
-    (42, 'Evaluate', 7, 16, 0),
-    (43, 'Fieldcraft', 7, 16, 1),
-    (44, 'Investigation', 10, 19, 0),
-    (45, 'Lip Reading', 8, 18, 0),
-    (46, 'Lore Adeptus Ministrorum', 7, 16, 0),
-    (47, 'Lore Language', 7, 1, 1),
-    (48, 'Literacy', 7, 1, 0),
-    (49, 'Navigate', 7, 18, 0),
-    (50, 'Navigate Primitive', 7, 18, 0),
-    (51, 'Operate', 6, 18, 0),
-    (52, 'Outsider', 8, 19, 0),
-    (53, 'Perception', 8, 1, 0),
-    (54, 'Performer', 10, 19, 0),
-    (55, 'Pilot', 6, 18, 0),
-    (56, 'Query', 10, 19, 0),
-    (57, 'Secret Tongue', 7, 19, 0),
-    (58, 'Significant Lore', 7, 16, 0),
-    (59, 'SLC', 7, 16, 0),
-    (60, 'Specialist', 7, 16, 1),
-    (61, 'Specialist Weapons', 2, 12, 0),
-    (62, 'Streetwise', 10, 19, 0),
-    (63, 'Survivalist', 8, 18, 0),
-    (64, 'Shadow', 6, 18, 0),
-    (65, 'Tracking', 7, 18, 0),
-    (66, 'Whip', 2, 12, 0);
+    (1, 'Acrobatics', 6, 1, 0), -- Agility, General
+    (2, 'Athletics', 4, 1, 0), -- Strength, General
+    (3, 'Awareness', 8, 18, 0), -- Perception, Fieldcraft
+    (4, 'Charm', 10, 19, 0), -- Fellowship, Social
+    (5, 'Command', 10, 17, 0), -- Fellowship, Leadership
+    (6, 'Commerce', 7, 16, 0), -- Intelligence, Knowledge
+    (7, 'Common Lore', 7, 1, 1), -- Intelligence, General
+    (8, 'Deceive', 10, 19, 0), -- Fellowship, Social
+    (9, 'Dodge', 6, 13, 0), -- Agility, Defence
+    (10, 'Forbidden Lore', 7, 16, 1), -- Intelligence, Knowledge
+    (11, 'Inquiry', 10, 19, 0), -- Fellowship, Social
+    (12, 'Interrogation', 9, 19, 0), -- Willpower, Social
+    (13, 'Intimidate', 4, 19, 0), -- Strength, Social
+    (14, 'Linguistics', 7, 1, 1), -- Intelligence, General
+    (15, 'Logic', 7, 16, 0), -- Intelligence, Knowledge
+    (16, 'Medicae', 7, 18, 0), -- Intelligence, Fieldcraft
+    (17, 'Navigate (Surface)', 7, 18, 0), -- Intelligence, Fieldcraft
+    (18, 'Navigate (Stellar)', 7, 18, 0), -- Intelligence, Fieldcraft
+    (19, 'Navigate (Warp)', 7, 18, 0), -- Intelligence, Fieldcraft
+    (20, 'Operate (Aeronautica)', 6, 18, 0), -- Agility, Fieldcraft
+    (21, 'Operate (Surface)', 6, 18, 0), -- Agility, Fieldcraft
+    (22, 'Operate (Voidship)', 6, 18, 0), -- Agility, Fieldcraft
+    (23, 'Parry', 2, 13, 0), -- Weapon Skill, Defence
+    (24, 'Psyniscience', 8, 14, 0), -- Perception, Psyker
+    (25, 'Scholastic Lore', 7, 16, 1), -- Intelligence, Knowledge
+    (26, 'Scrutiny', 8, 1, 0), -- Perception, General
+    (27, 'Security', 7, 15, 0), -- Intelligence, Tech
+    (28, 'Sleight of Hand', 6, 16, 0), -- Agility, Knowledge
+    (29, 'Stealth', 6, 18, 0), -- Agility, Fieldcraft
+    (30, 'Survival', 8, 18, 0), -- Perception, Fieldcraft
+    (31, 'Tech-Use', 7, 15, 0), -- Intelligence, Tech
+    (32, 'Trade', 7, 1, 1), -- Intelligence, General
+    (33, 'Barter', 10, 19, 1), -- Fellowship, Social
+    (34, 'CA', 6, 1, 0), -- Agility, General
+    (35, 'CD', 6, 1, 0), -- Agility, General
+    (36, 'Climb', 4, 1, 0), -- Strength, General
+    (37, 'Codex', 7, 16, 1), -- Intelligence, Knowledge
+    (38, 'Common Lore Tech', 7, 1, 0), -- Intelligence, General
+    (39, 'Conceal', 6, 16, 0), -- Agility, Knowledge
+    (40, 'Cool', 9, 13, 0), -- Willpower, Defence
+    (41, 'Drive', 6, 18, 0), -- Agility, Fieldcraft
+    (42, 'Evaluate', 7, 16, 0), -- Intelligence, Knowledge
+    (43, 'Fieldcraft', 7, 16, 1), -- Intelligence, Knowledge
+    (44, 'Investigation', 10, 19, 0), -- Fellowship, Social
+    (45, 'Lip Reading', 8, 18, 0), -- Perception, Fieldcraft
+    (46, 'Lore Adeptus Ministrorum', 7, 16, 0), -- Intelligence, Knowledge
+    (47, 'Lore Language', 7, 1, 1), -- Intelligence, General
+    (48, 'Literacy', 7, 1, 0), -- Intelligence, General
+    (49, 'Navigate', 7, 18, 0), -- Intelligence, Fieldcraft
+    (50, 'Navigate Primitive', 7, 18, 0), -- Intelligence, Fieldcraft
+    (51, 'Operate', 6, 18, 0), -- Agility, Fieldcraft
+    (52, 'Outsider', 8, 19, 0), -- Perception, Social
+    (53, 'Perception', 8, 1, 0), -- Perception, General
+    (54, 'Performer', 10, 19, 0), -- Fellowship, Social
+    (55, 'Pilot', 6, 18, 0), -- Agility, Fieldcraft
+    (56, 'Query', 10, 19, 0), -- Fellowship, Social
+    (57, 'Secret Tongue', 7, 19, 0), -- Intelligence, Social
+    (58, 'Significant Lore', 7, 16, 0), -- Intelligence, Knowledge
+    (59, 'SLC', 7, 16, 0), -- Intelligence, Knowledge
+    (60, 'Specialist', 7, 16, 1), -- Intelligence, Knowledge
+    (61, 'Specialist Weapons', 2, 12, 0), -- Weapon Skill, Finesse
+    (62, 'Streetwise', 10, 19, 0), -- Fellowship, Social
+    (63, 'Survivalist', 8, 18, 0), -- Perception, Fieldcraft
+    (64, 'Shadow', 6, 18, 0), -- Agility, Fieldcraft
+    (65, 'Tracking', 7, 18, 0), -- Intelligence, Fieldcraft
+    (66, 'Whip', 2, 12, 0); -- Weapon Skill, Finesse
 
 -- Traits (StandaloneTrait.TraitDictionary).
 INSERT INTO "Traits" ("id", "name", "isMultiple", "description") VALUES
@@ -224,122 +224,122 @@ INSERT INTO "Traits" ("id", "name", "isMultiple", "description") VALUES
 
 -- Talents named by the creation steps, elite advances and their requirements.
 INSERT INTO "Talents" ("id", "name", "tier", "firstAptitudeId", "secondAptitudeId", "isSpecialist", "isMultiple", "description") VALUES
-    (1, 'Accelerated Repairs', 1, 7, 15, 0, 0, 'Repairs take half the usual time.'),
-    (2, 'Adamantium Faith', 3, 9, 13, 0, 0, 'Subtract Willpower bonus from degrees of failure on Fear tests.'),
-    (3, 'Air of Authority', 2, 10, 17, 0, 0, 'Affect many more targets with Command tests.'),
-    (4, 'Ambassador Imperialis', 2, 8, 19, 0, 0, '+10 to interaction tests with Imperial officials.'),
-    (5, 'Ambidextrous', 1, 2, 3, 0, 0, 'No -20 penalty for using the secondary hand.'),
-    (6, 'Ambush', 2, 6, 11, 0, 0, '+10 to hit and +WS bonus damage against unaware targets.'),
-    (7, 'Archivator', 2, 16, 19, 0, 0, 'Re-roll failed Scholastic Lore and Logic tests when researching.'),
-    (8, 'Aspire To Vengeance', 1, 2, 11, 0, 0, 'Re-roll damage against a foe who harmed an ally.'),
-    (9, 'Aura of Faith', 2, 9, 17, 0, 0, 'Allies nearby gain +10 to resist Fear and psychic powers.'),
-    (10, 'Battlefield Tech-Wright', 2, 7, 15, 0, 0, 'Repair vehicles and weapons under fire as a half action.'),
-    (11, 'Berserk Charge', 2, 2, 11, 0, 0, '+20 to hit instead of +10 when charging.'),
-    (12, 'Blind Fighting', 1, 8, 18, 0, 0, 'Halves penalties for fighting in darkness or blinded.'),
-    (13, 'Bodyguard', 1, 6, 13, 0, 0, 'Step in to take an attack aimed at an ally.'),
-    (14, 'Bombardier', 2, 3, 12, 0, 0, 'Scatter of indirect fire is reduced.'),
-    (15, 'Brute of Burden', 1, 4, 18, 0, 0, 'Doubles carrying capacity.'),
-    (16, 'Bulging Biceps', 2, 4, 11, 0, 0, 'Fire heavy weapons without bracing; +20 to resist knock down.'),
-    (17, 'Calculated Barrage', 2, 3, 12, 0, 0, 'Suppressing fire gains +10 and a wider arc.'),
-    (18, 'Catfall', 1, 6, 18, 0, 0, 'Count falls as shorter by Agility bonus metres.'),
-    (19, 'Clues from the Crowds', 1, 1, 19, 0, 0, 'Re-roll one Inquiry test per session.'),
-    (20, 'Cold Hearted', 1, 9, 13, 0, 0, 'Immune to Charm and seduction attempts.'),
-    (21, 'Combat Formation', 2, 10, 17, 0, 0, 'Allies use the leader''s Intelligence bonus for Initiative.'),
-    (22, 'Combat Master', 2, 2, 13, 0, 0, 'Opponents gain no bonus for outnumbering.'),
-    (23, 'Combat Sense', 2, 8, 18, 0, 0, 'Use Perception bonus for Initiative.'),
-    (24, 'Confessor', 2, 10, 19, 0, 0, 'Hear confessions to gain +10 to Inquiry and Scrutiny.'),
-    (25, 'Constant Vigilance (Per)', 2, 8, 13, 0, 0, 'Use Perception for Initiative and roll twice.'),
-    (26, 'Creative Killer', 3, 7, 11, 0, 0, 'Improvised weapons lose the Primitive quality.'),
-    (27, 'Cybernetic Boost', 2, 5, 15, 0, 0, 'Implants raise the bonus of one characteristic.'),
-    (28, 'Daemonhunter', 3, 9, 11, 0, 0, 'Re-roll failed Fear tests against daemons; damage rolls of 1 against daemons are re-rolled.'),
-    (29, 'Deadeye Shot', 1, 3, 12, 0, 0, 'Halves the penalty for Called Shots.'),
-    (30, 'Deny the Witch', 2, 9, 13, 0, 0, 'Use Willpower to evade psychic attacks.'),
-    (31, 'Die Hard', 1, 9, 13, 0, 0, 'Re-roll failed tests against blood loss.'),
-    (32, 'Disarm', 1, 2, 13, 0, 0, 'Strip an opponent''s weapon with an opposed test.'),
-    (33, 'Disturbing Voice', 2, 10, 19, 0, 0, '+10 to Intimidate; others find the voice unsettling.'),
-    (34, 'Double Team', 1, 1, 11, 0, 0, 'Extra +10 to hit when ganging up on a foe.'),
-    (35, 'Duelist', 2, 6, 11, 0, 0, '+10 to hit when fighting a single opponent.'),
-    (36, 'Electrical Succour', 1, 5, 15, 0, 0, 'Draw power from sources to remove fatigue.'),
-    (37, 'Face in a Crowd', 2, 10, 19, 0, 0, 'Use Fellowship for Stealth tests when blending into crowds.'),
-    (38, 'Favoured by the Warp', 3, 9, 14, 0, 0, 'Roll twice on Psychic Phenomena and choose.'),
-    (39, 'Fearless', 3, 9, 13, 0, 0, 'Immune to Fear and Pinning.'),
-    (40, 'Flagellant', 1, 11, 5, 0, 0, 'Self-mortification grants +10 to resist Fear and Pinning.'),
-    (41, 'Foresight', 1, 7, 1, 0, 0, 'Spend ten minutes planning to gain +10 to the next test.'),
-    (42, 'Frenzy', 1, 4, 11, 0, 0, 'Enter a frenzied state for bonuses to WS, S, T and WP.'),
-    (43, 'Hard Target', 2, 6, 13, 0, 0, '-20 to hit the character when running or charging.'),
-    (44, 'Hardened Soul', 2, 9, 13, 0, 0, 'Reduce Insanity points gained by Willpower bonus.'),
-    (45, 'Hardy', 2, 5, 13, 0, 0, 'Always heals as if lightly damaged.'),
-    (46, 'Hatred', 2, 2, 19, 1, 0, '+10 to melee attacks against the hated group.'),
-    (47, 'Heightened Senses', 1, 8, 18, 1, 0, '+10 to tests involving the chosen sense.'),
-    (48, 'Heroic Inspiration', 3, 10, 17, 0, 0, 'Allies re-roll failed Fear and Pinning tests.'),
-    (49, 'Hotshot Pilot', 2, 6, 12, 0, 0, 'Suffer fatigue to pass a vehicle test with extra degrees.'),
-    (50, 'Inspire Wrath', 2, 10, 17, 0, 0, 'Inspire allies to enter a frenzied state.'),
-    (51, 'Intellectualization', 2, 7, 16, 0, 0, 'Use Intelligence instead of Willpower against Insanity.'),
-    (52, 'Iron Discipline', 2, 9, 17, 0, 0, 'Allies under command re-roll Fear and Pinning tests.'),
-    (53, 'Iron Jaw', 1, 5, 13, 0, 0, 'Test Toughness to overcome Stun.'),
-    (54, 'Iron Resolve', 2, 9, 13, 0, 0, 'Re-roll failed Fear and Pinning tests.'),
-    (55, 'Jaded', 1, 9, 13, 0, 0, 'Mundane horrors cause no Insanity or Fear.'),
-    (56, 'Keen Intuition', 1, 8, 19, 0, 0, 'Retry a failed Awareness test at -10.'),
-    (57, 'Killer''s Eye', 3, 8, 11, 0, 0, 'Called shots on a success inflict extra effects.'),
-    (58, 'Lasgun Barrage', 2, 3, 12, 0, 0, 'Lasgun volleys gain more shots.'),
-    (59, 'Lasgun Volley', 1, 3, 11, 0, 0, 'Squad lasgun fire adds damage.'),
-    (60, 'Leap Up', 1, 6, 1, 0, 0, 'Stand up as a free action.'),
-    (61, 'Light Sleeper', 1, 8, 18, 0, 0, 'Count as awake when asleep for Awareness and Initiative.'),
-    (62, 'Lightning Reflexes', 2, 6, 18, 0, 0, 'Double Agility bonus for Initiative.'),
-    (63, 'Litany of Condemnation', 2, 10, 19, 0, 0, 'Denounce a foe to give allies +10 against him.'),
-    (64, 'Loyal Demeanour', 1, 10, 19, 0, 0, '+10 to convince superiors of one''s loyalty.'),
-    (65, 'Luminen Charge', 1, 5, 15, 0, 0, 'Release stored energy as a shocking melee attack.'),
-    (66, 'Marksman', 2, 3, 12, 0, 0, 'No penalties for long or extreme range.'),
-    (67, 'Mechadendrite Use', 2, 7, 15, 1, 0, 'Use a mechadendrite of the chosen type.'),
-    (68, 'Meditation', 1, 9, 18, 0, 0, 'Ten minutes of meditation remove a level of fatigue.'),
-    (69, 'Mighty Shot', 3, 3, 11, 0, 0, 'Add half Ballistic Skill bonus to ranged damage.'),
-    (70, 'Modify Payload', 2, 7, 15, 0, 0, 'Alter grenade and missile payloads.'),
-    (71, 'Nerves of Steel', 2, 9, 13, 0, 0, 'Re-roll failed Pinning tests.'),
-    (72, 'Orthoproxy', 2, 9, 13, 0, 0, '+20 to resist mind control and interrogation.'),
-    (73, 'Overkill', 3, 3, 11, 0, 0, 'Extra degrees of success add damage against foes at close range.'),
-    (74, 'Paranoia', 2, 8, 18, 0, 0, '+2 to Initiative; the GM tests Awareness secretly.'),
-    (75, 'Peer', 1, 10, 19, 1, 0, '+10 to Fellowship tests with the chosen group.'),
-    (76, 'Polyglot', 2, 7, 19, 0, 0, 'Understand and speak unknown languages at -10.'),
-    (77, 'Prosanguine', 2, 5, 15, 0, 0, 'Heal damage by communing with implanted machines.'),
-    (78, 'Pugilist', 1, 4, 11, 0, 0, 'Unarmed attacks gain the Pummeling quality.'),
-    (79, 'Push the Limit', 1, 6, 15, 0, 0, 'Push a vehicle beyond safe limits.'),
-    (80, 'Quick Draw', 1, 6, 12, 0, 0, 'Ready a weapon as a free action.'),
-    (81, 'Radiant Presence', 2, 10, 17, 0, 0, '+10 to allies'' Willpower tests nearby.'),
-    (82, 'Rapid Reaction', 2, 6, 1, 0, 0, 'Test Agility to avoid surprise.'),
-    (83, 'Rapid Reload', 1, 6, 18, 0, 0, 'Halve reload times.'),
-    (84, 'Resistance', 1, 5, 13, 1, 0, '+10 to resist the chosen threat.'),
-    (85, 'Ripper Charge', 2, 4, 11, 0, 0, 'A charge knocks down the target.'),
-    (86, 'Rite of Static Overload', 2, 5, 15, 0, 0, 'Overload machine spirits near the user.'),
-    (87, 'Skilled Rider', 1, 6, 18, 0, 0, 'Mount and dismount as a free action; +10 to ride tests.'),
-    (88, 'Sound Constitution', 1, 5, 1, 0, 1, '+1 wound per acquisition.'),
-    (89, 'Sprint', 3, 6, 18, 0, 0, 'Move an extra Agility bonus metres when running.'),
-    (90, 'Step Aside', 3, 6, 13, 0, 0, 'An extra Dodge or Parry each round.'),
-    (91, 'Storm of Iron', 3, 3, 11, 0, 0, 'Full auto fire gains an extra hit.'),
-    (92, 'Street Fighting', 2, 2, 12, 0, 0, 'Improvised and unarmed critical damage is increased.'),
-    (93, 'Strength in the Creed', 2, 9, 19, 0, 0, 'Re-roll failed Willpower tests against heresy.'),
-    (94, 'Strong Minded', 2, 9, 13, 0, 0, 'Re-roll failed tests against psychic powers.'),
-    (95, 'Subversive Programming', 2, 7, 15, 0, 0, 'Turn machines against their masters.'),
-    (96, 'Sure Strike', 1, 2, 12, 0, 0, 'Halves the penalty for melee Called Shots.'),
-    (97, 'Swift Attack', 2, 2, 12, 0, 0, 'Make two melee attacks as a full action.'),
-    (98, 'Swift Suture', 2, 7, 18, 0, 0, 'First aid as a half action.'),
-    (99, 'Take Them Alive', 2, 2, 12, 0, 0, 'Inflict stun damage without penalties.'),
-    (100, 'Takedown', 1, 2, 11, 0, 0, 'Make a melee attack that stuns instead of damaging.'),
-    (101, 'Tank Hunter', 2, 3, 11, 0, 0, 'Add Ballistic Skill bonus to damage against vehicles.'),
-    (102, 'Technical Knock', 1, 7, 15, 0, 0, 'Unjam a weapon as a half action.'),
-    (103, 'The Flesh is Weak', 2, 5, 13, 0, 1, 'Gain Machine trait points of armour.'),
-    (104, 'Tireless', 1, 5, 9, 0, 0, 'Ignore the first level of fatigue from exertion.'),
-    (105, 'Total Recall', 1, 7, 16, 0, 0, 'Recall anything once learned with an Intelligence test.'),
-    (106, 'True Grit', 3, 5, 13, 0, 0, 'Reduce critical damage by Toughness bonus.'),
-    (107, 'Unarmed Warrior', 2, 2, 11, 0, 0, 'Unarmed attacks deal 1d10+SB and lose Primitive.'),
-    (108, 'Unremarkable', 1, 10, 19, 0, 0, 'Others at -20 to notice or remember the character.'),
-    (109, 'Unshakeable Faith', 1, 9, 13, 0, 0, 'Re-roll failed Fear tests.'),
-    (110, 'Unstoppable Charge', 2, 4, 11, 0, 0, 'Charges cannot be stopped by knock down.'),
-    (111, 'Vengeful Protector', 2, 2, 13, 0, 0, 'Strike back at one who harms an ally.'),
-    (112, 'Vigilant', 1, 8, 18, 0, 0, '+10 to Awareness tests while on watch.'),
-    (113, 'Warp Sense', 1, 8, 14, 0, 0, 'Use Psyniscience as a free action.'),
-    (114, 'Weapon Intuition', 2, 7, 12, 0, 0, 'Ignore penalties for unfamiliar weapons.'),
-    (115, 'Weapon Training', 1, 1, 12, 1, 0, 'Use weapons of the chosen group without penalty.'),
-    (116, 'Weapon-Tech', 1, 7, 15, 0, 0, 'Tune a weapon to gain extra damage.');
+    (1, 'Accelerated Repairs', 1, 7, 15, 0, 0, 'Repairs take half the usual time.'), -- Intelligence, Tech
+    (2, 'Adamantium Faith', 3, 9, 13, 0, 0, 'Subtract Willpower bonus from degrees of failure on Fear tests.'), -- Willpower, Defence
+    (3, 'Air of Authority', 2, 10, 17, 0, 0, 'Affect many more targets with Command tests.'), -- Fellowship, Leadership
+    (4, 'Ambassador Imperialis', 2, 8, 19, 0, 0, '+10 to interaction tests with Imperial officials.'), -- Perception, Social
+    (5, 'Ambidextrous', 1, 2, 3, 0, 0, 'No -20 penalty for using the secondary hand.'), -- Weapon Skill, Ballistic Skill
+    (6, 'Ambush', 2, 6, 11, 0, 0, '+10 to hit and +WS bonus damage against unaware targets.'), -- Agility, Offence
+    (7, 'Archivator', 2, 16, 19, 0, 0, 'Re-roll failed Scholastic Lore and Logic tests when researching.'), -- Knowledge, Social
+    (8, 'Aspire To Vengeance', 1, 2, 11, 0, 0, 'Re-roll damage against a foe who harmed an ally.'), -- Weapon Skill, Offence
+    (9, 'Aura of Faith', 2, 9, 17, 0, 0, 'Allies nearby gain +10 to resist Fear and psychic powers.'), -- Willpower, Leadership
+    (10, 'Battlefield Tech-Wright', 2, 7, 15, 0, 0, 'Repair vehicles and weapons under fire as a half action.'), -- Intelligence, Tech
+    (11, 'Berserk Charge', 2, 2, 11, 0, 0, '+20 to hit instead of +10 when charging.'), -- Weapon Skill, Offence
+    (12, 'Blind Fighting', 1, 8, 18, 0, 0, 'Halves penalties for fighting in darkness or blinded.'), -- Perception, Fieldcraft
+    (13, 'Bodyguard', 1, 6, 13, 0, 0, 'Step in to take an attack aimed at an ally.'), -- Agility, Defence
+    (14, 'Bombardier', 2, 3, 12, 0, 0, 'Scatter of indirect fire is reduced.'), -- Ballistic Skill, Finesse
+    (15, 'Brute of Burden', 1, 4, 18, 0, 0, 'Doubles carrying capacity.'), -- Strength, Fieldcraft
+    (16, 'Bulging Biceps', 2, 4, 11, 0, 0, 'Fire heavy weapons without bracing; +20 to resist knock down.'), -- Strength, Offence
+    (17, 'Calculated Barrage', 2, 3, 12, 0, 0, 'Suppressing fire gains +10 and a wider arc.'), -- Ballistic Skill, Finesse
+    (18, 'Catfall', 1, 6, 18, 0, 0, 'Count falls as shorter by Agility bonus metres.'), -- Agility, Fieldcraft
+    (19, 'Clues from the Crowds', 1, 1, 19, 0, 0, 'Re-roll one Inquiry test per session.'), -- General, Social
+    (20, 'Cold Hearted', 1, 9, 13, 0, 0, 'Immune to Charm and seduction attempts.'), -- Willpower, Defence
+    (21, 'Combat Formation', 2, 10, 17, 0, 0, 'Allies use the leader''s Intelligence bonus for Initiative.'), -- Fellowship, Leadership
+    (22, 'Combat Master', 2, 2, 13, 0, 0, 'Opponents gain no bonus for outnumbering.'), -- Weapon Skill, Defence
+    (23, 'Combat Sense', 2, 8, 18, 0, 0, 'Use Perception bonus for Initiative.'), -- Perception, Fieldcraft
+    (24, 'Confessor', 2, 10, 19, 0, 0, 'Hear confessions to gain +10 to Inquiry and Scrutiny.'), -- Fellowship, Social
+    (25, 'Constant Vigilance (Per)', 2, 8, 13, 0, 0, 'Use Perception for Initiative and roll twice.'), -- Perception, Defence
+    (26, 'Creative Killer', 3, 7, 11, 0, 0, 'Improvised weapons lose the Primitive quality.'), -- Intelligence, Offence
+    (27, 'Cybernetic Boost', 2, 5, 15, 0, 0, 'Implants raise the bonus of one characteristic.'), -- Toughness, Tech
+    (28, 'Daemonhunter', 3, 9, 11, 0, 0, 'Re-roll failed Fear tests against daemons; damage rolls of 1 against daemons are re-rolled.'), -- Willpower, Offence
+    (29, 'Deadeye Shot', 1, 3, 12, 0, 0, 'Halves the penalty for Called Shots.'), -- Ballistic Skill, Finesse
+    (30, 'Deny the Witch', 2, 9, 13, 0, 0, 'Use Willpower to evade psychic attacks.'), -- Willpower, Defence
+    (31, 'Die Hard', 1, 9, 13, 0, 0, 'Re-roll failed tests against blood loss.'), -- Willpower, Defence
+    (32, 'Disarm', 1, 2, 13, 0, 0, 'Strip an opponent''s weapon with an opposed test.'), -- Weapon Skill, Defence
+    (33, 'Disturbing Voice', 2, 10, 19, 0, 0, '+10 to Intimidate; others find the voice unsettling.'), -- Fellowship, Social
+    (34, 'Double Team', 1, 1, 11, 0, 0, 'Extra +10 to hit when ganging up on a foe.'), -- General, Offence
+    (35, 'Duelist', 2, 6, 11, 0, 0, '+10 to hit when fighting a single opponent.'), -- Agility, Offence
+    (36, 'Electrical Succour', 1, 5, 15, 0, 0, 'Draw power from sources to remove fatigue.'), -- Toughness, Tech
+    (37, 'Face in a Crowd', 2, 10, 19, 0, 0, 'Use Fellowship for Stealth tests when blending into crowds.'), -- Fellowship, Social
+    (38, 'Favoured by the Warp', 3, 9, 14, 0, 0, 'Roll twice on Psychic Phenomena and choose.'), -- Willpower, Psyker
+    (39, 'Fearless', 3, 9, 13, 0, 0, 'Immune to Fear and Pinning.'), -- Willpower, Defence
+    (40, 'Flagellant', 1, 11, 5, 0, 0, 'Self-mortification grants +10 to resist Fear and Pinning.'), -- Offence, Toughness
+    (41, 'Foresight', 1, 7, 1, 0, 0, 'Spend ten minutes planning to gain +10 to the next test.'), -- Intelligence, General
+    (42, 'Frenzy', 1, 4, 11, 0, 0, 'Enter a frenzied state for bonuses to WS, S, T and WP.'), -- Strength, Offence
+    (43, 'Hard Target', 2, 6, 13, 0, 0, '-20 to hit the character when running or charging.'), -- Agility, Defence
+    (44, 'Hardened Soul', 2, 9, 13, 0, 0, 'Reduce Insanity points gained by Willpower bonus.'), -- Willpower, Defence
+    (45, 'Hardy', 2, 5, 13, 0, 0, 'Always heals as if lightly damaged.'), -- Toughness, Defence
+    (46, 'Hatred', 2, 2, 19, 1, 0, '+10 to melee attacks against the hated group.'), -- Weapon Skill, Social
+    (47, 'Heightened Senses', 1, 8, 18, 1, 0, '+10 to tests involving the chosen sense.'), -- Perception, Fieldcraft
+    (48, 'Heroic Inspiration', 3, 10, 17, 0, 0, 'Allies re-roll failed Fear and Pinning tests.'), -- Fellowship, Leadership
+    (49, 'Hotshot Pilot', 2, 6, 12, 0, 0, 'Suffer fatigue to pass a vehicle test with extra degrees.'), -- Agility, Finesse
+    (50, 'Inspire Wrath', 2, 10, 17, 0, 0, 'Inspire allies to enter a frenzied state.'), -- Fellowship, Leadership
+    (51, 'Intellectualization', 2, 7, 16, 0, 0, 'Use Intelligence instead of Willpower against Insanity.'), -- Intelligence, Knowledge
+    (52, 'Iron Discipline', 2, 9, 17, 0, 0, 'Allies under command re-roll Fear and Pinning tests.'), -- Willpower, Leadership
+    (53, 'Iron Jaw', 1, 5, 13, 0, 0, 'Test Toughness to overcome Stun.'), -- Toughness, Defence
+    (54, 'Iron Resolve', 2, 9, 13, 0, 0, 'Re-roll failed Fear and Pinning tests.'), -- Willpower, Defence
+    (55, 'Jaded', 1, 9, 13, 0, 0, 'Mundane horrors cause no Insanity or Fear.'), -- Willpower, Defence
+    (56, 'Keen Intuition', 1, 8, 19, 0, 0, 'Retry a failed Awareness test at -10.'), -- Perception, Social
+    (57, 'Killer''s Eye', 3, 8, 11, 0, 0, 'Called shots on a success inflict extra effects.'), -- Perception, Offence
+    (58, 'Lasgun Barrage', 2, 3, 12, 0, 0, 'Lasgun volleys gain more shots.'), -- Ballistic Skill, Finesse
+    (59, 'Lasgun Volley', 1, 3, 11, 0, 0, 'Squad lasgun fire adds damage.'), -- Ballistic Skill, Offence
+    (60, 'Leap Up', 1, 6, 1, 0, 0, 'Stand up as a free action.'), -- Agility, General
+    (61, 'Light Sleeper', 1, 8, 18, 0, 0, 'Count as awake when asleep for Awareness and Initiative.'), -- Perception, Fieldcraft
+    (62, 'Lightning Reflexes', 2, 6, 18, 0, 0, 'Double Agility bonus for Initiative.'), -- Agility, Fieldcraft
+    (63, 'Litany of Condemnation', 2, 10, 19, 0, 0, 'Denounce a foe to give allies +10 against him.'), -- Fellowship, Social
+    (64, 'Loyal Demeanour', 1, 10, 19, 0, 0, '+10 to convince superiors of one''s loyalty.'), -- Fellowship, Social
+    (65, 'Luminen Charge', 1, 5, 15, 0, 0, 'Release stored energy as a shocking melee attack.'), -- Toughness, Tech
+    (66, 'Marksman', 2, 3, 12, 0, 0, 'No penalties for long or extreme range.'), -- Ballistic Skill, Finesse
+    (67, 'Mechadendrite Use', 2, 7, 15, 1, 0, 'Use a mechadendrite of the chosen type.'), -- Intelligence, Tech
+    (68, 'Meditation', 1, 9, 18, 0, 0, 'Ten minutes of meditation remove a level of fatigue.'), -- Willpower, Fieldcraft
+    (69, 'Mighty Shot', 3, 3, 11, 0, 0, 'Add half Ballistic Skill bonus to ranged damage.'), -- Ballistic Skill, Offence
+    (70, 'Modify Payload', 2, 7, 15, 0, 0, 'Alter grenade and missile payloads.'), -- Intelligence, Tech
+    (71, 'Nerves of Steel', 2, 9, 13, 0, 0, 'Re-roll failed Pinning tests.'), -- Willpower, Defence
+    (72, 'Orthoproxy', 2, 9, 13, 0, 0, '+20 to resist mind control and interrogation.'), -- Willpower, Defence
+    (73, 'Overkill', 3, 3, 11, 0, 0, 'Extra degrees of success add damage against foes at close range.'), -- Ballistic Skill, Offence
+    (74, 'Paranoia', 2, 8, 18, 0, 0, '+2 to Initiative; the GM tests Awareness secretly.'), -- Perception, Fieldcraft
+    (75, 'Peer', 1, 10, 19, 1, 0, '+10 to Fellowship tests with the chosen group.'), -- Fellowship, Social
+    (76, 'Polyglot', 2, 7, 19, 0, 0, 'Understand and speak unknown languages at -10.'), -- Intelligence, Social
+    (77, 'Prosanguine', 2, 5, 15, 0, 0, 'Heal damage by communing with implanted machines.'), -- Toughness, Tech
+    (78, 'Pugilist', 1, 4, 11, 0, 0, 'Unarmed attacks gain the Pummeling quality.'), -- Strength, Offence
+    (79, 'Push the Limit', 1, 6, 15, 0, 0, 'Push a vehicle beyond safe limits.'), -- Agility, Tech
+    (80, 'Quick Draw', 1, 6, 12, 0, 0, 'Ready a weapon as a free action.'), -- Agility, Finesse
+    (81, 'Radiant Presence', 2, 10, 17, 0, 0, '+10 to allies'' Willpower tests nearby.'), -- Fellowship, Leadership
+    (82, 'Rapid Reaction', 2, 6, 1, 0, 0, 'Test Agility to avoid surprise.'), -- Agility, General
+    (83, 'Rapid Reload', 1, 6, 18, 0, 0, 'Halve reload times.'), -- Agility, Fieldcraft
+    (84, 'Resistance', 1, 5, 13, 1, 0, '+10 to resist the chosen threat.'), -- Toughness, Defence
+    (85, 'Ripper Charge', 2, 4, 11, 0, 0, 'A charge knocks down the target.'), -- Strength, Offence
+    (86, 'Rite of Static Overload', 2, 5, 15, 0, 0, 'Overload machine spirits near the user.'), -- Toughness, Tech
+    (87, 'Skilled Rider', 1, 6, 18, 0, 0, 'Mount and dismount as a free action; +10 to ride tests.'), -- Agility, Fieldcraft
+    (88, 'Sound Constitution', 1, 5, 1, 0, 1, '+1 wound per acquisition.'), -- Toughness, General
+    (89, 'Sprint', 3, 6, 18, 0, 0, 'Move an extra Agility bonus metres when running.'), -- Agility, Fieldcraft
+    (90, 'Step Aside', 3, 6, 13, 0, 0, 'An extra Dodge or Parry each round.'), -- Agility, Defence
+    (91, 'Storm of Iron', 3, 3, 11, 0, 0, 'Full auto fire gains an extra hit.'), -- Ballistic Skill, Offence
+    (92, 'Street Fighting', 2, 2, 12, 0, 0, 'Improvised and unarmed critical damage is increased.'), -- Weapon Skill, Finesse
+    (93, 'Strength in the Creed', 2, 9, 19, 0, 0, 'Re-roll failed Willpower tests against heresy.'), -- Willpower, Social
+    (94, 'Strong Minded', 2, 9, 13, 0, 0, 'Re-roll failed tests against psychic powers.'), -- Willpower, Defence
+    (95, 'Subversive Programming', 2, 7, 15, 0, 0, 'Turn machines against their masters.'), -- Intelligence, Tech
+    (96, 'Sure Strike', 1, 2, 12, 0, 0, 'Halves the penalty for melee Called Shots.'), -- Weapon Skill, Finesse
+    (97, 'Swift Attack', 2, 2, 12, 0, 0, 'Make two melee attacks as a full action.'), -- Weapon Skill, Finesse
+    (98, 'Swift Suture', 2, 7, 18, 0, 0, 'First aid as a half action.'), -- Intelligence, Fieldcraft
+    (99, 'Take Them Alive', 2, 2, 12, 0, 0, 'Inflict stun damage without penalties.'), -- Weapon Skill, Finesse
+    (100, 'Takedown', 1, 2, 11, 0, 0, 'Make a melee attack that stuns instead of damaging.'), -- Weapon Skill, Offence
+    (101, 'Tank Hunter', 2, 3, 11, 0, 0, 'Add Ballistic Skill bonus to damage against vehicles.'), -- Ballistic Skill, Offence
+    (102, 'Technical Knock', 1, 7, 15, 0, 0, 'Unjam a weapon as a half action.'), -- Intelligence, Tech
+    (103, 'The Flesh is Weak', 2, 5, 13, 0, 1, 'Gain Machine trait points of armour.'), -- Toughness, Defence
+    (104, 'Tireless', 1, 5, 9, 0, 0, 'Ignore the first level of fatigue from exertion.'), -- Toughness, Willpower
+    (105, 'Total Recall', 1, 7, 16, 0, 0, 'Recall anything once learned with an Intelligence test.'), -- Intelligence, Knowledge
+    (106, 'True Grit', 3, 5, 13, 0, 0, 'Reduce critical damage by Toughness bonus.'), -- Toughness, Defence
+    (107, 'Unarmed Warrior', 2, 2, 11, 0, 0, 'Unarmed attacks deal 1d10+SB and lose Primitive.'), -- Weapon Skill, Offence
+    (108, 'Unremarkable', 1, 10, 19, 0, 0, 'Others at -20 to notice or remember the character.'), -- Fellowship, Social
+    (109, 'Unshakeable Faith', 1, 9, 13, 0, 0, 'Re-roll failed Fear tests.'), -- Willpower, Defence
+    (110, 'Unstoppable Charge', 2, 4, 11, 0, 0, 'Charges cannot be stopped by knock down.'), -- Strength, Offence
+    (111, 'Vengeful Protector', 2, 2, 13, 0, 0, 'Strike back at one who harms an ally.'), -- Weapon Skill, Defence
+    (112, 'Vigilant', 1, 8, 18, 0, 0, '+10 to Awareness tests while on watch.'), -- Perception, Fieldcraft
+    (113, 'Warp Sense', 1, 8, 14, 0, 0, 'Use Psyniscience as a free action.'), -- Perception, Psyker
+    (114, 'Weapon Intuition', 2, 7, 12, 0, 0, 'Ignore penalties for unfamiliar weapons.'), -- Intelligence, Finesse
+    (115, 'Weapon Training', 1, 1, 12, 1, 0, 'Use weapons of the chosen group without penalty.'), -- General, Finesse
+    (116, 'Weapon-Tech', 1, 7, 15, 0, 0, 'Tune a weapon to gain extra damage.'); -- Intelligence, Tech
 
 -- Talent sets: every talent above belongs to each main talent set (the sets the creation types offer).
 INSERT INTO "TalentSetMatcher" ("talentId", "name")
@@ -353,125 +353,125 @@ SELECT t."id", s."name" FROM "Talents" t CROSS JOIN (SELECT column1 AS "name" FR
 
 -- Talent requirements: characteristic thresholds, skill ranks (1 known, 2 +10 ...), talents, traits.
 INSERT INTO "TalentCharacteristicRequirement" ("id", "talentId", "characteristicId", "threshold", "choice", "multiple") VALUES
-    (1, 1, 6, 30, 0, NULL),
-    (2, 2, 8, 45, 0, NULL),
-    (3, 3, 9, 30, 0, NULL),
-    (4, 4, 7, 30, 0, NULL),
-    (5, 4, 8, 30, 0, NULL),
-    (6, 5, 5, 30, 0, NULL),
-    (7, 6, 5, 40, 0, NULL),
-    (8, 7, 6, 40, 0, NULL),
-    (9, 9, 8, 40, 0, NULL),
-    (10, 11, 3, 35, 0, NULL),
-    (11, 12, 7, 30, 0, NULL),
-    (12, 13, 5, 35, 0, NULL),
-    (13, 14, 2, 35, 0, NULL),
-    (14, 16, 3, 45, 0, NULL),
-    (15, 17, 2, 35, 0, NULL),
-    (16, 18, 5, 30, 0, NULL),
-    (17, 21, 6, 40, 0, NULL),
-    (18, 22, 1, 30, 0, NULL),
-    (19, 23, 7, 40, 0, NULL),
-    (20, 24, 9, 35, 0, NULL),
-    (21, 25, 7, 35, 0, NULL),
-    (22, 26, 6, 40, 0, NULL),
-    (23, 28, 8, 40, 0, NULL),
-    (24, 29, 2, 30, 0, NULL),
-    (25, 30, 8, 35, 0, NULL),
-    (26, 31, 8, 40, 0, NULL),
-    (27, 32, 5, 30, 0, NULL),
-    (28, 35, 5, 35, 0, NULL),
-    (29, 37, 9, 30, 0, NULL),
-    (30, 38, 8, 35, 0, NULL),
-    (31, 40, 8, 30, 0, NULL),
-    (32, 41, 6, 30, 0, NULL),
-    (33, 43, 5, 40, 0, NULL),
-    (34, 44, 8, 40, 0, NULL),
-    (35, 45, 4, 40, 0, NULL),
-    (36, 48, 9, 40, 0, NULL),
-    (37, 49, 5, 35, 0, NULL),
-    (38, 50, 9, 30, 0, NULL),
-    (39, 51, 6, 35, 0, NULL),
-    (40, 52, 8, 30, 0, NULL),
-    (41, 53, 4, 40, 0, NULL),
-    (42, 55, 8, 40, 0, NULL),
-    (43, 56, 6, 35, 0, NULL),
-    (44, 57, 2, 50, 0, NULL),
-    (45, 57, 7, 45, 0, NULL),
-    (46, 58, 2, 35, 0, NULL),
-    (47, 59, 2, 30, 0, NULL),
-    (48, 60, 5, 30, 0, NULL),
-    (49, 61, 7, 30, 0, NULL),
-    (50, 62, 5, 40, 0, NULL),
-    (51, 63, 9, 35, 0, NULL),
-    (52, 66, 2, 35, 0, NULL),
-    (53, 68, 8, 30, 0, NULL),
-    (54, 69, 2, 40, 0, NULL),
-    (55, 71, 8, 30, 0, NULL),
-    (56, 73, 2, 45, 0, NULL),
-    (57, 75, 9, 30, 0, NULL),
-    (58, 76, 6, 40, 0, NULL),
-    (59, 76, 9, 30, 0, NULL),
-    (60, 77, 6, 40, 0, NULL),
-    (61, 78, 3, 35, 0, NULL),
-    (62, 81, 9, 40, 0, NULL),
-    (63, 82, 5, 40, 0, NULL),
-    (64, 85, 3, 40, 0, NULL),
-    (65, 87, 5, 30, 0, NULL),
-    (66, 90, 5, 40, 0, NULL),
-    (67, 91, 2, 45, 0, NULL),
-    (68, 92, 1, 30, 0, NULL),
-    (69, 93, 8, 35, 0, NULL),
-    (70, 94, 8, 30, 0, NULL),
-    (71, 96, 1, 30, 0, NULL),
-    (72, 97, 1, 30, 0, NULL),
-    (73, 99, 1, 40, 0, NULL),
-    (74, 101, 2, 40, 0, NULL),
-    (75, 102, 6, 30, 0, NULL),
-    (76, 103, 8, 40, 0, NULL),
-    (77, 104, 4, 35, 0, NULL),
-    (78, 105, 6, 30, 0, NULL),
-    (79, 106, 4, 40, 0, NULL),
-    (80, 107, 1, 35, 0, NULL),
-    (81, 107, 5, 35, 0, NULL),
-    (82, 110, 3, 40, 0, NULL),
-    (83, 111, 1, 35, 0, NULL),
-    (84, 112, 7, 30, 0, NULL),
-    (85, 113, 7, 30, 0, NULL),
-    (86, 114, 6, 40, 0, NULL),
-    (87, 116, 6, 40, 0, NULL);
+    (1, 1, 6, 30, 0, NULL), -- Accelerated Repairs: Int 30
+    (2, 2, 8, 45, 0, NULL), -- Adamantium Faith: WP 45
+    (3, 3, 9, 30, 0, NULL), -- Air of Authority: Fel 30
+    (4, 4, 7, 30, 0, NULL), -- Ambassador Imperialis: Per 30
+    (5, 4, 8, 30, 0, NULL), -- Ambassador Imperialis: WP 30
+    (6, 5, 5, 30, 0, NULL), -- Ambidextrous: Ag 30
+    (7, 6, 5, 40, 0, NULL), -- Ambush: Ag 40
+    (8, 7, 6, 40, 0, NULL), -- Archivator: Int 40
+    (9, 9, 8, 40, 0, NULL), -- Aura of Faith: WP 40
+    (10, 11, 3, 35, 0, NULL), -- Berserk Charge: S 35
+    (11, 12, 7, 30, 0, NULL), -- Blind Fighting: Per 30
+    (12, 13, 5, 35, 0, NULL), -- Bodyguard: Ag 35
+    (13, 14, 2, 35, 0, NULL), -- Bombardier: BS 35
+    (14, 16, 3, 45, 0, NULL), -- Bulging Biceps: S 45
+    (15, 17, 2, 35, 0, NULL), -- Calculated Barrage: BS 35
+    (16, 18, 5, 30, 0, NULL), -- Catfall: Ag 30
+    (17, 21, 6, 40, 0, NULL), -- Combat Formation: Int 40
+    (18, 22, 1, 30, 0, NULL), -- Combat Master: WS 30
+    (19, 23, 7, 40, 0, NULL), -- Combat Sense: Per 40
+    (20, 24, 9, 35, 0, NULL), -- Confessor: Fel 35
+    (21, 25, 7, 35, 0, NULL), -- Constant Vigilance (Per): Per 35
+    (22, 26, 6, 40, 0, NULL), -- Creative Killer: Int 40
+    (23, 28, 8, 40, 0, NULL), -- Daemonhunter: WP 40
+    (24, 29, 2, 30, 0, NULL), -- Deadeye Shot: BS 30
+    (25, 30, 8, 35, 0, NULL), -- Deny the Witch: WP 35
+    (26, 31, 8, 40, 0, NULL), -- Die Hard: WP 40
+    (27, 32, 5, 30, 0, NULL), -- Disarm: Ag 30
+    (28, 35, 5, 35, 0, NULL), -- Duelist: Ag 35
+    (29, 37, 9, 30, 0, NULL), -- Face in a Crowd: Fel 30
+    (30, 38, 8, 35, 0, NULL), -- Favoured by the Warp: WP 35
+    (31, 40, 8, 30, 0, NULL), -- Flagellant: WP 30
+    (32, 41, 6, 30, 0, NULL), -- Foresight: Int 30
+    (33, 43, 5, 40, 0, NULL), -- Hard Target: Ag 40
+    (34, 44, 8, 40, 0, NULL), -- Hardened Soul: WP 40
+    (35, 45, 4, 40, 0, NULL), -- Hardy: T 40
+    (36, 48, 9, 40, 0, NULL), -- Heroic Inspiration: Fel 40
+    (37, 49, 5, 35, 0, NULL), -- Hotshot Pilot: Ag 35
+    (38, 50, 9, 30, 0, NULL), -- Inspire Wrath: Fel 30
+    (39, 51, 6, 35, 0, NULL), -- Intellectualization: Int 35
+    (40, 52, 8, 30, 0, NULL), -- Iron Discipline: WP 30
+    (41, 53, 4, 40, 0, NULL), -- Iron Jaw: T 40
+    (42, 55, 8, 40, 0, NULL), -- Jaded: WP 40
+    (43, 56, 6, 35, 0, NULL), -- Keen Intuition: Int 35
+    (44, 57, 2, 50, 0, NULL), -- Killer's Eye: BS 50
+    (45, 57, 7, 45, 0, NULL), -- Killer's Eye: Per 45
+    (46, 58, 2, 35, 0, NULL), -- Lasgun Barrage: BS 35
+    (47, 59, 2, 30, 0, NULL), -- Lasgun Volley: BS 30
+    (48, 60, 5, 30, 0, NULL), -- Leap Up: Ag 30
+    (49, 61, 7, 30, 0, NULL), -- Light Sleeper: Per 30
+    (50, 62, 5, 40, 0, NULL), -- Lightning Reflexes: Ag 40
+    (51, 63, 9, 35, 0, NULL), -- Litany of Condemnation: Fel 35
+    (52, 66, 2, 35, 0, NULL), -- Marksman: BS 35
+    (53, 68, 8, 30, 0, NULL), -- Meditation: WP 30
+    (54, 69, 2, 40, 0, NULL), -- Mighty Shot: BS 40
+    (55, 71, 8, 30, 0, NULL), -- Nerves of Steel: WP 30
+    (56, 73, 2, 45, 0, NULL), -- Overkill: BS 45
+    (57, 75, 9, 30, 0, NULL), -- Peer: Fel 30
+    (58, 76, 6, 40, 0, NULL), -- Polyglot: Int 40
+    (59, 76, 9, 30, 0, NULL), -- Polyglot: Fel 30
+    (60, 77, 6, 40, 0, NULL), -- Prosanguine: Int 40
+    (61, 78, 3, 35, 0, NULL), -- Pugilist: S 35
+    (62, 81, 9, 40, 0, NULL), -- Radiant Presence: Fel 40
+    (63, 82, 5, 40, 0, NULL), -- Rapid Reaction: Ag 40
+    (64, 85, 3, 40, 0, NULL), -- Ripper Charge: S 40
+    (65, 87, 5, 30, 0, NULL), -- Skilled Rider: Ag 30
+    (66, 90, 5, 40, 0, NULL), -- Step Aside: Ag 40
+    (67, 91, 2, 45, 0, NULL), -- Storm of Iron: BS 45
+    (68, 92, 1, 30, 0, NULL), -- Street Fighting: WS 30
+    (69, 93, 8, 35, 0, NULL), -- Strength in the Creed: WP 35
+    (70, 94, 8, 30, 0, NULL), -- Strong Minded: WP 30
+    (71, 96, 1, 30, 0, NULL), -- Sure Strike: WS 30
+    (72, 97, 1, 30, 0, NULL), -- Swift Attack: WS 30
+    (73, 99, 1, 40, 0, NULL), -- Take Them Alive: WS 40
+    (74, 101, 2, 40, 0, NULL), -- Tank Hunter: BS 40
+    (75, 102, 6, 30, 0, NULL), -- Technical Knock: Int 30
+    (76, 103, 8, 40, 0, NULL), -- The Flesh is Weak: WP 40
+    (77, 104, 4, 35, 0, NULL), -- Tireless: T 35
+    (78, 105, 6, 30, 0, NULL), -- Total Recall: Int 30
+    (79, 106, 4, 40, 0, NULL), -- True Grit: T 40
+    (80, 107, 1, 35, 0, NULL), -- Unarmed Warrior: WS 35
+    (81, 107, 5, 35, 0, NULL), -- Unarmed Warrior: Ag 35
+    (82, 110, 3, 40, 0, NULL), -- Unstoppable Charge: S 40
+    (83, 111, 1, 35, 0, NULL), -- Vengeful Protector: WS 35
+    (84, 112, 7, 30, 0, NULL), -- Vigilant: Per 30
+    (85, 113, 7, 30, 0, NULL), -- Warp Sense: Per 30
+    (86, 114, 6, 40, 0, NULL), -- Weapon Intuition: Int 40
+    (87, 116, 6, 40, 0, NULL); -- Weapon-Tech: Int 40
 
 INSERT INTO "TalentSkillRequirement" ("id", "talentId", "skillId", "rank", "speciality", "howManySkills", "choice") VALUES
-    (1, 6, 29, 2, NULL, 1, 0),
-    (2, 10, 31, 2, NULL, 1, 0),
-    (3, 25, 3, 2, NULL, 1, 0),
-    (4, 33, 13, 1, NULL, 1, 0),
-    (5, 52, 5, 2, NULL, 1, 0),
-    (6, 70, 31, 2, NULL, 1, 0),
-    (7, 77, 31, 2, NULL, 1, 0),
-    (8, 79, 21, 2, NULL, 1, 0),
-    (9, 95, 31, 2, NULL, 1, 0),
-    (10, 98, 16, 2, NULL, 1, 0),
-    (11, 113, 24, 1, NULL, 1, 0),
-    (12, 116, 31, 2, NULL, 1, 0);
+    (1, 6, 29, 2, NULL, 1, 0), -- Ambush: Stealth rank 2
+    (2, 10, 31, 2, NULL, 1, 0), -- Battlefield Tech-Wright: Tech-Use rank 2
+    (3, 25, 3, 2, NULL, 1, 0), -- Constant Vigilance (Per): Awareness rank 2
+    (4, 33, 13, 1, NULL, 1, 0), -- Disturbing Voice: Intimidate rank 1
+    (5, 52, 5, 2, NULL, 1, 0), -- Iron Discipline: Command rank 2
+    (6, 70, 31, 2, NULL, 1, 0), -- Modify Payload: Tech-Use rank 2
+    (7, 77, 31, 2, NULL, 1, 0), -- Prosanguine: Tech-Use rank 2
+    (8, 79, 21, 2, NULL, 1, 0), -- Push the Limit: Operate (Surface) rank 2
+    (9, 95, 31, 2, NULL, 1, 0), -- Subversive Programming: Tech-Use rank 2
+    (10, 98, 16, 2, NULL, 1, 0), -- Swift Suture: Medicae rank 2
+    (11, 113, 24, 1, NULL, 1, 0), -- Warp Sense: Psyniscience rank 1
+    (12, 116, 31, 2, NULL, 1, 0); -- Weapon-Tech: Tech-Use rank 2
 
 INSERT INTO "TalentTalentRequirement" ("id", "talentId", "requirementId", "speciality", "howMany", "choice") VALUES
-    (1, 2, 55, NULL, 1, 0),
-    (2, 2, 84, 'Fear', 1, 0),
-    (3, 37, 19, NULL, 1, 0),
-    (4, 39, 71, NULL, 1, 0),
-    (5, 54, 84, 'Fear', 1, 0),
-    (6, 54, 55, NULL, 1, 0),
-    (7, 94, 84, 'Psychic Powers', 1, 0);
+    (1, 2, 55, NULL, 1, 0), -- Adamantium Faith: Jaded
+    (2, 2, 84, 'Fear', 1, 0), -- Adamantium Faith: Resistance Fear
+    (3, 37, 19, NULL, 1, 0), -- Face in a Crowd: Clues from the Crowds
+    (4, 39, 71, NULL, 1, 0), -- Fearless: Nerves of Steel
+    (5, 54, 84, 'Fear', 1, 0), -- Iron Resolve: Resistance Fear
+    (6, 54, 55, NULL, 1, 0), -- Iron Resolve: Jaded
+    (7, 94, 84, 'Psychic Powers', 1, 0); -- Strong Minded: Resistance Psychic Powers
 
 INSERT INTO "TalentTraitRequirement" ("id", "talentId", "traitId") VALUES
-    (1, 27, 15),
-    (2, 36, 15),
-    (3, 65, 15),
-    (4, 67, 15),
-    (5, 72, 15),
-    (6, 86, 15),
-    (7, 103, 15);
+    (1, 27, 15), -- Cybernetic Boost: Mechanicus Implants
+    (2, 36, 15), -- Electrical Succour: Mechanicus Implants
+    (3, 65, 15), -- Luminen Charge: Mechanicus Implants
+    (4, 67, 15), -- Mechadendrite Use: Mechanicus Implants
+    (5, 72, 15), -- Orthoproxy: Mechanicus Implants
+    (6, 86, 15), -- Rite of Static Overload: Mechanicus Implants
+    (7, 103, 15); -- The Flesh is Weak: Mechanicus Implants
 
 -- Psychic powers named by the elite advances, in the power set of the Psyker advance (DH2Psychic).
 INSERT INTO "Powers" ("id", "name", "discipline", "xp", "isMultiple", "briefDescription", "fullDescription") VALUES
@@ -529,44 +529,44 @@ INSERT INTO "Mutations" ("id", "set", "randomMinimum", "randomMaximum", "name", 
 
 -- What a mutation gives: traits (with their rating) and characteristic modifiers.
 INSERT INTO "MutationTraits" ("id", "mutationId", "traitId", "howMany", "characteristicId") VALUES
-    (1, 2, 17, 2, NULL),
-    (2, 6, 10, NULL, NULL),
-    (3, 11, 12, 1, NULL),
-    (4, 12, 18, NULL, NULL),
-    (5, 15, 18, NULL, NULL),
-    (6, 16, 20, 1, NULL),
-    (7, 18, 27, 1, NULL),
-    (8, 19, 30, 1, NULL),
-    (9, 20, 16, NULL, NULL),
-    (10, 22, 17, 2, NULL),
-    (11, 26, 10, NULL, NULL),
-    (12, 31, 12, 1, NULL),
-    (13, 32, 18, NULL, NULL),
-    (14, 35, 18, NULL, NULL),
-    (15, 36, 20, 1, NULL),
-    (16, 38, 27, 1, NULL),
-    (17, 39, 30, 1, NULL),
-    (18, 40, 16, NULL, NULL);
+    (1, 2, 17, 2, NULL), -- Default Tough Hide: Natural Armour:2
+    (2, 6, 10, NULL, NULL), -- Default Nightsider: Dark Sight
+    (3, 11, 12, 1, NULL), -- Default Vile Deformity: Fear:1
+    (4, 12, 18, NULL, NULL), -- Default Aberration: Natural Weapons
+    (5, 15, 18, NULL, NULL), -- Default Clawed/Fanged: Natural Weapons
+    (6, 16, 20, 1, NULL), -- Default Necrophage: Regeneration:1
+    (7, 18, 27, 1, NULL), -- Default Venomous: Toxic:1
+    (8, 19, 30, 1, NULL), -- Default Hideous Strength: Unnatural Strength:1
+    (9, 20, 16, NULL, NULL), -- Default Multiple Appendages: Multiple Arms
+    (10, 22, 17, 2, NULL), -- Obrivel Tough Hide: Natural Armour:2
+    (11, 26, 10, NULL, NULL), -- Obrivel Nightsider: Dark Sight
+    (12, 31, 12, 1, NULL), -- Obrivel Vile Deformity: Fear:1
+    (13, 32, 18, NULL, NULL), -- Obrivel Aberration: Natural Weapons
+    (14, 35, 18, NULL, NULL), -- Obrivel Clawed/Fanged: Natural Weapons
+    (15, 36, 20, 1, NULL), -- Obrivel Necrophage: Regeneration:1
+    (16, 38, 27, 1, NULL), -- Obrivel Venomous: Toxic:1
+    (17, 39, 30, 1, NULL), -- Obrivel Hideous Strength: Unnatural Strength:1
+    (18, 40, 16, NULL, NULL); -- Obrivel Multiple Appendages: Multiple Arms
 
 INSERT INTO "MutationCharacteristics" ("id", "mutationId", "characteristicId", "value") VALUES
-    (1, 5, 3, 10),
-    (2, 5, 4, 10),
-    (3, 5, 5, -10),
-    (4, 8, 1, -10),
-    (5, 8, 2, -10),
-    (6, 9, 6, -10),
-    (7, 12, 6, -10),
-    (8, 14, 9, -10),
-    (9, 16, 4, 10),
-    (10, 25, 3, 10),
-    (11, 25, 4, 10),
-    (12, 25, 5, -10),
-    (13, 28, 1, -10),
-    (14, 28, 2, -10),
-    (15, 29, 6, -10),
-    (16, 32, 6, -10),
-    (17, 34, 9, -10),
-    (18, 36, 4, 10);
+    (1, 5, 3, 10), -- Default Brute: S 10
+    (2, 5, 4, 10), -- Default Brute: T 10
+    (3, 5, 5, -10), -- Default Brute: Ag -10
+    (4, 8, 1, -10), -- Default Malformed Hands: WS -10
+    (5, 8, 2, -10), -- Default Malformed Hands: BS -10
+    (6, 9, 6, -10), -- Default Toxic Blood: Int -10
+    (7, 12, 6, -10), -- Default Aberration: Int -10
+    (8, 14, 9, -10), -- Default Ravaged Body: Fel -10
+    (9, 16, 4, 10), -- Default Necrophage: T 10
+    (10, 25, 3, 10), -- Obrivel Brute: S 10
+    (11, 25, 4, 10), -- Obrivel Brute: T 10
+    (12, 25, 5, -10), -- Obrivel Brute: Ag -10
+    (13, 28, 1, -10), -- Obrivel Malformed Hands: WS -10
+    (14, 28, 2, -10), -- Obrivel Malformed Hands: BS -10
+    (15, 29, 6, -10), -- Obrivel Toxic Blood: Int -10
+    (16, 32, 6, -10), -- Obrivel Aberration: Int -10
+    (17, 34, 9, -10), -- Obrivel Ravaged Body: Fel -10
+    (18, 36, 4, 10); -- Obrivel Necrophage: T 10
 
 -- Malignancies: the d100 malignancy roll, 1..100 covered without gaps.
 INSERT INTO "Malignancies" ("id", "randomMinimum", "randomMaximum", "name", "description") VALUES
