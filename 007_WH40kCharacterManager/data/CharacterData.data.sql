@@ -144,26 +144,25 @@ INSERT INTO "Skills" ("id", "name", "firstAptitudeId", "secondAptitudeId", "isSp
     (44, 'Investigation', 10, 19, 0), -- Fellowship, Social
     (45, 'Lip Reading', 8, 18, 0), -- Perception, Fieldcraft
     (46, 'Lore Adeptus Ministrorum', 7, 16, 0), -- Intelligence, Knowledge
-    (47, 'Lore Language', 7, 1, 1), -- Intelligence, General
-    (48, 'Literacy', 7, 1, 0), -- Intelligence, General
-    (49, 'Navigate', 7, 18, 0), -- Intelligence, Fieldcraft
-    (50, 'Navigate Primitive', 7, 18, 0), -- Intelligence, Fieldcraft
-    (51, 'Operate', 6, 18, 0), -- Agility, Fieldcraft
-    (52, 'Outsider', 8, 19, 0), -- Perception, Social
-    (53, 'Perception', 8, 1, 0), -- Perception, General
-    (54, 'Performer', 10, 19, 0), -- Fellowship, Social
-    (55, 'Pilot', 6, 18, 0), -- Agility, Fieldcraft
-    (56, 'Query', 10, 19, 0), -- Fellowship, Social
-    (57, 'Secret Tongue', 7, 19, 0), -- Intelligence, Social
-    (58, 'Significant Lore', 7, 16, 0), -- Intelligence, Knowledge
-    (59, 'SLC', 7, 16, 0), -- Intelligence, Knowledge
-    (60, 'Specialist', 7, 16, 1), -- Intelligence, Knowledge
-    (61, 'Specialist Weapons', 2, 12, 0), -- Weapon Skill, Finesse
-    (62, 'Streetwise', 10, 19, 0), -- Fellowship, Social
-    (63, 'Survivalist', 8, 18, 0), -- Perception, Fieldcraft
-    (64, 'Shadow', 6, 18, 0), -- Agility, Fieldcraft
-    (65, 'Tracking', 7, 18, 0), -- Intelligence, Fieldcraft
-    (66, 'Whip', 2, 12, 0); -- Weapon Skill, Finesse
+    (47, 'Literacy', 7, 1, 0), -- Intelligence, General
+    (48, 'Navigate', 7, 18, 0), -- Intelligence, Fieldcraft
+    (49, 'Navigate Primitive', 7, 18, 0), -- Intelligence, Fieldcraft
+    (50, 'Operate', 6, 18, 0), -- Agility, Fieldcraft
+    (51, 'Outsider', 8, 19, 0), -- Perception, Social
+    (52, 'Perception', 8, 1, 0), -- Perception, General
+    (53, 'Performer', 10, 19, 0), -- Fellowship, Social
+    (54, 'Pilot', 6, 18, 0), -- Agility, Fieldcraft
+    (55, 'Query', 10, 19, 0), -- Fellowship, Social
+    (56, 'Secret Tongue', 7, 19, 0), -- Intelligence, Social
+    (57, 'Significant Lore', 7, 16, 0), -- Intelligence, Knowledge
+    (58, 'SLC', 7, 16, 0), -- Intelligence, Knowledge
+    (59, 'Specialist', 7, 16, 1), -- Intelligence, Knowledge
+    (60, 'Specialist Weapons', 2, 12, 0), -- Weapon Skill, Finesse
+    (61, 'Streetwise', 10, 19, 0), -- Fellowship, Social
+    (62, 'Survivalist', 8, 18, 0), -- Perception, Fieldcraft
+    (63, 'Shadow', 6, 18, 0), -- Agility, Fieldcraft
+    (64, 'Tracking', 7, 18, 0), -- Intelligence, Fieldcraft
+    (65, 'Whip', 2, 12, 0); -- Weapon Skill, Finesse
 
 -- Traits (StandaloneTrait.TraitDictionary).
 INSERT INTO "Traits" ("id", "name", "isMultiple", "description") VALUES
