@@ -329,9 +329,9 @@ INSERT INTO "Talents" ("id", "name", "tier", "firstAptitudeId", "secondAptitudeI
     (104, 'Tireless', 1, 5, 9, 0, 0, 'Ignore the first level of fatigue from exertion.'), -- Toughness, Willpower
     (105, 'Total Recall', 1, 7, 16, 0, 0, 'Recall anything once learned with an Intelligence test.'), -- Intelligence, Knowledge
     (106, 'True Grit', 3, 5, 13, 0, 0, 'Reduce critical damage by Toughness bonus.'), -- Toughness, Defence
-    (107, 'Unarmed Warrior', 2, 2, 11, 0, 0, 'Unarmed attacks deal 1d10+SB and lose Primitive.'), -- Weapon Skill, Offence
-    (108, 'Unremarkable', 1, 10, 19, 0, 0, 'Others at -20 to notice or remember the character.'), -- Fellowship, Social
-    (109, 'Unshakeable Faith', 1, 9, 13, 0, 0, 'Re-roll failed Fear tests.'), -- Willpower, Defence
+    (107, 'Unarmed Warrior', 1, 4, 11, 0, 0, 'Unarmed attacks deal 1d10+SB and lose Primitive.'), -- Strength, Offence
+    (108, 'Unremarkable', 1, 1, 19, 0, 0, 'Others at -20 to notice or remember the character.'), -- General, Social
+    (109, 'Unshakeable Faith', 2, 9, 13, 0, 0, 'Re-roll failed Fear tests.'), -- Willpower, Defence
     (110, 'Unstoppable Charge', 2, 4, 11, 0, 0, 'Charges cannot be stopped by knock down.'), -- Strength, Offence
     (111, 'Vengeful Protector', 2, 2, 13, 0, 0, 'Strike back at one who harms an ally.'), -- Weapon Skill, Defence
     (112, 'Vigilant', 1, 8, 18, 0, 0, '+10 to Awareness tests while on watch.'), -- Perception, Fieldcraft
@@ -368,77 +368,79 @@ INSERT INTO "TalentCharacteristicRequirement" ("id", "talentId", "characteristic
     (14, 16, 3, 45, 0, NULL), -- Bulging Biceps: S 45
     (15, 17, 2, 35, 0, NULL), -- Calculated Barrage: BS 35
     (16, 18, 5, 30, 0, NULL), -- Catfall: Ag 30
-    (17, 21, 6, 40, 0, NULL), -- Combat Formation: Int 40
-    (18, 22, 1, 30, 0, NULL), -- Combat Master: WS 30
-    (19, 23, 7, 40, 0, NULL), -- Combat Sense: Per 40
-    (20, 24, 9, 35, 0, NULL), -- Confessor: Fel 35
-    (21, 25, 7, 35, 0, NULL), -- Constant Vigilance (Per): Per 35
-    (22, 26, 6, 40, 0, NULL), -- Creative Killer: Int 40
-    (23, 28, 8, 40, 0, NULL), -- Daemonhunter: WP 40
-    (24, 29, 2, 30, 0, NULL), -- Deadeye Shot: BS 30
-    (25, 30, 8, 35, 0, NULL), -- Deny the Witch: WP 35
-    (26, 31, 8, 40, 0, NULL), -- Die Hard: WP 40
-    (27, 32, 5, 30, 0, NULL), -- Disarm: Ag 30
-    (28, 35, 5, 35, 0, NULL), -- Duelist: Ag 35
-    (29, 37, 9, 30, 0, NULL), -- Face in a Crowd: Fel 30
-    (30, 38, 8, 35, 0, NULL), -- Favoured by the Warp: WP 35
-    (31, 40, 8, 30, 0, NULL), -- Flagellant: WP 30
-    (32, 41, 6, 30, 0, NULL), -- Foresight: Int 30
-    (33, 43, 5, 40, 0, NULL), -- Hard Target: Ag 40
-    (34, 44, 8, 40, 0, NULL), -- Hardened Soul: WP 40
-    (35, 45, 4, 40, 0, NULL), -- Hardy: T 40
-    (36, 48, 9, 40, 0, NULL), -- Heroic Inspiration: Fel 40
-    (37, 49, 5, 35, 0, NULL), -- Hotshot Pilot: Ag 35
-    (38, 50, 9, 30, 0, NULL), -- Inspire Wrath: Fel 30
-    (39, 51, 6, 35, 0, NULL), -- Intellectualization: Int 35
-    (40, 52, 8, 30, 0, NULL), -- Iron Discipline: WP 30
-    (41, 53, 4, 40, 0, NULL), -- Iron Jaw: T 40
-    (42, 55, 8, 40, 0, NULL), -- Jaded: WP 40
-    (43, 56, 6, 35, 0, NULL), -- Keen Intuition: Int 35
-    (44, 57, 2, 50, 0, NULL), -- Killer's Eye: BS 50
-    (45, 57, 7, 45, 0, NULL), -- Killer's Eye: Per 45
-    (46, 58, 2, 35, 0, NULL), -- Lasgun Barrage: BS 35
-    (47, 59, 2, 30, 0, NULL), -- Lasgun Volley: BS 30
-    (48, 60, 5, 30, 0, NULL), -- Leap Up: Ag 30
-    (49, 61, 7, 30, 0, NULL), -- Light Sleeper: Per 30
-    (50, 62, 5, 40, 0, NULL), -- Lightning Reflexes: Ag 40
-    (51, 63, 9, 35, 0, NULL), -- Litany of Condemnation: Fel 35
-    (52, 66, 2, 35, 0, NULL), -- Marksman: BS 35
-    (53, 68, 8, 30, 0, NULL), -- Meditation: WP 30
-    (54, 69, 2, 40, 0, NULL), -- Mighty Shot: BS 40
-    (55, 71, 8, 30, 0, NULL), -- Nerves of Steel: WP 30
-    (56, 73, 2, 45, 0, NULL), -- Overkill: BS 45
-    (57, 75, 9, 30, 0, NULL), -- Peer: Fel 30
-    (58, 76, 6, 40, 0, NULL), -- Polyglot: Int 40
-    (59, 76, 9, 30, 0, NULL), -- Polyglot: Fel 30
-    (60, 77, 6, 40, 0, NULL), -- Prosanguine: Int 40
-    (61, 78, 3, 35, 0, NULL), -- Pugilist: S 35
-    (62, 81, 9, 40, 0, NULL), -- Radiant Presence: Fel 40
-    (63, 82, 5, 40, 0, NULL), -- Rapid Reaction: Ag 40
-    (64, 85, 3, 40, 0, NULL), -- Ripper Charge: S 40
-    (65, 87, 5, 30, 0, NULL), -- Skilled Rider: Ag 30
-    (66, 90, 5, 40, 0, NULL), -- Step Aside: Ag 40
-    (67, 91, 2, 45, 0, NULL), -- Storm of Iron: BS 45
-    (68, 92, 1, 30, 0, NULL), -- Street Fighting: WS 30
-    (69, 93, 8, 35, 0, NULL), -- Strength in the Creed: WP 35
-    (70, 94, 8, 30, 0, NULL), -- Strong Minded: WP 30
-    (71, 96, 1, 30, 0, NULL), -- Sure Strike: WS 30
-    (72, 97, 1, 30, 0, NULL), -- Swift Attack: WS 30
-    (73, 99, 1, 40, 0, NULL), -- Take Them Alive: WS 40
-    (74, 101, 2, 40, 0, NULL), -- Tank Hunter: BS 40
-    (75, 102, 6, 30, 0, NULL), -- Technical Knock: Int 30
-    (76, 103, 8, 40, 0, NULL), -- The Flesh is Weak: WP 40
-    (77, 104, 4, 35, 0, NULL), -- Tireless: T 35
-    (78, 105, 6, 30, 0, NULL), -- Total Recall: Int 30
-    (79, 106, 4, 40, 0, NULL), -- True Grit: T 40
-    (80, 107, 1, 35, 0, NULL), -- Unarmed Warrior: WS 35
-    (81, 107, 5, 35, 0, NULL), -- Unarmed Warrior: Ag 35
-    (82, 110, 3, 40, 0, NULL), -- Unstoppable Charge: S 40
-    (83, 111, 1, 35, 0, NULL), -- Vengeful Protector: WS 35
-    (84, 112, 7, 30, 0, NULL), -- Vigilant: Per 30
-    (85, 113, 7, 30, 0, NULL), -- Warp Sense: Per 30
-    (86, 114, 6, 40, 0, NULL), -- Weapon Intuition: Int 40
-    (87, 116, 6, 40, 0, NULL); -- Weapon-Tech: Int 40
+    (17, 19, 9, 30, 0, NULL), -- Clues from the Crowds: Fel 30
+    (18, 21, 6, 40, 0, NULL), -- Combat Formation: Int 40
+    (19, 22, 1, 30, 0, NULL), -- Combat Master: WS 30
+    (20, 23, 7, 40, 0, NULL), -- Combat Sense: Per 40
+    (21, 24, 9, 35, 0, NULL), -- Confessor: Fel 35
+    (22, 25, 7, 35, 0, NULL), -- Constant Vigilance (Per): Per 35
+    (23, 26, 6, 40, 0, NULL), -- Creative Killer: Int 40
+    (24, 28, 8, 40, 0, NULL), -- Daemonhunter: WP 40
+    (25, 29, 2, 30, 0, NULL), -- Deadeye Shot: BS 30
+    (26, 30, 8, 35, 0, NULL), -- Deny the Witch: WP 35
+    (27, 31, 8, 40, 0, NULL), -- Die Hard: WP 40
+    (28, 32, 5, 30, 0, NULL), -- Disarm: Ag 30
+    (29, 35, 5, 35, 0, NULL), -- Duelist: Ag 35
+    (30, 37, 9, 30, 0, NULL), -- Face in a Crowd: Fel 30
+    (31, 38, 8, 35, 0, NULL), -- Favoured by the Warp: WP 35
+    (32, 40, 8, 30, 0, NULL), -- Flagellant: WP 30
+    (33, 41, 6, 30, 0, NULL), -- Foresight: Int 30
+    (34, 43, 5, 40, 0, NULL), -- Hard Target: Ag 40
+    (35, 44, 8, 40, 0, NULL), -- Hardened Soul: WP 40
+    (36, 45, 4, 40, 0, NULL), -- Hardy: T 40
+    (37, 48, 9, 40, 0, NULL), -- Heroic Inspiration: Fel 40
+    (38, 49, 5, 35, 0, NULL), -- Hotshot Pilot: Ag 35
+    (39, 50, 9, 30, 0, NULL), -- Inspire Wrath: Fel 30
+    (40, 51, 6, 35, 0, NULL), -- Intellectualization: Int 35
+    (41, 52, 8, 30, 0, NULL), -- Iron Discipline: WP 30
+    (42, 53, 4, 40, 0, NULL), -- Iron Jaw: T 40
+    (43, 55, 8, 40, 0, NULL), -- Jaded: WP 40
+    (44, 56, 6, 35, 0, NULL), -- Keen Intuition: Int 35
+    (45, 57, 2, 50, 0, NULL), -- Killer's Eye: BS 50
+    (46, 57, 7, 45, 0, NULL), -- Killer's Eye: Per 45
+    (47, 58, 2, 35, 0, NULL), -- Lasgun Barrage: BS 35
+    (48, 59, 2, 30, 0, NULL), -- Lasgun Volley: BS 30
+    (49, 60, 5, 30, 0, NULL), -- Leap Up: Ag 30
+    (50, 61, 7, 30, 0, NULL), -- Light Sleeper: Per 30
+    (51, 62, 5, 40, 0, NULL), -- Lightning Reflexes: Ag 40
+    (52, 63, 9, 35, 0, NULL), -- Litany of Condemnation: Fel 35
+    (53, 66, 2, 35, 0, NULL), -- Marksman: BS 35
+    (54, 68, 8, 30, 0, NULL), -- Meditation: WP 30
+    (55, 69, 2, 40, 0, NULL), -- Mighty Shot: BS 40
+    (56, 71, 8, 30, 0, NULL), -- Nerves of Steel: WP 30
+    (57, 73, 2, 45, 0, NULL), -- Overkill: BS 45
+    (58, 75, 9, 30, 0, NULL), -- Peer: Fel 30
+    (59, 76, 6, 40, 0, NULL), -- Polyglot: Int 40
+    (60, 76, 9, 30, 0, NULL), -- Polyglot: Fel 30
+    (61, 77, 6, 40, 0, NULL), -- Prosanguine: Int 40
+    (62, 78, 3, 35, 0, NULL), -- Pugilist: S 35
+    (63, 81, 9, 40, 0, NULL), -- Radiant Presence: Fel 40
+    (64, 82, 5, 40, 0, NULL), -- Rapid Reaction: Ag 40
+    (65, 85, 3, 40, 0, NULL), -- Ripper Charge: S 40
+    (66, 87, 5, 30, 0, NULL), -- Skilled Rider: Ag 30
+    (67, 90, 5, 40, 0, NULL), -- Step Aside: Ag 40
+    (68, 91, 2, 45, 0, NULL), -- Storm of Iron: BS 45
+    (69, 92, 1, 30, 0, NULL), -- Street Fighting: WS 30
+    (70, 93, 8, 35, 0, NULL), -- Strength in the Creed: WP 35
+    (71, 94, 8, 30, 0, NULL), -- Strong Minded: WP 30
+    (72, 96, 1, 30, 0, NULL), -- Sure Strike: WS 30
+    (73, 97, 1, 30, 0, NULL), -- Swift Attack: WS 30
+    (74, 99, 1, 40, 0, NULL), -- Take Them Alive: WS 40
+    (75, 101, 2, 40, 0, NULL), -- Tank Hunter: BS 40
+    (76, 102, 6, 30, 0, NULL), -- Technical Knock: Int 30
+    (77, 103, 8, 40, 0, NULL), -- The Flesh is Weak: WP 40
+    (78, 104, 4, 35, 0, NULL), -- Tireless: T 35
+    (79, 105, 6, 30, 0, NULL), -- Total Recall: Int 30
+    (80, 106, 4, 40, 0, NULL), -- True Grit: T 40
+    (81, 107, 1, 35, 0, NULL), -- Unarmed Warrior: WS 35
+    (82, 107, 5, 35, 0, NULL), -- Unarmed Warrior: Ag 35
+    (83, 109, 8, 35, 0, NULL), -- Unshakeable Faith: WP 35
+    (84, 110, 3, 40, 0, NULL), -- Unstoppable Charge: S 40
+    (85, 111, 1, 35, 0, NULL), -- Vengeful Protector: WS 35
+    (86, 112, 7, 30, 0, NULL), -- Vigilant: Per 30
+    (87, 113, 7, 30, 0, NULL), -- Warp Sense: Per 30
+    (88, 114, 6, 40, 0, NULL), -- Weapon Intuition: Int 40
+    (89, 116, 6, 40, 0, NULL); -- Weapon-Tech: Int 40
 
 INSERT INTO "TalentSkillRequirement" ("id", "talentId", "skillId", "rank", "speciality", "howManySkills", "choice") VALUES
     (1, 6, 29, 2, NULL, 1, 0), -- Ambush: Stealth rank 2
