@@ -1,0 +1,5 @@
+namespace WH40kCharacterManager.gui;
+
+public class MainPanelBase : UserControl
+{
+}
