@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.logic.character.state;
+
+public sealed record CharacterSettingResult(ICurrentCharacterState NewState, bool CharacterSet);
