@@ -107,7 +107,6 @@ public sealed class CharacterDatabaseConnectionManager: IDisposable {
     private void DisposeCore() {
         if(!_disposed) {
             _databaseHandle.Context.Dispose();
-            SqliteConnection.ClearAllPools();
             _disposed = true;
         }
     }
