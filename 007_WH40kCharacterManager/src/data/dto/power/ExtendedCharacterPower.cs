@@ -9,6 +9,7 @@ using CharacterManagementData.data.powerRequirements;
 using GenericServices;
 using System.Text.Json.Serialization;
 using WH40kCharacterManager.data.plans;
+using PowerPlan = WH40kCharacterManager.data.plans.PowerPlan;
 using StandalonePower = CharacterManagementData.data.dto.power.StandalonePower;
 
 namespace WH40kCharacterManager.data.dto.power;

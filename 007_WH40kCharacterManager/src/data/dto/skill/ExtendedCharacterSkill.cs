@@ -10,6 +10,7 @@ using CharacterManagementData.logic.skill;
 using GenericServices;
 using System.Text.Json.Serialization;
 using WH40kCharacterManager.data.plans;
+using SkillPlan = WH40kCharacterManager.data.plans.SkillPlan;
 
 namespace WH40kCharacterManager.data.dto.skill;
 

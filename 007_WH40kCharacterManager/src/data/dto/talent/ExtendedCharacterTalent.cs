@@ -10,6 +10,7 @@ using CharacterManagementData.logic.talent;
 using GenericServices;
 using System.Text.Json.Serialization;
 using WH40kCharacterManager.data.plans;
+using TalentPlan = WH40kCharacterManager.data.plans.TalentPlan;
 
 namespace WH40kCharacterManager.data.dto.talent;
 
