@@ -42,7 +42,7 @@ public sealed class IconWithTooltipProvider : IRequirementsProvider
     {
         _componentProvider.SetError(_controlToAttachRequirementsInfoTo, _requirementsText);
         _componentProvider.Icon = _errorIcon ??= new Icon(
-            new Icon(typeof(ErrorProvider), "Error"),
+            new ErrorProvider().Icon, // the ErrorProvider default icon; Mono holds no "Error" resource under that name
             IconSquareSideLength,
             IconSquareSideLength
         );
