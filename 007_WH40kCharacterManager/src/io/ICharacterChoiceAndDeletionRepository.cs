@@ -1,0 +1,5 @@
+namespace WH40kCharacterManager.io;
+
+public interface ICharacterChoiceAndDeletionRepository : ICharacterBasicDataSource, ICharacterDeletionRepository
+{
+}

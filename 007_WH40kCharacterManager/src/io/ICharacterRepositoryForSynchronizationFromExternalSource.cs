@@ -1,0 +1,6 @@
+namespace WH40kCharacterManager.io;
+
+public interface ICharacterRepositoryForSynchronizationFromExternalSource : ICharacterBasicDataSource,
+    ICharacterInsertionRepository, ICharacterRepositoryForUpdateFromExternalSource, ICharacterDeletionRepository
+{
+}
