@@ -1,4 +1,5 @@
 using WH40kCharacterManager.error;
+using WH40kCharacterManager.error.character;
 using WH40kCharacterManager.gui;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.modal;
@@ -45,8 +46,10 @@ public static class Program
         CharacterDatabaseRepository characterRepository = databaseConnectionManager.GetCharacterRepository();
         IStaticCharacterRelatedDataProvider staticDataProvider = databaseConnectionManager.GetStaticCharacterRelatedDataProvider();
 
+        var userActivity = new UserActivityForErrorRepository();
+        var characterDetailsForErrorGeneratorFactory = new CharacterDetailsForErrorGeneratorFactory();
         var unexpectedExceptionHandler = new UnexpectedExceptionHandler(userChoiceHandler,
-            new UnexpectedExceptionHandlerWithMessageSending(new error.character.CharacterDetailsForErrorGeneratorFactory(),
+            new UnexpectedExceptionHandlerWithMessageSending(characterDetailsForErrorGeneratorFactory,
                 new io.email.ErrorEmailSender(), messageDisplayer));
 
         var saveHandler = new ConfigAwareCurrentCharacterSaveHandler(characterRepository, coreSettingsRepository,
@@ -59,9 +62,14 @@ public static class Program
                 new CurrentCharacterStateNotifiers(characterStateEvents, componentsUpdateEvents, messageEvents),
                 new EliteAdvanceChoiceResolverFactory(staticDataProvider, choiceHandlers)),
             characterStateEvents);
+        characterDetailsForErrorGeneratorFactory.SetCurrentCharacterDetailsForErrorGenerator(
+            new CurrentCharacterDetailsForErrorGenerator(characterContext, userActivity));
+        characterStateEvents.CharacterSet += characterDetailsForErrorGeneratorFactory.HandleUserWorkingOnCharacter;
+        characterStateEvents.CharacterReset += characterDetailsForErrorGeneratorFactory.HandleUserNotWorkingOnCharacter;
 
         var updateManager = new UpdateManager(new CharacterStoreBackupMover(), characterRepository, new ManagerUpdatesHttpRepository(),
             new UpdateContentManager(), messageDisplayer, userChoiceHandler);
+        updateManager.ApplicationClosing += databaseConnectionManager.Dispose;
 
         var mainFormViewModel = new MainFormViewModel(componentsUpdateEvents, componentsUpdateEvents, characterStateEvents,
             coreSettingsRepository, characterContext, rememberedCharacterRepository, unexpectedExceptionHandler);
@@ -72,6 +80,6 @@ public static class Program
             coreSettingsRepository, messageDisplayer, componentsUpdateEvents, characterStateEvents);
 
         return new MainForm(mainFormViewModel, menuStripViewModel, tabPanelViewModel,
-            new CharacterCreationDialogFactory(characterRepository, staticDataProvider, componentsUpdateEvents), userChoiceHandler);
+            new CharacterCreationDialogFactory(characterRepository, staticDataProvider, componentsUpdateEvents), userChoiceHandler, userActivity);
     }
 }

@@ -1,3 +1,4 @@
+using WH40kCharacterManager.error.character;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.logic;
 using WH40kCharacterManager.viewModel.main;
@@ -17,7 +18,8 @@ public sealed class MainForm : Form
     private bool _unsavedChangesChecked;
 
     public MainForm(MainFormViewModel viewModel, MenuStripViewModel menuStripViewModel, MainTabPanelViewModel tabPanelViewModel,
-                    ICharacterCreationDialogFactory characterCreationDialogFactory, IUserChoiceHandler userChoiceHandler)
+                    ICharacterCreationDialogFactory characterCreationDialogFactory, IUserChoiceHandler userChoiceHandler,
+                    IUserActivityForErrorStorage userActivityStorage)
     {
         _viewModel = viewModel;
         _menuStripViewModel = menuStripViewModel;
@@ -47,6 +49,8 @@ public sealed class MainForm : Form
 
         Load += async (_, _) => await _viewModel.LoadRememberedCharacterAsync();
         FormClosing += HandleFormClosing;
+        _tabControl.SelectedIndexChanged +=
+            (_, _) => userActivityStorage.SetWhichCharacterSectionUserIsWorkingOn(_tabControl.SelectedTab?.Text);
     }
 
     private void RecreateTabs()
