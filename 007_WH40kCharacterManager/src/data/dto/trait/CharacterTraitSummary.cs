@@ -1,0 +1,3 @@
+namespace WH40kCharacterManager.data.dto.trait;
+
+public sealed record CharacterTraitSummary(string FullName, string Description);
