@@ -17,6 +17,7 @@ namespace WH40kCharacterManager.data.dto.skill;
 public sealed class ExtendedCharacterSkill : ExtendedCharacterSkill<StandaloneSkill>,
 	IDtoWithNamePlansAndSpeciality<SkillPlan>,
 	ISkillWithAptitudes,
+	IReadOnlyCharacterSkillWithPlans,
 	ILinkToEntity<CharacterSkillEntity>,
 	IEquatable<ExtendedCharacterSkill>
 {

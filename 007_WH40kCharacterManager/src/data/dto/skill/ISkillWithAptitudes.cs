@@ -1,5 +1,4 @@
 using CharacterData.data.dto.skill;
-using CharacterData.data.dto.skill.skillSpecialities;
 using CharacterManagementData.data.dto.character;
 using CharacterManagementData.data.dto.skill;
 using CharacterManagementData.logic.skill;

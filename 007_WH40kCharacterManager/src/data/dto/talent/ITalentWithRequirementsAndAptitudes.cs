@@ -1,5 +1,4 @@
 using CharacterData.data.dto.talent;
-using CharacterData.data.dto.talent.talentSpecialities;
 using CharacterManagementData.data.dto.character;
 using CharacterManagementData.data.dto.talent;
 using CharacterManagementData.logic;

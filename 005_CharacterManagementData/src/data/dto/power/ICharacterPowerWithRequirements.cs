@@ -1,0 +1,5 @@
+namespace CharacterManagementData.data.dto.power;
+
+public interface ICharacterPowerWithRequirements : IPowerWithRequirements, IReadOnlyCharacterPowerWithPlans
+{
+}
