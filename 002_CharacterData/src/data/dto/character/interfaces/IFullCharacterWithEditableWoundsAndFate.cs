@@ -1,5 +1,4 @@
 using CharacterData.data.dto.aptitude;
-using CharacterData.data.dto.character.interfaces.aptitude;
 using CharacterData.data.dto.characteristic;
 using CharacterData.data.dto.creationStep;
 using CharacterData.data.dto.malignancy;
@@ -12,25 +11,21 @@ using CharacterData.logic.talentSet;
 
 namespace CharacterData.data.dto.character.interfaces;
 
-// The readable character with names whose wounds, fate, corruption, insanity, notes and XP can be edited.
-// It does not extend IEditableCharacter: that one fixes the creation step, elite advance and disorder types,
-// which would let two IReadOnlyCharacter<...> bases unify (CS0695); the character class implements both.
-public interface IFullCharacterWithEditableWoundsAndFate<out TalentSetDto, out CreationStepDto, out AptitudeDto, out CharacteristicDto, out SkillDto, out TalentDto, out TraitDto, out EliteAdvanceDto, out PowerDto, out MutationDto, out MalignancyDto, out DisorderDto>
-    : IReadOnlyCharacterWithNames<TalentSetDto, CreationStepDto, AptitudeDto, CharacteristicDto, SkillDto, TalentDto, TraitDto, EliteAdvanceDto, PowerDto, MutationDto, MalignancyDto, DisorderDto>,
-    ICharacterWithEditableWoundsAndFate,
-    ICharacterWithEditableCorruption,
-    ICharacterWithEditableInsanity,
-    ICharacterWithEditableNotes,
-    ICharacterWithEditableXp
+// The editable character with names whose wounds and fate can be edited too. The editable character fixes the creation step,
+// elite advance and disorder types (CreationStep, EliteAdvanceData, Disorder); naming them here again through
+// IReadOnlyCharacterWithNames<...> would let two IReadOnlyCharacter<...> bases unify (CS0695), so those three only stand in the name.
+public interface IFullCharacterWithEditableWoundsAndFate<out TalentSetDto, out CreationStepDto, out AptitudeDto, out CharacteristicDto, SkillDto, TalentDto, out TraitDto, out EliteAdvanceDto, out PowerDto, out MutationDto, out MalignancyDto, out DisorderDto>
+    : IEditableCharacterWithNames<TalentSetDto, AptitudeDto, CharacteristicDto, SkillDto, TalentDto, TraitDto, PowerDto, MutationDto, MalignancyDto>,
+    ICharacterWithEditableWoundsAndFate
     where TalentSetDto : ITalentSet
     where CreationStepDto : ICreationStep
     where AptitudeDto : ICharacterAptitudeWithName
-    where CharacteristicDto : IReadOnlyCharacterCharacteristicWithName
-    where SkillDto : IReadOnlyCharacterSkillWithName
-    where TalentDto : IReadOnlyCharacterTalentWithName
-    where TraitDto : IReadOnlyCharacterTraitWithName
+    where CharacteristicDto : ICharacterCharacteristic, IReadOnlyCharacterCharacteristicWithName
+    where SkillDto : ICharacterSkill, IReadOnlyCharacterSkillWithName
+    where TalentDto : ICharacterTalent, IReadOnlyCharacterTalentWithName
+    where TraitDto : ICharacterTrait, IReadOnlyCharacterTraitWithName
     where EliteAdvanceDto : IEliteAdvanceData
-    where PowerDto : IReadOnlyCharacterPowerWithName
+    where PowerDto : ICharacterPower, IReadOnlyCharacterPowerWithName
     where MutationDto : ICharacterMutationWithName
     where MalignancyDto : ICharacterMalignancyWithName
     where DisorderDto : IDisorder
