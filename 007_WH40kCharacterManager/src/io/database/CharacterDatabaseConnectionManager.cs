@@ -20,6 +20,10 @@ using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using WH40kCharacterManager.data.dto.character;
 using WH40kCharacterManager.data.plans;
+using CharacteristicPlan = WH40kCharacterManager.data.plans.CharacteristicPlan;
+using SkillPlan = WH40kCharacterManager.data.plans.SkillPlan;
+using TalentPlan = WH40kCharacterManager.data.plans.TalentPlan;
+using PowerPlan = WH40kCharacterManager.data.plans.PowerPlan;
 
 namespace WH40kCharacterManager.io.database;
 

@@ -11,6 +11,7 @@ using CharacterManagementData.io.characteristic;
 using CharacterManagementData.io.database.aptitude;
 using CharacterManagementData.io.database.characteristic;
 using CharacterManagementData.io.database.skill;
+using CharacterManagementData.io.database.trait;
 using CharacterManagementData.io.skill;
 using GenericServices;
 using Microsoft.EntityFrameworkCore;
