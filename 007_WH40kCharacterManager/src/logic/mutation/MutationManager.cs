@@ -43,7 +43,7 @@ namespace WH40kCharacterManager.logic.mutation
         {
         }
 
-        protected override EliteAdvanceCharacterAdapter<Character> GetEliteAdvanceAdapter(Character character)
+        protected override IEliteAdvanceCharacterAdapter<ExtendedCharacterAptitude, ExtendedCharacterCharacteristic, ExtendedCharacterSkill, ExtendedCharacterTalent, ExtendedCharacterTrait, ExtendedCharacterPower> GetEliteAdvanceAdapter(Character character)
         {
             return new EliteAdvanceCharacterAdapter<Character>(character);
         }
