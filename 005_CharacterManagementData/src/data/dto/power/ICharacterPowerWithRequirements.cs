@@ -1,5 +1,7 @@
+using CharacterData.data.dto.power;
+
 namespace CharacterManagementData.data.dto.power;
 
-public interface ICharacterPowerWithRequirements : IPowerWithRequirements, IReadOnlyCharacterPowerWithPlans
+public interface ICharacterPowerWithRequirements : IPowerWithRequirements, IReadOnlyCharacterPowerWithPlans, IReadOnlyCharacterPowerWithName
 {
 }
