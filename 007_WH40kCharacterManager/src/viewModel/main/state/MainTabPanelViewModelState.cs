@@ -30,7 +30,7 @@ namespace WH40kCharacterManager.viewModel.main.state
             IReadOnlyList<string> powerSetsForAdvances =
                 EliteAdvanceDataManager.GetPowerSetsForAdvances(
                     newCharacterSetupPayload.Character.EliteAdvances,
-                    newCharacterSetupPayload.Character.CreationType);
+                    newCharacterSetupPayload.Character.CreationType).ToList();
 
             CharacterSection[] sections =
                 GetSectionsForActiveCharacter(powerSetsForAdvances.Any(),
