@@ -1,6 +1,7 @@
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.common;
 using CharacterManagementData.logic.skill;
+using GuiBaseClasses;
 using System.Drawing;
 using WH40kCharacterManager.data.dto.skill;
 
