@@ -6,6 +6,9 @@ namespace WH40kCharacterManager.error.character;
 
 public sealed  class CurrentCharacterDetailsForErrorGenerator : ICharacterDetailsForErrorGenerator
 {
+	 private readonly ICurrentReadOnlyCharacterSource _currentCharacterSource;
+	 private readonly IUserActivityForErrorProvider _userActivityProvider;
+
 	 public CurrentCharacterDetailsForErrorGenerator(ICurrentReadOnlyCharacterSource currentCharacterSource,
 		 IUserActivityForErrorProvider userActivityProvider)
 	 {
