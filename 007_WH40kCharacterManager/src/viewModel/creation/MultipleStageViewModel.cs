@@ -2,6 +2,7 @@ using CharacterData.data.enums;
 using CharacterManagementData.data.dto.creation;
 
 using WH40kCharacterManager.logic.creation;
+using WH40kCharacterManager.logic.creation.output;
 
 namespace WH40kCharacterManager.viewModel.creation
 {
