@@ -38,6 +38,9 @@ public sealed class SkillBaseData : IElementThatCanBeEmpty,
     [JsonIgnore]
     public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality || SpecialistTypes.Contains(Type);
 
+    // a specialist element whose speciality is still to be given (by the user)
+    public bool HasEditableSpeciality => IsSpecialist && string.IsNullOrEmpty(Speciality);
+
     [JsonIgnore]
     public bool IsEmpty => Type == SkillType.NONE;
 

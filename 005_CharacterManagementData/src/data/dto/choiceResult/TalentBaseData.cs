@@ -30,6 +30,9 @@ public sealed class TalentBaseData : IElementThatCanBeEmpty,
     [JsonIgnore]
     public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality;
 
+    // a specialist element whose speciality is still to be given (by the user)
+    public bool HasEditableSpeciality => IsSpecialist && string.IsNullOrEmpty(Speciality);
+
     [JsonIgnore]
     public bool IsEmpty => string.IsNullOrEmpty(Name);
 
