@@ -38,8 +38,8 @@ public sealed class SkillBaseData : IElementThatCanBeEmpty,
     [JsonIgnore]
     public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality || SpecialistTypes.Contains(Type);
 
-    // a specialist element whose speciality is still to be given (by the user)
-    public bool HasEditableSpeciality => IsSpecialist && string.IsNullOrEmpty(Speciality);
+    // the speciality is to be given by the user when the element is received
+    public bool HasEditableSpeciality => WithRequirementToGetSpeciality;
 
     [JsonIgnore]
     public bool IsEmpty => Type == SkillType.NONE;

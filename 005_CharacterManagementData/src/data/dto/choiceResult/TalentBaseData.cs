@@ -30,8 +30,8 @@ public sealed class TalentBaseData : IElementThatCanBeEmpty,
     [JsonIgnore]
     public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality;
 
-    // a specialist element whose speciality is still to be given (by the user)
-    public bool HasEditableSpeciality => IsSpecialist && string.IsNullOrEmpty(Speciality);
+    // the speciality is to be given by the user when the element is received
+    public bool HasEditableSpeciality => WithRequirementToGetSpeciality;
 
     [JsonIgnore]
     public bool IsEmpty => string.IsNullOrEmpty(Name);
