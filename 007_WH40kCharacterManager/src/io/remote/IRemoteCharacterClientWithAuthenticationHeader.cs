@@ -6,7 +6,7 @@ namespace WH40kCharacterManager.io.remote;
 
 public interface IRemoteCharacterClientWithAuthenticationHeader
 {
-    public const string AuthenticationAudienceName = "DesktopManager";
+    // public const string AuthenticationAudienceName = "DesktopManager"; (net48 lacks interface static members; nothing reads it)
     
     Task<SimpleCharacter> CreateCharacterInExternalStoreAsync(SimpleCharacter characterToCreate,
         AuthenticationHeaderValue authenticationHeader);

@@ -2,7 +2,7 @@ namespace WH40kCharacterManager.viewModel.pdf.state;
 
 public interface ISourceFileState
 {
-    public const string NoCustomFileChosenText = "No PDF file chosen.";
+    // public const string NoCustomFileChosenText = "No PDF file chosen."; (net48 lacks interface static members; nothing reads it)
     string ChosenSourceFileName { get; }
     string ChosenSourceFileLabel { get; }
     ISourceFileState BackToDefaultFile();
