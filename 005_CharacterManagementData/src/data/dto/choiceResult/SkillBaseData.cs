@@ -38,6 +38,9 @@ public sealed class SkillBaseData : IElementThatCanBeEmpty,
     [JsonIgnore]
     public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality || SpecialistTypes.Contains(Type);
 
+    // the speciality is to be given by the user when the element is received
+    public bool HasEditableSpeciality => WithRequirementToGetSpeciality;
+
     [JsonIgnore]
     public bool IsEmpty => Type == SkillType.NONE;
 

@@ -30,6 +30,9 @@ public sealed class TalentBaseData : IElementThatCanBeEmpty,
     [JsonIgnore]
     public bool IsSpecialist => !string.IsNullOrEmpty(Speciality) || WithRequirementToGetSpeciality;
 
+    // the speciality is to be given by the user when the element is received
+    public bool HasEditableSpeciality => WithRequirementToGetSpeciality;
+
     [JsonIgnore]
     public bool IsEmpty => string.IsNullOrEmpty(Name);
 
