@@ -1,3 +1,4 @@
+using GenericServices;
 using CharacterData.data.entities.plan;
 using CharacterManagementData.data.plans.characteristic;
 using CharacterManagementData.logic;
@@ -6,7 +7,7 @@ using WH40kCharacterManager.data.dto;
 namespace WH40kCharacterManager.data.plans;
 
 public sealed class CharacteristicPlan : CharacterManagementData.data.plans.characteristic.CharacteristicPlan, IPlan,
-	IEquatable<CharacteristicPlan>
+	IEquatable<CharacteristicPlan>, ILinkToEntity<CharacteristicPlanEntity>
 {
 	 private readonly ExtendedCharacterCharacteristic _characteristicToUpdate;
 

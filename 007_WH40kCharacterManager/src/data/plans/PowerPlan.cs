@@ -1,3 +1,4 @@
+using GenericServices;
 using CharacterData.data.entities.plan;
 using CharacterManagementData.data.dto.power;
 using CharacterManagementData.data.plans.power;
@@ -7,7 +8,7 @@ using WH40kCharacterManager.data.dto.power;
 
 namespace WH40kCharacterManager.data.plans;
 
-public sealed class PowerPlan : CharacterManagementData.data.plans.power.PowerPlan, IPlan, IEquatable<PowerPlan>
+public sealed class PowerPlan : CharacterManagementData.data.plans.power.PowerPlan, IPlan, IEquatable<PowerPlan>, ILinkToEntity<PowerPlanEntity>
 {
 	 public PowerPlan(PowerPlanEntity planEntity, ExtendedCharacterPower powerToUpdate) : this(powerToUpdate,
 		 planEntity.priority, planEntity.updateNumber)

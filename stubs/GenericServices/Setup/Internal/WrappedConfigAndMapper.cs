@@ -41,9 +41,9 @@ internal sealed class WrappedConfigAndMapper : IWrappedConfigAndMapper {
     private static void AddConstructorCollections(IConfigurationProvider configuration, Type dtoType,
         Dictionary<string, LambdaExpression> parameters) {
         var entityType = LinkedEntity.Of(dtoType);
-        var constructor = dtoType.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-            .OrderByDescending(c => c.GetParameters().Length).FirstOrDefault();
-        foreach (var parameter in constructor?.GetParameters() ?? Array.Empty<ParameterInfo>()) {
+        // every constructor AutoMapper may choose (the first one whose parameters it can all resolve, longest first)
+        foreach (var parameter in dtoType.GetConstructors(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+                     .OrderByDescending(c => c.GetParameters().Length).SelectMany(c => c.GetParameters())) {
             var source = entityType.GetProperty(parameter.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             var item = EqualityCollectionMapper.ItemType(parameter.ParameterType, typeof(IEnumerable<>));
             var sourceItem = source is null ? null : EqualityCollectionMapper.ItemType(source.PropertyType, typeof(IEnumerable<>));
@@ -58,7 +58,7 @@ internal sealed class WrappedConfigAndMapper : IWrappedConfigAndMapper {
                 try {
                     var projected = Array.CreateInstance(sourceItem, 0).AsQueryable().ProjectTo(item, configuration).Expression;
                     projection = (LambdaExpression)((UnaryExpression)((MethodCallExpression)projected).Arguments[1]).Operand;
-                } catch (Exception exception) when (exception is AutoMapperMappingException or InvalidOperationException) {
+                } catch (Exception exception) when (exception is AutoMapperMappingException or InvalidOperationException or ArgumentException) {
                     continue; // the item needs this too: next round
                 }
                 items = Expression.Call(typeof(Enumerable), nameof(Enumerable.Select), new[] { sourceItem, item }, items, projection);
