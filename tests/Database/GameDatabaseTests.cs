@@ -1,129 +1,116 @@
 using System.Text.RegularExpressions;
-using CharacterData.data.dto.aptitude;
-using CharacterData.data.dto.characteristic;
-using CharacterData.data.dto.malignancy;
-using CharacterData.data.dto.mutation;
+using CharacterData.data.dto;
 using CharacterData.data.dto.skill;
-using CharacterData.data.dto.talent;
-using CharacterData.data.dto.trait;
-using CharacterData.data.entities.mutation;
-using CharacterData.data.entities.power;
-using CharacterData.data.entities.talent;
 using CharacterData.data.enums;
-using CharacterData.io.database;
-using CharacterData.logic.elite;
-using CharacterData.logic.mutation;
-using GenericServices;
-using GenericServices.PublicButHidden;
-using GenericServices.Setup;
+using CharacterManagementData.data.dto.character;
+using CharacterManagementData.logic.creation;
 using Microsoft.EntityFrameworkCore;
+using WH40kCharacterManager.io;
+using WH40kCharacterManager.io.database;
 using Xunit;
 
 namespace WH40kCharacterManager.Tests.Database;
 
+[CollectionDefinition(nameof(GameDatabaseTests), DisableParallelization = true)]
+public sealed class GameDatabaseCollection;
+
 /// <summary>
-/// The CharacterData.db the build of 007 makes, opened in a copy in a temporary folder, read the way the program's
-/// database sources read it; the names come from what 005's step builders and elite advances look up.
+/// The CharacterData.db the build of 007 makes, copied into a temporary folder and opened from there by the program's
+/// own connection manager (it reads CharacterData.db from the working folder, so the tests run alone); every name 005's
+/// step builders and elite advances look up is read through 007's and 005's database sources.
 /// </summary>
+[Collection(nameof(GameDatabaseTests))]
 public sealed class GameDatabaseTests : IDisposable
 {
     private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
     private static readonly string RepositoryRoot = Path.GetFullPath(Path.Combine(BaseFolder, "..", "..", "..", ".."));
 
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "GameDatabaseTests-" + Guid.NewGuid().ToString("N"));
-    private readonly CharacterDesktopDbContext _context;
-    private readonly ICrudServicesAsync _database;
+    private readonly string _previousFolder = Environment.CurrentDirectory;
+    private readonly CharacterDatabaseConnectionManager _connection;
+    private readonly IStaticCharacterRelatedDataProvider _provider;
 
     public GameDatabaseTests()
     {
         Directory.CreateDirectory(_folder);
         var configuration = new DirectoryInfo(BaseFolder).Parent!.Name;
-        var databasePath = Path.Combine(_folder, "CharacterData.db");
-        File.Copy(Path.Combine(RepositoryRoot, "007_WH40kCharacterManager", "bin", configuration, "net48", "CharacterData.db"),
-            databasePath);
+        File.Copy(Path.Combine(RepositoryRoot, "007_WH40kCharacterManager", "bin", configuration, "net48", LocalCharacterDbContext.DatabaseName),
+            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
+        Environment.CurrentDirectory = _folder;
 
-        _context = new CharacterDesktopDbContext(databasePath);
-        _context.Database.Migrate();
-        var setup = UnitTestSetup.SetupEntitiesDirect(_context)
-            .AddSingleDto<StandaloneAptitude>()
-            .AddSingleDto<StandaloneCharacteristic>()
-            .AddSingleDto<StandaloneSkill>()
-            .AddSingleDto<StandaloneTrait>()
-            .AddSingleDto<StandaloneTalent>()
-            .AddSingleDto<MutationTrait>()
-            .AddSingleDto<MutationCharacteristic>()
-            .AddSingleDto<StandaloneMutation>()
-            .AddSingleDto<StandaloneMalignancy>();
-        _database = new CrudServicesAsync(_context, setup.ConfigAndMapper);
+        _connection = new CharacterDatabaseConnectionManager();
+        _provider = _connection.GetStaticCharacterRelatedDataProvider();
     }
 
     public void Dispose()
     {
-        _context.Dispose();
+        _connection.Dispose();
+        Environment.CurrentDirectory = _previousFolder;
         Directory.Delete(_folder, true);
     }
 
     [Fact]
     public void MigrateAppliesNothingAndCharacteristicsComeInTypeOrder()
     {
-        Assert.Empty(_context.Database.GetPendingMigrations());
-        Assert.Contains("20230319195753_DH8EliteAdvances", _context.Database.GetAppliedMigrations());
+        using (var context = new LocalCharacterDbContext())
+        {
+            Assert.Empty(context.Database.GetPendingMigrations());
+            Assert.Contains("20230319195753_DH8EliteAdvances", context.Database.GetAppliedMigrations());
+        }
 
-        var characteristics = _database.ReadManyNoTracked<StandaloneCharacteristic>().OrderBy(c => c.Id).ToList();
-        Assert.Equal(Enumerable.Range(1, 10).Select(t => (CharacteristicType)t), characteristics.Take(10).Select(c => c.Type));
+        Assert.Equal(Enumerable.Range(1, 10).Select(t => (CharacteristicType)t),
+            _provider.CharacteristicSource.GetAllCharacteristics(true).Select(c => c.Type));
+        Assert.Equal(9, _provider.CharacteristicSource.GetAllCharacteristics(false).Count);
     }
 
     [Fact]
     public void EveryAptitudeSkillAndTraitTheRulesNameIsThereOnce()
     {
-        var aptitudes = _database.ReadManyNoTracked<StandaloneAptitude>().ToList();
-        var skills = _database.ReadManyNoTracked<StandaloneSkill>().ToList();
-        var traitSource = new TraitSource(_database);
+        var skills = _provider.SkillSource.GetAllSkills();
 
         Assert.All(NamedMembers<AptitudeType>(AptitudeType.UNKNOWN),
-            type => Assert.Single(aptitudes, a => a.Name == StandaloneAptitude.AptitudeDictionary[type]));
+            type => Assert.Equal(type, _provider.AptitudeSource.GetCharacterAptitudeByType(type).Type));
         Assert.All(NamedMembers<SkillType>(SkillType.NONE).Select(type => StandaloneSkill.SkillDictionary[type])
                 .Concat(Literals(@"GetCharacterSkillByName\(\s*""([^""]+)""")),
             name => Assert.Single(skills, s => s.Name == name));
         Assert.All(NamedMembers<TraitType>(TraitType.UNKNOWN),
-            type => Assert.Equal(type, traitSource.GetCharacterTraitByType(type).StandaloneTrait.Type));
+            type => Assert.Equal(type, _provider.TraitSource.GetCharacterTraitByType(type).StandaloneTrait.Type));
     }
 
     [Theory]
-    [InlineData("DH2Default")]
-    [InlineData("RT2Default")]
-    [InlineData("OWDefault")]
-    [InlineData("ObrivelDefault")]
-    [InlineData("OWObrivel")]
-    [InlineData("DWObrivel")]
-    public void EveryTalentTheRulesNameIsInEachMainTalentSetOnce(string talentSet)
+    [InlineData("DH2Default", true)]
+    [InlineData("RT2Default", false)]
+    [InlineData("OWDefault", false)]
+    [InlineData("DH2ObrivelDefault", true)]
+    [InlineData("OWObrivel", false)]
+    [InlineData("DWObrivel", false)]
+    public async Task EveryTalentPowerMutationAndMalignancyTheRulesNameIsInTheSetsOfEachCreationType(string creationType, bool dh2Psyker)
     {
-        var talents = _database.ProjectFromEntityToDto<TalentEntity, StandaloneTalent>(query =>
-            query.Where(t => t.Sets.Any(s => s.name == talentSet))).ToList();
+        var character = new CreatedCharacter
+        {
+            Name = "Test", CreationType = creationType,
+            TalentSet = creationType.ToCreationBuilder().GetCreationTypeFullBaseData().PossibleTalentSets[0]
+        };
+        if (dh2Psyker)
+        {
+            character.AddEliteAdvance(new EliteAdvanceData(EliteAdvanceType.PSYKER) { Active = true });
+        }
+        var sources = _connection.GetCharacterRepository().GetCharacterManagementSetForCreatedCharacter(character, _provider);
 
-        var names = Literals(@"(?:GetTalentByName|GetTalentLackingSpecialityByName|TalentBaseData|GetCharacterTalentByName|GetCharacterTalentsFromSpecialityGroup)\(\s*""([^""]+)""")
+        var talentsInSet = await _provider.GetTalentsFromSetAsync(character.TalentSet.Name);
+        var talentNames = Literals(@"(?:GetTalentByName|GetTalentLackingSpecialityByName|TalentBaseData|GetCharacterTalentByName|GetCharacterTalentsFromSpecialityGroup)\(\s*""([^""]+)""")
             .Concat(Literals(@"AddTalentsRequirement\(([^)]*)\)").SelectMany(arguments =>
                 Regex.Matches(arguments, @"""([^""]+)""").Cast<Match>().Select(m => m.Groups[1].Value)));
-        Assert.All(names, name => Assert.Single(talents, t => t.Name == name));
-    }
+        Assert.All(talentNames, name =>
+            Assert.Equal(name, sources.TalentSource.GetCharacterTalentById(Assert.Single(talentsInSet, t => t.Name == name).TalentId).Name));
 
-    [Fact]
-    public void PowersAndRandomTablesAreComplete()
-    {
-        var psykerPowerSet = EliteAdvanceDataManager.GetPowerSetForAdvanceType(EliteAdvanceType.PSYKER, "DH2Default");
-        var powers = _database.ReadManyNoTracked<PowerEntity>().Where(p => p.Sets.Any(s => s.name == psykerPowerSet)).ToList();
-        Assert.All(Literals(@"GetCharacterPowerByName\(\s*""([^""]+)"""), name => Assert.Single(powers, p => p.name == name));
-
-        var malignancies = _database.ReadManyNoTracked<StandaloneMalignancy>().ToList();
-        foreach (var mutationSet in new[] { "DH2Default".ToMutationSet(), "OWObrivel".ToMutationSet() })
-        {
-            var mutations = _database.ProjectFromEntityToDto<MutationEntity, StandaloneMutation>(query =>
-                query.Where(m => m.set == mutationSet)).ToList();
-            Assert.All(Enumerable.Range(1, 100), roll =>
-                Assert.Single(mutations, m => roll >= m.RandomMinimum && roll <= m.RandomMaximum));
-        }
-        Assert.All(Enumerable.Range(1, 100), roll =>
-            Assert.Single(malignancies, m => roll >= m.RandomMinimum && roll <= m.RandomMaximum));
+        Assert.All(dh2Psyker ? Literals(@"GetCharacterPowerByName\(\s*""([^""]+)""") : [],
+            name => Assert.Equal(name, sources.PowerSource.GetCharacterPowerByName(name).Name));
+        Assert.All(Enumerable.Range(1, 100), roll => Assert.NotNull(sources.MutationSource.GetRandomMutation(roll)));
+        var malignancies = sources.MalignancySource.AllMalignancies;
+        Assert.Equal(creationType.Contains("Obrivel"), malignancies.Count > 0);
+        Assert.All(malignancies.Count > 0 ? Enumerable.Range(1, 100) : [],
+            roll => Assert.Single(malignancies, m => roll >= m.RandomMinimum && roll <= m.RandomMaximum));
     }
 
     private static IEnumerable<string> RulesSources() =>
@@ -135,10 +122,4 @@ public sealed class GameDatabaseTests : IDisposable
 
     private static IEnumerable<T> NamedMembers<T>(T none) where T : struct, Enum =>
         Literals(@"\b" + typeof(T).Name + @"\.(\w+)").Select(name => (T)Enum.Parse(typeof(T), name)).Where(t => !t.Equals(none)).Distinct();
-
-    private sealed class TraitSource(IReadOnlyCrudServicesAsync database) : TraitDatabaseSource<ExtendedCharacterTrait>(database)
-    {
-        protected override ExtendedCharacterTrait GetCharacterTrait(StandaloneTrait originalTrait, int? howMany = null,
-            long? characteristicId = null) => new(originalTrait, howMany, characteristicId);
-    }
 }

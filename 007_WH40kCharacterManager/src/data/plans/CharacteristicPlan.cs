@@ -1,12 +1,13 @@
 using CharacterData.data.entities.plan;
 using CharacterManagementData.data.plans.characteristic;
 using CharacterManagementData.logic;
+using GenericServices;
 using WH40kCharacterManager.data.dto;
 
 namespace WH40kCharacterManager.data.plans;
 
 public sealed class CharacteristicPlan : CharacterManagementData.data.plans.characteristic.CharacteristicPlan, IPlan,
-	IEquatable<CharacteristicPlan>
+	IEquatable<CharacteristicPlan>, ILinkToEntity<CharacteristicPlanEntity>
 {
 	 private readonly ExtendedCharacterCharacteristic _characteristicToUpdate;
 

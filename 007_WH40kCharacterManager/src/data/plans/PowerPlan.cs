@@ -2,12 +2,13 @@ using CharacterData.data.entities.plan;
 using CharacterManagementData.data.dto.power;
 using CharacterManagementData.data.plans.power;
 using CharacterManagementData.logic;
+using GenericServices;
 using System.Text;
 using WH40kCharacterManager.data.dto.power;
 
 namespace WH40kCharacterManager.data.plans;
 
-public sealed class PowerPlan : CharacterManagementData.data.plans.power.PowerPlan, IPlan, IEquatable<PowerPlan>
+public sealed class PowerPlan : CharacterManagementData.data.plans.power.PowerPlan, IPlan, IEquatable<PowerPlan>, ILinkToEntity<PowerPlanEntity>
 {
 	 public PowerPlan(PowerPlanEntity planEntity, ExtendedCharacterPower powerToUpdate) : this(powerToUpdate,
 		 planEntity.priority, planEntity.updateNumber)

@@ -58,7 +58,7 @@ internal sealed class WrappedConfigAndMapper : IWrappedConfigAndMapper {
                 try {
                     var projected = Array.CreateInstance(sourceItem, 0).AsQueryable().ProjectTo(item, configuration).Expression;
                     projection = (LambdaExpression)((UnaryExpression)((MethodCallExpression)projected).Arguments[1]).Operand;
-                } catch (Exception exception) when (exception is AutoMapperMappingException or InvalidOperationException) {
+                } catch (Exception exception) when (exception is AutoMapperMappingException or InvalidOperationException or ArgumentException) {
                     continue; // the item needs this too: next round
                 }
                 items = Expression.Call(typeof(Enumerable), nameof(Enumerable.Select), new[] { sourceItem, item }, items, projection);
