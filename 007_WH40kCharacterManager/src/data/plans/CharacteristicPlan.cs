@@ -2,7 +2,6 @@ using GenericServices;
 using CharacterData.data.entities.plan;
 using CharacterManagementData.data.plans.characteristic;
 using CharacterManagementData.logic;
-using GenericServices;
 using WH40kCharacterManager.data.dto;
 
 namespace WH40kCharacterManager.data.plans;

@@ -3,7 +3,6 @@ using CharacterData.data.entities.plan;
 using CharacterManagementData.data.dto.power;
 using CharacterManagementData.data.plans.power;
 using CharacterManagementData.logic;
-using GenericServices;
 using System.Text;
 using WH40kCharacterManager.data.dto.power;
 
