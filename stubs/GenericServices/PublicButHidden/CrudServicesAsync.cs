@@ -1,8 +1,6 @@
 // Stand-in for EfCore.GenericServices (no registry here serves it), written from its callers in this tree.
 // Reads project entity sets to DTOs (AutoMapper ProjectTo); creates map a DTO to a new entity; updates load the
 // entity with its [IncludeWhenSave] collections and map the DTO onto it; all through EF Core.
-// The database work is done with EF Core's synchronous calls: its async ones fail on Mono (EF Core 3.1 builds
-// them over the ValueTask of System.Threading.Tasks.Extensions, Mono's System.Data returns mscorlib's).
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -38,7 +36,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
         }
         var entity = _configAndMapper.Mapper.Map(entityOrDto, typeof(T), LinkedEntity.Of(typeof(T)));
         Context.Add(entity);
-        Save(typeof(T));
+        await SaveAsync(typeof(T));
         var entry = Context.Entry(entity);
         foreach (var key in entry.Metadata.FindPrimaryKey().Properties) {
             // the new key goes back into the DTO where it has a settable property for it
@@ -59,7 +57,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
         var entity = CallForDto(nameof(LoadForUpdate), typeof(T), entityOrDto)
                      ?? throw new InvalidOperationException($"No {entityType.Name} has the key of this {typeof(T).Name}.");
         _configAndMapper.Mapper.Map(entityOrDto, entity, typeof(T), entityType);
-        Save(typeof(T));
+        await SaveAsync(typeof(T));
     }
 
     public async Task DeleteAndSaveAsync<TEntity>(params object[] keys) where TEntity : class {
@@ -67,7 +65,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
         var entity = LoadWithSavedCollections<TEntity>(keys);
         if (entity is not null) {
             Context.Remove(entity);
-            Context.SaveChanges();
+            await Context.SaveChangesAsync();
         }
     }
 
@@ -115,14 +113,14 @@ public class CrudServicesAsync : ICrudServicesAsync {
         dtoType.GetProperty(keyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
         ?? throw new InvalidOperationException($"{dtoType.Name} has no property for the key {keyName}.");
 
-    private void Save(Type dtoType) {
+    private async Task SaveAsync(Type dtoType) {
         if (_configAndMapper.FindConfig(dtoType)?.UseSaveChangesWithValidation == true) {
             foreach (var entry in Context.ChangeTracker.Entries()
                          .Where(e => e.State is EntityState.Added or EntityState.Modified)) {
                 Validator.ValidateObject(entry.Entity, new ValidationContext(entry.Entity), validateAllProperties: true);
             }
         }
-        Context.SaveChanges();
+        await Context.SaveChangesAsync();
     }
 
     private object? CallForDto(string methodName, Type dtoType, params object?[] arguments) {
