@@ -4,7 +4,7 @@ namespace WH40kCharacterManager.io.database;
 
 public sealed class NewCharacterDbContext : CharacterDesktopDbContext
 {
-    public NewCharacterDbContext() : base(@"WH40k Character Manager\" + LocalCharacterDbContext.DatabaseName)
+    public NewCharacterDbContext() : base(Path.Combine(UpdateContentManager.UpdateFolderName, LocalCharacterDbContext.DatabaseName))
     {
     }
 }

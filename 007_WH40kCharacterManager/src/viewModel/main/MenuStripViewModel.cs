@@ -50,6 +50,12 @@ public sealed class MenuStripViewModel
         _characterContext.CreateBackupIfApplicableAndReset();
     }
     
+    public void AddXp(int xp)
+    {
+        _characterContext.CurrentCharacter.XpToSpend += xp;
+        _characterDependentComponentsUpdateEventNotifier.RequestCharacterDependentComponentsRecreation();
+    }
+
     public async Task SaveCharacterAsync()
     {
         try

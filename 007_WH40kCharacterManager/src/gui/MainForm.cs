@@ -1,0 +1,146 @@
+using WH40kCharacterManager.error.character;
+using WH40kCharacterManager.gui.factory;
+using WH40kCharacterManager.gui.modal.choice;
+using WH40kCharacterManager.logic;
+using WH40kCharacterManager.viewModel.main;
+
+namespace WH40kCharacterManager.gui;
+
+/// <summary>The main window: the menu that <see cref="MenuStripViewModel"/> serves and one tab per character section.</summary>
+public sealed class MainForm : Form
+{
+    private readonly MainFormViewModel _viewModel;
+    private readonly MenuStripViewModel _menuStripViewModel;
+    private readonly MainTabPanelViewModel _tabPanelViewModel;
+    private readonly IUserChoiceHandler _userChoiceHandler;
+    private readonly ICharacterChoiceDialogHandler _characterToLoadDialogHandler;
+    private readonly ICharacterChoiceDialogHandler _characterToDeleteDialogHandler;
+    private readonly MenuStrip _menuStrip = new() { Name = "_menuStrip" };
+    private readonly TabControl _tabControl = new() { Dock = DockStyle.Fill, Name = "_tabControl" };
+    private readonly ToolStripMenuItem _saveMenuItem;
+    private readonly ToolStripMenuItem _addXpMenuItem;
+    private bool _closingConfirmed;
+
+    public MainForm(MainFormViewModel viewModel, MenuStripViewModel menuStripViewModel, MainTabPanelViewModel tabPanelViewModel,
+                    IUserChoiceHandler userChoiceHandler, ICharacterChoiceDialogHandler characterToLoadDialogHandler,
+                    ICharacterChoiceDialogHandler characterToDeleteDialogHandler, IUserActivityForErrorStorage userActivityStorage)
+    {
+        _viewModel = viewModel;
+        _menuStripViewModel = menuStripViewModel;
+        _tabPanelViewModel = tabPanelViewModel;
+        _userChoiceHandler = userChoiceHandler;
+        _characterToLoadDialogHandler = characterToLoadDialogHandler;
+        _characterToDeleteDialogHandler = characterToDeleteDialogHandler;
+
+        Text = "WH40k Character Manager";
+        Font = GuiBaseClasses.ResourceManager.StandardFont;
+        ClientSize = new Size(1100, _viewModel.ScreenHeight);
+
+        _saveMenuItem = new ToolStripMenuItem("Save character", null, HandleSaveClicked) { Enabled = false };
+        _addXpMenuItem = new ToolStripMenuItem("Add XP", null, HandleAddXpClicked) { Enabled = false };
+        var characterMenu = new ToolStripMenuItem("Character");
+        characterMenu.DropDownItems.Add(new ToolStripMenuItem("Load character", null, HandleLoadClicked));
+        characterMenu.DropDownItems.Add(_saveMenuItem);
+        characterMenu.DropDownItems.Add(new ToolStripMenuItem("Delete character", null, HandleDeleteClicked));
+        var helpMenu = new ToolStripMenuItem("Help");
+        helpMenu.DropDownItems.Add(new ToolStripMenuItem("Check for update", null, HandleCheckForUpdateClicked));
+        _menuStrip.Items.AddRange(new ToolStripItem[] { characterMenu, helpMenu, _addXpMenuItem });
+
+        MainMenuStrip = _menuStrip;
+        Controls.Add(_tabControl);
+        Controls.Add(_menuStrip);
+
+        _viewModel.MainFormEnabledChanged += enabled => Enabled = enabled;
+        _viewModel.XpButtonEnabledChanged += enabled => _addXpMenuItem.Enabled = enabled;
+        _viewModel.ScreenHeightChanged += height => ClientSize = new Size(ClientSize.Width, height);
+        _tabPanelViewModel.TabsChanged += RecreateTabs;
+        _menuStripViewModel.CharacterReset += () => _saveMenuItem.Enabled = false;
+
+        FormClosing += HandleFormClosing;
+        _tabControl.SelectedIndexChanged +=
+            (_, _) => userActivityStorage.SetWhichCharacterSectionUserIsWorkingOn(_tabControl.SelectedTab?.Text);
+    }
+
+    public MenuStrip MenuStrip => _menuStrip;
+
+    public TabControl TabControl => _tabControl;
+
+    private void RecreateTabs()
+    {
+        foreach (TabPage page in _tabControl.TabPages.Cast<TabPage>().ToList())
+            page.Dispose();
+
+        foreach (TabContentSetupConfig config in _tabPanelViewModel.GetTabContentSetupConfigs())
+        {
+            UserControl content = config.TabContentFactory.GetTabContent();
+            content.Dock = DockStyle.Fill;
+
+            var page = new TabPage(config.TabName) { AutoScroll = true };
+            page.Controls.Add(content);
+            _tabControl.TabPages.Add(page);
+        }
+
+        _saveMenuItem.Enabled = _tabControl.TabCount > 0;
+        if (_tabControl.TabCount > 0)
+            _tabPanelViewModel.DisplayCharacterSetupInfo();
+    }
+
+    private async void HandleLoadClicked(object? sender, EventArgs e)
+    {
+        await SaveChangesIfUserWantsAsync();
+        await _characterToLoadDialogHandler.HandleAsync();
+    }
+
+    private async void HandleDeleteClicked(object? sender, EventArgs e) => await _characterToDeleteDialogHandler.HandleAsync();
+
+    private async void HandleSaveClicked(object? sender, EventArgs e) => await _menuStripViewModel.SaveCharacterAsync();
+
+    private void HandleAddXpClicked(object? sender, EventArgs e)
+    {
+        using var dialog = new AddXpDialog();
+        if (dialog.ShowDialog(this) == DialogResult.OK)
+            _menuStripViewModel.AddXp(dialog.Xp);
+    }
+
+    private async void HandleCheckForUpdateClicked(object? sender, EventArgs e) => await _menuStripViewModel.CheckForUpdateAsync();
+
+    private async Task SaveChangesIfUserWantsAsync()
+    {
+        if (await _menuStripViewModel.CheckIfCurrentCharacterIsUnsavedAsync() &&
+            _userChoiceHandler.AskYesNoQuestion("The character has unsaved changes. Save them?", "Unsaved changes"))
+            await _menuStripViewModel.UpdateCurrentCharacterAsync();
+    }
+
+    private async void HandleFormClosing(object? sender, FormClosingEventArgs e)
+    {
+        if (_closingConfirmed)
+            return;
+
+        e.Cancel = true;
+        await SaveChangesIfUserWantsAsync();
+        _closingConfirmed = true;
+        Close();
+    }
+
+    private sealed class AddXpDialog : Form
+    {
+        private readonly NumericUpDown _xpBox = new() { Maximum = 100000, Dock = DockStyle.Fill };
+
+        public AddXpDialog()
+        {
+            Text = "Add XP";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MinimizeBox = false;
+            MaximizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(220, 56);
+            var okButton = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+            Controls.Add(_xpBox);
+            Controls.Add(okButton);
+            AcceptButton = okButton;
+        }
+
+        public int Xp => (int)_xpBox.Value;
+    }
+}
