@@ -1,12 +1,11 @@
 using WH40kCharacterManager.io;
 using WH40kCharacterManager.logic.character;
-using WH40kCharacterManager.logic.character.save;
 using WH40kCharacterManager.logic.character.setup;
 
 namespace WH40kCharacterManager.gui.factory;
 
 /// <summary>Gives each character section its tab: the tab's name and the factory of its content.</summary>
-public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager, ICharacterSavePreparationHandlerSource
+public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
 {
     private readonly CharacterContext _characterContext;
     private readonly ICharacterHistoryRepository _characterHistoryRepository;
@@ -23,9 +22,6 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager, ICha
         _staticCharacterRelatedDataProvider = staticCharacterRelatedDataProvider;
         _masterModeInfoProvider = masterModeInfoProvider;
     }
-
-    public ICharacterSavePreparationHandler CharacterSavePreparationHandler =>
-        _masterModeInfoProvider.GetIsMasterMode() ? new MasterCharacterSavePreparationHandler() : new StandardCharacterSavePreparationHandler();
 
     public TabContentSetupConfig GetTabContentSetupConfig(CharacterSection section) => section switch
     {

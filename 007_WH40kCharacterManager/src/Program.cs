@@ -1,0 +1,99 @@
+using WH40kCharacterManager.error;
+using WH40kCharacterManager.error.character;
+using WH40kCharacterManager.gui;
+using WH40kCharacterManager.gui.factory;
+using WH40kCharacterManager.gui.modal;
+using WH40kCharacterManager.gui.modal.choice;
+using WH40kCharacterManager.infrastructure.events;
+using WH40kCharacterManager.io;
+using WH40kCharacterManager.io.database;
+using WH40kCharacterManager.io.email;
+using WH40kCharacterManager.io.settings;
+using WH40kCharacterManager.logic.character;
+using WH40kCharacterManager.logic.character.change;
+using WH40kCharacterManager.logic.character.choice;
+using WH40kCharacterManager.logic.character.save;
+using WH40kCharacterManager.logic.character.state;
+using WH40kCharacterManager.logic.elite.choiceResult;
+using WH40kCharacterManager.message;
+using WH40kCharacterManager.update;
+using WH40kCharacterManager.viewModel.main;
+
+namespace WH40kCharacterManager;
+
+public static class Program
+{
+    [STAThread]
+    public static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+
+        using var databaseConnectionManager = new CharacterDatabaseConnectionManager();
+        Application.Run(CreateMainForm(databaseConnectionManager, new SettingsFile(SettingsFile.DefaultPath)));
+    }
+
+    /// <summary>The composition root: creates the program's collaborators and hands them on by hand.</summary>
+    public static MainForm CreateMainForm(CharacterDatabaseConnectionManager databaseConnectionManager, SettingsFile settingsFile)
+    {
+        var messageDisplayer = new WindowsMessageModalDisplayer();
+        var userChoiceHandler = new WindowsUserChoiceHandler();
+        var coreSettingsRepository = new CoreSettingsFileRepository(settingsFile);
+        var rememberedCharacterRepository = new RememberedCharacterFileRepository(settingsFile);
+
+        var componentsUpdateEvents = new CharacterDependentComponentsUpdateEventManager();
+        var characterStateEvents = new CharacterStateChangeEventManager();
+        var messageEvents = new MessageEventManager();
+        messageEvents.MessageRequestedToDisplay += messageDisplayer.Display;
+        coreSettingsRepository.RowsPerPageChanged += _ => componentsUpdateEvents.RequestCharacterDependentComponentsRecreation();
+        coreSettingsRepository.MasterModeChanged += _ => componentsUpdateEvents.RequestCharacterDependentComponentsRecreation();
+        coreSettingsRepository.ScreenHeightSettingChanged += componentsUpdateEvents.RequestChangingScreenHeight;
+
+        CharacterDatabaseRepository characterRepository = databaseConnectionManager.GetCharacterRepository();
+        IStaticCharacterRelatedDataProvider staticDataProvider = databaseConnectionManager.GetStaticCharacterRelatedDataProvider();
+
+        var userActivity = new UserActivityForErrorRepository();
+        var characterDetailsForErrorGeneratorFactory = new CharacterDetailsForErrorGeneratorFactory();
+        var unexpectedExceptionHandler = new UnexpectedExceptionHandler(userChoiceHandler,
+            new UnexpectedExceptionHandlerWithMessageSending(characterDetailsForErrorGeneratorFactory,
+                new ErrorEmailSender(settingsFile), messageDisplayer));
+
+        var saveHandler = new ConfigAwareCurrentCharacterSaveHandler(characterRepository, coreSettingsRepository,
+            new CharacterSavePreparationHandlerSource(coreSettingsRepository));
+        var choiceHandlers = new CharacterOwnerChoiceHandlers(userChoiceHandler, saveHandler, new AptitudeUserChoiceHandler(),
+            new CharacteristicUserChoiceHandler(), new WindowsSkillSpecialityChoiceHandler(), new WindowsTalentChoiceHandler(),
+            new WindowsEliteAdvanceChoiceHandler(), messageDisplayer);
+        var characterContext = new CharacterContext(
+            new NoCurrentCharacterState(new CharacterStateRepositories(characterRepository, staticDataProvider), choiceHandlers,
+                new CurrentCharacterStateNotifiers(characterStateEvents, componentsUpdateEvents, messageEvents),
+                new EliteAdvanceChoiceResolverFactory(staticDataProvider, choiceHandlers)),
+            characterStateEvents);
+        characterStateEvents.CharacterSet += characterDetailsForErrorGeneratorFactory.HandleUserWorkingOnCharacter;
+        characterStateEvents.CharacterReset += characterDetailsForErrorGeneratorFactory.HandleUserNotWorkingOnCharacter;
+
+        var updateManager = new UpdateManager(new CharacterStoreBackupManager(), characterRepository, new ManagerUpdatesHttpRepository(coreSettingsRepository),
+            new UpdateContentManager(), messageDisplayer, userChoiceHandler);
+        updateManager.ApplicationClosing += databaseConnectionManager.Dispose;
+
+        var characterToLoadChoiceHandler = new CharacterToLoadChoiceHandler(characterContext, characterRepository, rememberedCharacterRepository,
+            unexpectedExceptionHandler, componentsUpdateEvents);
+        componentsUpdateEvents.NewCharacterRequested += async characterId => await characterToLoadChoiceHandler.HandleCharacterChosenAsync(characterId);
+
+        var mainForm = new MainForm(
+            new MainFormViewModel(componentsUpdateEvents, componentsUpdateEvents, characterStateEvents, coreSettingsRepository),
+            new MenuStripViewModel(characterContext, saveHandler, updateManager, unexpectedExceptionHandler, componentsUpdateEvents,
+                characterStateEvents),
+            new MainTabPanelViewModel(characterContext,
+                new MainPanelFactoriesManager(characterContext, characterRepository, staticDataProvider, coreSettingsRepository),
+                coreSettingsRepository, messageDisplayer, componentsUpdateEvents, characterStateEvents),
+            userChoiceHandler,
+            new CharacterChoiceDialogHandler(characterToLoadChoiceHandler, "Load character"),
+            new CharacterChoiceDialogHandler(new CharacterToDeleteChoiceHandler(characterContext, characterRepository,
+                rememberedCharacterRepository, unexpectedExceptionHandler, componentsUpdateEvents), "Delete character"),
+            userActivity);
+
+        if (rememberedCharacterRepository.TryGetRememberedCharacterId(out long rememberedCharacterId))
+            mainForm.Load += async (_, _) => await characterToLoadChoiceHandler.HandleCharacterChosenAsync(rememberedCharacterId);
+        return mainForm;
+    }
+}
