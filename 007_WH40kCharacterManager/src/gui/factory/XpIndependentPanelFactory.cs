@@ -1,0 +1,23 @@
+using CharacterData.data.dto.trait;
+using CharacterData.io;
+using WH40kCharacterManager.logic.character;
+using WH40kCharacterManager.viewModel;
+
+namespace WH40kCharacterManager.gui.factory;
+
+public sealed class XpIndependentPanelFactory : ITabContentFactory, IXpIndependentPanelFactory
+{
+    private readonly CharacterContext _characterContext;
+    private readonly ICharacterTraitSource<ExtendedCharacterTrait> _traitSource;
+
+    public XpIndependentPanelFactory(CharacterContext characterContext, ICharacterTraitSource<ExtendedCharacterTrait> traitSource)
+    {
+        _characterContext = characterContext;
+        _traitSource = traitSource;
+    }
+
+    public XpIndependentPanel GetPanel() => new(new XpIndependentViewModel(_characterContext.CharacterChangeEventManager,
+        _characterContext, _traitSource));
+
+    public UserControl GetTabContent() => GetPanel();
+}
