@@ -30,17 +30,25 @@ public sealed class CharacteristicRowsFactory : ICharacteristicRowsFactory
         CharacteristicXpManager xpManager = new(_character);
         return _character.Characteristics.Select(characteristic =>
         {
-            int[] upgradeXpCosts = xpManager.GetUpgradeXpCosts(characteristic);
-            CharacteristicChangeEventsManager eventsManager = new();
-            var changeHandler = _rowCostAndRequirementsManager.CharacteristicChangeHandlerFactory
-                .GetHandler(eventsManager, upgradeXpCosts, characteristic);
-            changeHandler.PlansSortRequested += _planEventManager.NotifyPlanSortRequested;
-
             TableLayoutPanel row = new() { ColumnCount = ColumnWidths.Length, RowCount = 1, AutoSize = true, Dock = DockStyle.Top };
             foreach (float width in ColumnWidths)
             {
                 row.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, width));
             }
+
+            if (characteristic.FirstAptitude is null)
+            {
+                // a characteristic without aptitudes (Influence) is not raised with XP
+                row.Controls.Add(GuiUtils.GetLeftAnchorLabel(characteristic.Name));
+                row.Controls.Add(GuiUtils.GetLeftAnchorLabel(characteristic.Value.ToString()));
+                return (Control)row;
+            }
+
+            int[] upgradeXpCosts = xpManager.GetUpgradeXpCosts(characteristic);
+            CharacteristicChangeEventsManager eventsManager = new();
+            var changeHandler = _rowCostAndRequirementsManager.CharacteristicChangeHandlerFactory
+                .GetHandler(eventsManager, upgradeXpCosts, characteristic);
+            changeHandler.PlansSortRequested += _planEventManager.NotifyPlanSortRequested;
 
             row.Controls.AddRange(_rowCostAndRequirementsManager.GetCharacteristicControlsFactory(upgradeXpCosts)
                 .GetCharacteristicControls(characteristic, eventsManager).ToArray());
@@ -59,7 +67,7 @@ public sealed class CharacteristicRowsFactory : ICharacteristicRowsFactory
                 changeHandler.Dispose();
                 eventsManager.Dispose();
             };
-            return (Control)row;
+            return row;
         }).ToList();
     }
 }
