@@ -5,15 +5,15 @@ using WH40kCharacterManager.viewModel;
 
 namespace WH40kCharacterManager.gui.factory;
 
-public sealed class ChangesHistoryPanelFactory : IChangesHistoryPanelFactory, ITabContentFactory
+public sealed class ChangesHistoryPanelFactory : ITabContentFactory, IChangesHistoryPanelFactory
 {
     private readonly CharacterContext _characterContext;
     private readonly ICharacterHistoryRepository _characterHistoryRepository;
     private readonly IStaticCharacterRelatedDataProvider _staticCharacterRelatedDataProvider;
 
     public ChangesHistoryPanelFactory(CharacterContext characterContext,
-                                      ICharacterHistoryRepository characterHistoryRepository,
-                                      IStaticCharacterRelatedDataProvider staticCharacterRelatedDataProvider)
+        ICharacterHistoryRepository characterHistoryRepository,
+        IStaticCharacterRelatedDataProvider staticCharacterRelatedDataProvider)
     {
         _characterContext = characterContext;
         _characterHistoryRepository = characterHistoryRepository;
@@ -22,10 +22,11 @@ public sealed class ChangesHistoryPanelFactory : IChangesHistoryPanelFactory, IT
 
     public ChangesHistoryPanel GetPanel()
     {
-        var descriptor = new ChangesHistoryDescriptorVersion1(_staticCharacterRelatedDataProvider, _characterContext.MutationSource,
-                                                              _characterContext.MalignancySource, _characterContext.TalentSource);
-        return new ChangesHistoryPanel(new ChangesHistoryViewModel(_characterContext.CurrentCharacter.Id, _characterHistoryRepository,
-                                                                   descriptor, _characterContext.CharacterChangeEventManager));
+        // the descriptor names the mutations, malignancies and talents of the current character's sources
+        ChangesHistoryDescriptorVersion1 descriptor = new(_staticCharacterRelatedDataProvider,
+            _characterContext.MutationSource, _characterContext.MalignancySource, _characterContext.TalentSource);
+        return new ChangesHistoryPanel(new ChangesHistoryViewModel(_characterContext.CurrentCharacter.Id,
+            _characterHistoryRepository, descriptor, _characterContext.CharacterChangeEventManager));
     }
 
     public UserControl GetTabContent() => GetPanel();
