@@ -14,6 +14,7 @@ using WH40kCharacterManager.logic.skill.state.plan;
 using WH40kCharacterManager.message;
 using WH40kCharacterManager.viewModel.skills;
 using ICharacterChangeEventManager = WH40kCharacterManager.logic.character.change.ICharacterChangeEventManager;
+using ExtendedCharacterSkill = WH40kCharacterManager.data.dto.skill.ExtendedCharacterSkill;
 
 namespace WH40kCharacterManager.gui.skill.factory;
 
