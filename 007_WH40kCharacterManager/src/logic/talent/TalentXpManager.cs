@@ -25,7 +25,7 @@ public sealed class TalentXpManager : CharacterManagementData.logic.talent.Talen
 
     public bool IsGreen(ITalentWithRequirementsAndAptitudes talent) => GetAptitudesPresenceInfo(talent, _requirementsDataSource).AreBothPresent;
 
-    public bool IsBought(ITalentWithRequirementsAndAptitudes talent) => talent.GetCharacterTalent(_requirementsDataSource.TalentAdapter, talent.Speciality).IsBought;
+    public bool IsBought(ITalentWithRequirementsAndAptitudes talent) => talent.GetCharacterTalent(_requirementsDataSource.TalentAdapter, talent.Speciality)?.IsBought == true;
 
     public bool IsNotBought(ITalentWithRequirementsAndAptitudes talent) => !IsBought(talent);
 

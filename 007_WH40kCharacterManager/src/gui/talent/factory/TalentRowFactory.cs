@@ -14,6 +14,7 @@ using WH40kCharacterManager.logic.talent.state.addition;
 using WH40kCharacterManager.logic.talent.state.plans;
 using WH40kCharacterManager.message;
 using WH40kCharacterManager.viewModel.talents;
+using ExtendedCharacterTalent = WH40kCharacterManager.data.dto.talent.ExtendedCharacterTalent;
 
 namespace WH40kCharacterManager.gui.talent.factory;
 
