@@ -1,0 +1,146 @@
+using System.Reflection;
+using System.Windows.Forms;
+using CharacterData.data.dto;
+using CharacterData.data.enums;
+using CharacterData.logic.talentSet;
+using CharacterManagementData.data.dto.character;
+using CharacterManagementData.logic;
+using CharacterManagementData.logic.creation;
+using WH40kCharacterManager.data.dto.character;
+using WH40kCharacterManager.gui.characteristic;
+using WH40kCharacterManager.gui.factory;
+using WH40kCharacterManager.gui.main.cost;
+using WH40kCharacterManager.gui.power;
+using WH40kCharacterManager.gui.power.factory;
+using WH40kCharacterManager.gui.skill;
+using WH40kCharacterManager.gui.talent;
+using WH40kCharacterManager.io.database;
+using WH40kCharacterManager.io.settings;
+using WH40kCharacterManager.logic.character;
+using WH40kCharacterManager.logic.character.change;
+using WH40kCharacterManager.logic.character.save;
+using WH40kCharacterManager.logic.character.state;
+using WH40kCharacterManager.logic.character.state.save;
+using WH40kCharacterManager.logic.elite.choiceResult;
+using WH40kCharacterManager.logic.plan;
+using WH40kCharacterManager.logic.skill;
+using WH40kCharacterManager.message;
+using Xunit;
+
+namespace WH40kCharacterManager.Tests.Powers;
+
+[Collection(nameof(Database.GameDatabaseTests))]
+public sealed class PowerPanelTests
+{
+    [Fact]
+    public async Task BuyingAPowerThroughItsRowAddsItToTheCharacterAndSpendsItsXp()
+    {
+        using var setup = await LoadedCharacterSetup.CreateAsync();
+        using var panel = new PowerPanelFactory(setup.Context, setup.Costs, setup.Messages, setup.PlanEvents, setup.Settings)
+            .GetTabContent();
+
+        Assert.Equal(["Inferno", "Precognition", "Winding Fate"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
+        LoadedCharacterSetup.Find<CheckBox>(Rows<PowerTableRow>(panel).Single(r => r.ToString() == "Precognition"), "_boughtCheckbox")
+            .Checked = true;
+
+        Assert.Equal(1, setup.Context.CurrentCharacter.GetPsychicPowerByName("Precognition")!.HowMany);
+        Assert.Equal(LoadedCharacterSetup.InitialXp - 200, setup.Context.CurrentCharacter.XpToSpend);
+    }
+
+    internal static IEnumerable<T> Rows<T>(Control panel) where T : Control
+        => panel.Controls.Find("_contentPanel", true).Single().Controls.OfType<T>();
+}
+
+/// <summary>A DH2 psyker with XP to spend, inserted into a copy of the built CharacterData.db (in a temporary folder
+/// that is the working folder meanwhile) and read back through the program's repository into a <see cref="CharacterContext"/>.</summary>
+internal sealed class LoadedCharacterSetup : IDisposable
+{
+    public const int InitialXp = 1000;
+
+    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "LoadedCharacter-" + Guid.NewGuid().ToString("N"));
+    private readonly string _previousFolder = Environment.CurrentDirectory;
+    private CharacterDatabaseConnectionManager? _connection;
+
+    public CharacterContext Context { get; private set; } = null!;
+    public Costs Costs { get; private set; } = null!;
+    public Messages Messages { get; } = new();
+    public PlanEventManager PlanEvents { get; } = new();
+    public CoreSettingsFileRepository Settings { get; private set; } = null!;
+
+    public static async Task<LoadedCharacterSetup> CreateAsync()
+    {
+        var setup = new LoadedCharacterSetup();
+        Directory.CreateDirectory(setup._folder);
+        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
+                new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
+            Path.Combine(setup._folder, LocalCharacterDbContext.DatabaseName));
+        Environment.CurrentDirectory = setup._folder;
+        setup._connection = new CharacterDatabaseConnectionManager();
+        var repository = setup._connection.GetCharacterRepository();
+
+        var created = new CreatedCharacter
+        {
+            Name = "Ione", Notes = "", CreationType = "DH2Default", TalentSet = TalentSet.ParseTalentSetName("DH2Default"),
+            XpToSpend = InitialXp
+        };
+        created.AddEliteAdvance(new EliteAdvanceData(EliteAdvanceType.PSYKER) { Active = true });
+        await repository.InsertCharacterAsync(created);
+        var managementSet = await repository.ReadCharacterManagementSetAsync(created.Id,
+            setup._connection.GetStaticCharacterRelatedDataProvider());
+
+        setup.Context = new CharacterContext(new LoadedCharacterState(managementSet!), new CharacterStateChangeEventManager());
+        setup.Costs = new Costs(setup.Context.CharacterChangeEventManager);
+        setup.Settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(setup._folder, "settings.txt")));
+        return setup;
+    }
+
+    public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+    /// <summary>What a click does: the control's OnClick (PerformClick needs a shown form).</summary>
+    public static void Click(Control control)
+        => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, [EventArgs.Empty]);
+
+    public void Dispose()
+    {
+        _connection?.Dispose();
+        Environment.CurrentDirectory = _previousFolder;
+        Directory.Delete(_folder, true);
+    }
+
+    private sealed class LoadedCharacterState(CharacterManagementSet managementSet) : ICurrentCharacterState
+    {
+        public CharacterManagementSet ManagementSet => managementSet;
+        public IEliteAdvanceChoiceResolver<Character> EliteAdvanceChoiceResolver => throw new NotSupportedException();
+        public Task<CharacterSaveResult> SaveCharacterAsync() => throw new NotSupportedException();
+        public Task<ICurrentCharacterState> ReloadCurrentCharacterAsync() => throw new NotSupportedException();
+        public Task<CharacterSettingResult> TryToSetCharacterAsync(long characterId) => throw new NotSupportedException();
+        public Task<bool> CheckIfCharacterIsUnsavedAsync() => throw new NotSupportedException();
+        public ICurrentCharacterState ResetCharacter() => throw new NotSupportedException();
+        public ICurrentCharacterState CreateCharacterBackupIfApplicableAndReset() => throw new NotSupportedException();
+        public ICurrentCharacterState RestoreCharacterFromBackupIfExists() => throw new NotSupportedException();
+    }
+}
+
+internal sealed class Costs(ICharacterChangeHandler characterChangeHandler) : ICostAndRequirementsContext
+{
+    public IPlanManager PlanManager { get; } = new PlanManager();
+    public ICharacterChangeHandler CharacterChangeHandler => characterChangeHandler;
+    public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => _powers ??= new(characterChangeHandler, PlanManager);
+    public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => throw new NotSupportedException();
+    public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => throw new NotSupportedException();
+    public IFateControlFactory FateControlFactory => throw new NotSupportedException();
+    public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
+    public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
+        IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
+
+    private StandardPowerSetCostAndRequirementsManager? _powers;
+}
+
+internal sealed class Messages : IMessageDisplayer
+{
+    public List<string> Shown { get; } = [];
+    public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Shown.Add(messageType.ToString());
+    public void Display(string message) => Shown.Add(message);
+    public IDisposable DisplayWaitMessage() => new MemoryStream();
+}
