@@ -2,7 +2,7 @@ namespace WH40kCharacterManager.gui.plan;
 
 partial class PlanPanel
 {
-    private System.ComponentModel.IContainer? components = null;
+    private System.ComponentModel.IContainer components = null;
 
     private void InitializeComponent()
     {

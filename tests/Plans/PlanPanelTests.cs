@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using CharacterManagementData.logic;
+using WH40kCharacterManager.gui.plan;
+using WH40kCharacterManager.gui.plan.factory;
+using WH40kCharacterManager.gui.power;
+using WH40kCharacterManager.gui.power.factory;
+using WH40kCharacterManager.Tests.Powers;
+using Xunit;
+
+namespace WH40kCharacterManager.Tests.Plans;
+
+[Collection(nameof(Database.GameDatabaseTests))]
+public sealed class PlanPanelTests
+{
+    [Theory]
+    [InlineData("_performButton", 1, LoadedCharacterSetup.InitialXp - 300)]
+    [InlineData("_removeButton", 0, LoadedCharacterSetup.InitialXp)]
+    public async Task PlanMadeInThePowersTabIsListedInThePlansTabAndGoesWhenPerformedOrRemoved(string button, int howMany, int xpLeft)
+    {
+        using var setup = await LoadedCharacterSetup.CreateAsync();
+        using var plans = new PlanPanelFactory(setup.Context, setup.Costs, setup.PlanEvents, setup.Settings).GetTabContent();
+        using var powers = new PowerPanelFactory(setup.Context, setup.Costs, setup.Messages, setup.PlanEvents, setup.Settings)
+            .GetTabContent();
+        var inferno = PowerPanelTests.Rows<PowerTableRow>(powers).Single(r => r.ToString() == "Inferno");
+
+        LoadedCharacterSetup.Click(LoadedCharacterSetup.Find<Button>(inferno, "_planButton"));
+
+        var planRow = Assert.Single(PowerPanelTests.Rows<PlanTableRow>(plans));
+        Assert.Equal("Inferno", planRow.ToString());
+        Assert.False(LoadedCharacterSetup.Find<Button>(inferno, "_planButton").Enabled);
+
+        LoadedCharacterSetup.Click(LoadedCharacterSetup.Find<Button>(planRow, button));
+
+        Assert.Empty(PowerPanelTests.Rows<PlanTableRow>(plans));
+        Assert.Empty(setup.Costs.PlanManager.Plans);
+        var power = setup.Context.CurrentCharacter.GetPsychicPowerByName("Inferno")!;
+        Assert.Equal((howMany, 0), (power.HowMany, power.Plans.Count));
+        Assert.Equal(xpLeft, setup.Context.CurrentCharacter.XpToSpend);
+    }
+}
