@@ -3,17 +3,21 @@ using MailKit.Net.Smtp;
 using MimeKit;
 using WH40kCharacterManager.error;
 using WH40kCharacterManager.error.character;
+using WH40kCharacterManager.io.settings;
 
 namespace WH40kCharacterManager.io.email;
 
 public sealed class ErrorEmailSender: IErrorMessageSender {
     private const string SenderName = "WH40k Character Manager";
     private const string EmailAddress = "error-reports@mailer.example";
+    private readonly RemoteServerSettings _settings;
+
+    public ErrorEmailSender(RemoteServerSettings settings) => _settings = settings;
     
     public async Task SendErrorMessageAsync(ErrorMessageContent messageContent) {
         using var emailClient = new SmtpClient();
-        await emailClient.ConnectAsync(host: "smtp.gmail.com", port: 587, useSsl: false);
-        await emailClient.AuthenticateAsync(userName: EmailAddress, password: zip.ZipExtensions.GetZip2());
+        await emailClient.ConnectAsync(host: _settings.SmtpHost, port: _settings.SmtpPort, useSsl: false);
+        await emailClient.AuthenticateAsync(userName: EmailAddress, password: _settings.SmtpPassword);
         MimeMessage emailMessage = await PrepareErrorMessageAsync(messageContent);
         await emailClient.SendAsync(emailMessage);
         await emailClient.DisconnectAsync(quit: true);
@@ -26,8 +30,8 @@ public sealed class ErrorEmailSender: IErrorMessageSender {
             Sender = senderAndReceiver,
             Subject = messageContent.MessageTitle,
         };
-        emailToSend.From.Add(item: senderAndReceiver);
-        emailToSend.To.Add(item: senderAndReceiver);
+        emailToSend.From.Add(senderAndReceiver);
+        emailToSend.To.Add(senderAndReceiver);
 
         var messageBodyBuilder = new BodyBuilder();
         foreach(string attachmentPath in messageContent.CharacterDetailsForMessage.AttachmentFileNames) {
