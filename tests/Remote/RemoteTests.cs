@@ -1,0 +1,192 @@
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using CharacterData.data.dto;
+using CharacterData.data.dto.aptitude;
+using CharacterData.logic.talentSet;
+using CharacterManagementData.data.dto.character;
+using CharacterSyncServer;
+using SmtpServer;
+using WH40kCharacterManager.data;
+using WH40kCharacterManager.error;
+using WH40kCharacterManager.error.character;
+using WH40kCharacterManager.io;
+using WH40kCharacterManager.io.credentialsManager;
+using WH40kCharacterManager.io.database;
+using WH40kCharacterManager.io.email;
+using WH40kCharacterManager.io.remote;
+using WH40kCharacterManager.io.settings;
+using WH40kCharacterManager.logic.character;
+using WH40kCharacterManager.logic.character.change;
+using WH40kCharacterManager.logic.character.state;
+using WH40kCharacterManager.message;
+using WH40kCharacterManager.viewModel.remote;
+using WH40kCharacterManager.viewModel.remote.events;
+using WH40kCharacterManager.viewModel.user;
+using Xunit;
+
+namespace WH40kCharacterManager.Tests.Remote;
+
+/// <summary>
+/// The remote jobs through the program's view models, against the sync server and SMTP stand-ins started here, with the
+/// settings file, the credential store (under XDG_CONFIG_HOME) and a copy of the built CharacterData.db (the working
+/// folder, so these run in the database tests' collection) in a temporary folder.
+/// </summary>
+[Collection(nameof(Database.GameDatabaseTests))]
+public sealed class RemoteTests : IDisposable
+{
+    private const string SmtpPassword = "stand-in mailbox password";
+
+    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "RemoteTests-" + Guid.NewGuid().ToString("N"));
+    private readonly string _previousFolder = Environment.CurrentDirectory;
+    private readonly string? _previousConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+    private readonly SyncServer _syncServer;
+    private readonly SmtpMailDropServer _smtpServer;
+    private readonly HttpClient _httpClient = new();
+    private readonly SettingsFile _settingsFile;
+    private readonly RemoteServerSettings _settings;
+    private readonly UserCredentialsManagerRepository _credentials = new();
+    private readonly RecordingMessageDisplayer _messageDisplayer = new();
+
+    public RemoteTests()
+    {
+        Directory.CreateDirectory(_folder);
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(_folder, "config"));
+        _settingsFile = new SettingsFile(Path.Combine(_folder, "settings.txt"));
+        _settings = new RemoteServerSettings(_settingsFile);
+
+        string prefix = $"http://localhost:{FreePort()}/";
+        _syncServer = new SyncServer(prefix, Path.Combine(_folder, "sync-data"));
+        _syncServer.Start();
+        _smtpServer = new SmtpMailDropServer(0, Path.Combine(_folder, "mail"), SmtpPassword);
+        _smtpServer.Start();
+        _settingsFile.Set(RemoteServerSettings.SyncServerAddressKey, prefix);
+        _settingsFile.Set(RemoteServerSettings.SmtpPortKey, _smtpServer.Port.ToString());
+        _settingsFile.Set(RemoteServerSettings.SmtpPasswordKey, SmtpPassword);
+    }
+
+    public void Dispose()
+    {
+        _syncServer.Dispose();
+        _smtpServer.Dispose();
+        _httpClient.Dispose();
+        Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _previousConfigHome);
+        Environment.CurrentDirectory = _previousFolder;
+        Directory.Delete(_folder, true);
+    }
+
+    [Fact]
+    public async Task UserIsCreatedAndItsCredentialsStoredButATakenNameIsRefused()
+    {
+        Assert.True(await CreateUserAsync("Ione", "ione@example.org", "secret"));
+        Assert.Equal(new UserCredentials("Ione", "secret"), _credentials.GetCredentials());
+        Assert.Equal(MessageType.USER_CREATED, Assert.Single(_messageDisplayer.Messages));
+
+        Assert.False(await CreateUserAsync("ione", "other@example.org", "other"));
+        Assert.Equal(MessageType.USERNAME_EMAIL_ALREADY_IN_USE, _messageDisplayer.Messages.Last());
+        Assert.Equal(new UserCredentials("Ione", "secret"), _credentials.GetCredentials());
+    }
+
+    [Fact]
+    public async Task LocalCharacterIsUploadedAndDownloadedBackIntoAnotherDatabase()
+    {
+        await CreateUserAsync("Ione", "ione@example.org", "secret");
+        var remote = new RemoteCharacterRepository(new RemoteCharacterClient(_httpClient, _settings), _credentials);
+        var messages = new RemoteMessagesManager();
+        var received = new List<string>();
+        messages.RemoteOperationPerformedSuccessfully += m => received.AddRange(m);
+        messages.RemoteOperationEndedWithErrors += m => received.Add("error: " + string.Join(" ", m));
+
+        long strengthId;
+        using (var connection = OpenDatabase("first"))
+        {
+            var repository = connection.GetCharacterRepository();
+            StandaloneAptitude strength = connection.GetStaticCharacterRelatedDataProvider().AptitudeSource.GetAllAptitudes()
+                .Single(a => a.Name == "Strength");
+            strengthId = strength.Id;
+            await repository.InsertCharacterAsync(new CreatedCharacter
+            {
+                Name = "Ursula", Notes = "", CreationType = "DH2Default", TalentSet = TalentSet.ParseTalentSetName("DH2Default"),
+                Aptitudes = [new ExtendedCharacterAptitude(strength)], Disorders = [new Disorder("Phobia")],
+            });
+
+            await new UploadViewModel(NoCharacter(), repository, remote, new CoreSettingsFileRepository(_settingsFile), messages)
+                .UploadCharacterDataAsync();
+
+            Assert.Equal(["Created character Ursula."], received);
+            long? externalId = Assert.Single(await repository.GetAllCharactersAsync()).ExternalId;
+            Assert.Equal(externalId, Assert.Single(await remote.GetCharactersListFromExternalStoreAsync()).Id);
+        }
+
+        received.Clear();
+        using (var connection = OpenDatabase("second"))
+        {
+            var repository = connection.GetCharacterRepository();
+            await new DownloadViewModel(NoCharacter(), remote, repository, new CharacterDatabaseBackupCreator(),
+                new CoreSettingsFileRepository(_settingsFile), messages).DownloadCharacterDataAsync();
+
+            Assert.Equal(["Created character Ursula."], received);
+            var downloaded = await repository.ReadChosenSimpleCharacterAsync(Assert.Single(await repository.GetAllCharactersAsync()).Id);
+            Assert.Equal(strengthId, Assert.Single(downloaded.Aptitudes).AptitudeId);
+            Assert.Equal("Phobia", Assert.Single(downloaded.Disorders).Name);
+        }
+    }
+
+    [Fact]
+    public async Task ErrorReportArrivesInTheMailFolder()
+    {
+        var handler = new UnexpectedExceptionHandlerWithMessageSending(new CharacterDetailsForErrorGeneratorFactory(),
+            new ErrorEmailSender(_settings), _messageDisplayer);
+
+        await handler.HandleAsync(new InvalidOperationException("The warp is leaking."), "Unexpected error");
+
+        Assert.Equal(MessageType.ERROR_MESSAGE_SENT_SUCCESSFULLY, Assert.Single(_messageDisplayer.Messages));
+        string message = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(_folder, "mail"))));
+        Assert.Contains("Subject: Unexpected error", message);
+        Assert.Contains("The warp is leaking.", message);
+    }
+
+    private Task<bool> CreateUserAsync(string name, string email, string password)
+    {
+        var viewModel = new UserCreationViewModel(new RemoteUserRepository(_httpClient, _settings), _credentials, _messageDisplayer);
+        viewModel.HandleUsernameChanged(name);
+        viewModel.HandleEmailChanged(email);
+        viewModel.HandlePasswordChanged(password);
+        return viewModel.CreateUserAsync();
+    }
+
+    private CharacterDatabaseConnectionManager OpenDatabase(string name)
+    {
+        string folder = Directory.CreateDirectory(Path.Combine(_folder, name)).FullName;
+        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
+            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
+            Path.Combine(folder, LocalCharacterDbContext.DatabaseName));
+        Environment.CurrentDirectory = folder;
+        return new CharacterDatabaseConnectionManager();
+    }
+
+    private static CharacterContext NoCharacter() =>
+        new(new NoCurrentCharacterState(null!, null!, null!, null!), new CharacterStateChangeEventManager());
+
+    private static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    private sealed class RecordingMessageDisplayer : IMessageDisplayer
+    {
+        public List<MessageType> Messages { get; } = [];
+
+        public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Messages.Add(messageType);
+
+        public void Display(string message) => throw new InvalidOperationException(message);
+
+        public IDisposable DisplayWaitMessage() => throw new InvalidOperationException();
+    }
+}
