@@ -22,6 +22,8 @@ using WH40kCharacterManager.logic.character.state;
 using WH40kCharacterManager.message;
 using WH40kCharacterManager.viewModel.remote;
 using WH40kCharacterManager.viewModel.remote.events;
+using WH40kCharacterManager.viewModel.settings;
+using WH40kCharacterManager.viewModel.settings.state;
 using WH40kCharacterManager.viewModel.user;
 using Xunit;
 
@@ -132,6 +134,25 @@ public sealed class RemoteTests : IDisposable
             Assert.Equal(strengthId, Assert.Single(downloaded.Aptitudes).AptitudeId);
             Assert.Equal("Phobia", Assert.Single(downloaded.Disorders).Name);
         }
+    }
+
+    [Fact]
+    public void ChangedUsernameIsSavedWithTheStoredPasswordWhenThePasswordIsLeftEmptyButAnEmptyUsernameIsNot()
+    {
+        _credentials.SaveCredentials(new UserCredentials("Ione", "secret"));
+        var viewModel = new SettingsDialogViewModel(new CoreSettingsFileRepository(_settingsFile),
+            new ValidCredentialsStateWithOriginalPassword(_credentials, _messageDisplayer, "Ione", "secret"));
+
+        viewModel.HandleUsernameChanged(" ");
+        Assert.False(viewModel.SaveSettings());
+        Assert.Equal(MessageType.PROVIDE_USERNAME_ERROR_PROMPT, Assert.Single(_messageDisplayer.Messages));
+
+        viewModel.HandleUsernameChanged("Ursula");
+        viewModel.HandlePasswordChanged("");
+        viewModel.CoreSettings = viewModel.CoreSettings with { RowsPerPage = 25 };
+        Assert.True(viewModel.SaveSettings());
+        Assert.Equal(new UserCredentials("Ursula", "secret"), _credentials.GetCredentials());
+        Assert.Equal(25, new CoreSettingsFileRepository(_settingsFile).GetCoreSettings().RowsPerPage);
     }
 
     [Fact]
