@@ -27,8 +27,7 @@ public sealed class PdfManagerFullConfiguration : IPdfManagerBaseConfiguration
         SortTalentsByName = sortTalentsByName;
         SaveChangeableData = saveChangeableData;
         ChosenSourceFileName = chosenSourceFileName;
-        // the error report asks for it; nothing in 003's sheet handlers reads such a setting, so it is taken and left aside
-        SetFreeCharacteristicsArrayInsteadOfPoints = setFreeCharacteristicsArrayInsteadOfPoints;
+        // setFreeCharacteristicsArrayInsteadOfPoints: the error report asks for it; nothing in 003's sheet handlers reads such a setting
     }
 
     public IReadOnlyCharacterWithNames<ITalentSet, ICreationStep, ICharacterAptitudeWithName, IReadOnlyCharacterCharacteristicWithName, IReadOnlyCharacterSkillWithName,
@@ -42,6 +41,4 @@ public sealed class PdfManagerFullConfiguration : IPdfManagerBaseConfiguration
     public bool SaveChangeableData { get; }
 
     public string ChosenSourceFileName { get; }
-
-    public bool SetFreeCharacteristicsArrayInsteadOfPoints { get; }
 }
