@@ -2,7 +2,6 @@ using CharacterData.data.enums;
 using CharacterManagementData.data.dto.creation;
 
 using WH40kCharacterManager.logic.creation;
-using WH40kCharacterManager.logic.creation.output;
 
 namespace WH40kCharacterManager.viewModel.creation
 {
