@@ -1,0 +1,151 @@
+using CharacterData.data.dto.aptitude;
+using CharacterData.data.dto.creationStep;
+using CharacterData.data.dto.trait;
+using CharacterData.data.enums;
+using CharacterManagementData.data.dto.character;
+using CharacterManagementData.data.dto.choiceResult;
+using CharacterManagementData.data.dto.characteristic;
+using CharacterManagementData.data.dto.creation;
+using CharacterManagementData.logic.character;
+using CharacterManagementData.logic.common;
+using CharacterManagementData.logic.creation.builder;
+using CharacterManagementData.logic.creation.step.factory;
+using CharacterManagementData.logic.elite.choiceResult;
+using CharacterManagementData.io.power;
+using CharacterManagementData.io.talent;
+using CharacterData.data.dto.power;
+using CharacterData.data.dto.skill;
+using CharacterData.data.dto.talent;
+using WH40kCharacterManager.io.database;
+using WH40kCharacterManager.logic.aptitude;
+using WH40kCharacterManager.logic.creation;
+using WH40kCharacterManager.Tests.Database;
+using WH40kCharacterManager.viewModel.creation;
+using Xunit;
+
+namespace WH40kCharacterManager.Tests.Creation;
+
+/// <summary>
+/// A whole Dark Heresy 2 creation through the creation view models with scripted choices, on a copy of the built
+/// CharacterData.db (read from the working folder, so it runs alone like the game database tests).
+/// </summary>
+[Collection(nameof(GameDatabaseTests))]
+public sealed class CharacterCreationTests : IDisposable
+{
+    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "CharacterCreationTests-" + Guid.NewGuid().ToString("N"));
+    private readonly string _previousFolder = Environment.CurrentDirectory;
+    private readonly CharacterDatabaseConnectionManager _connection;
+
+    public CharacterCreationTests()
+    {
+        Directory.CreateDirectory(_folder);
+        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
+                new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
+            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
+        Environment.CurrentDirectory = _folder;
+        _connection = new CharacterDatabaseConnectionManager();
+    }
+
+    public void Dispose()
+    {
+        _connection.Dispose();
+        Environment.CurrentDirectory = _previousFolder;
+        Directory.Delete(_folder, true);
+    }
+
+    [Fact]
+    public async Task CreationWalksTheStagesAndSavesTheGeneratedCharacter()
+    {
+        var provider = _connection.GetStaticCharacterRelatedDataProvider();
+        var repository = _connection.GetCharacterRepository();
+        var existingNames = (await repository.GetAllCharactersAsync()).Select(c => c.Name).ToList();
+        var aptitudeChoices = new FirstAptitudeChoiceHandler();
+        var context = new CreationContext(new DH2DefaultCreationBuilder(), provider, repository,
+            new NoEliteAdvanceResolverFactory(), aptitudeChoices, repository);
+
+        var name = new ProvideNameViewModel(context, ["Taken"]);
+        name.HandleNameProvided("Taken");
+        name.HandleNextButtonClicked();
+        name.HandleNameProvided(" ");
+        name.HandleNextButtonClicked();
+        Assert.Equal(CreationStage.Identity, context.CurrentStage);
+        name.HandleNameProvided("Interrogator Vex");
+        name.HandleNextButtonClicked();
+
+        var characteristics = new GenerateCharacteristicsViewModel(context);
+        foreach (var manager in characteristics.CharacteristicsGenerationStorage.CreationManagers.Values)
+        {
+            manager.RollValue = 10;
+        }
+        characteristics.HandleNextCreationStage();
+
+        var stages = new MultipleStageViewModel(context);
+        var chosen = new[] { Output(CreationStage.HomeworldDh2, "Hive World"), Output(CreationStage.Background, "Imperial Navy"),
+            Output(CreationStage.Role, "Crusader") };
+        foreach (var (stage, output) in chosen)
+        {
+            stages.SetOutputForChosenStageOptions(output, stage);
+        }
+        while (context.CurrentStage != CreationStage.WOUNDS_AND_FATE_POINTS)
+        {
+            stages.HandleNextCreationStage();
+        }
+
+        var woundsAndFate = new WoundsAndFateViewModel(context);
+        woundsAndFate.SaveMandatoryDataInContext(9, 2);
+        woundsAndFate.HandleNextCreationStage();
+        Assert.Null(context.CharacterCreation);
+        woundsAndFate.HandleNextCreationStage();
+        var created = await context.CharacterCreation!;
+
+        var stored = Assert.Single((await repository.GetAllCharactersAsync()).Where(c => c.Name == "Interrogator Vex"));
+        Assert.DoesNotContain(stored.Name, existingNames);
+        var character = (await repository.ReadCharacterManagementSetAsync(stored.Id, provider))!.Character;
+        Assert.Equal("DH2Default", character.CreationType);
+        Assert.Equal(9 + chosen.Sum(c => c.output.WoundsModifier), character.Wounds);
+        Assert.Equal(2 + chosen.Sum(c => c.output.FateModifier), character.Fate);
+        Assert.Equal(["Crusader:Role", "Hive World:DH2 Homeworld", "Imperial Navy:Background", "Space Marine basics:Wounds and Fate Points"],
+            character.CreationSteps.Select(s => s.Name + ":" + s.Type).OrderBy(s => s));
+        var aptitudesGiven = chosen.SelectMany(c => c.output.Aptitudes).Select(a => a.Type).ToList();
+        Assert.Equal(aptitudesGiven.Distinct().Count() + aptitudeChoices.Asked, character.Aptitudes.Count);
+        Assert.Equal(created.Skills.Count, character.Skills.Count);
+        Assert.True(character.Skills.Count > 0);
+        Assert.All(character.Characteristics.Where(c => c.Type <= CharacteristicType.Fellowship), c => Assert.True(c.Value >= 30));
+    }
+
+    private static (CreationStage, ChosenCreationStageOutput output) Output(CreationStage stage, string stepName)
+    {
+        static IEnumerable<T> Picked<T>(ElementsToReceiveManager<T> manager) where T : global::CharacterData.data.IElementWithLabel
+            => manager.ForcedElements.Concat(manager.ChoiceElements.Select(choice => choice[0]));
+
+        var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(stage)).Single(s => s.Name == stepName);
+        return (stage, new ChosenCreationStageOutput(CreationStep.StagesDictionary[stage], [step.GetChosenStepBaseData(0)],
+            Picked(step.AptitudeManager), Picked(step.TalentManager), Picked(step.SkillManager), Picked(step.TraitManager),
+            Picked(step.CharacteristicModifierManager), [], [], [], [], [], 0, 0, 0, step.FateModifier ?? 0,
+            step.WoundsModifier ?? 0, null));
+    }
+
+    private sealed class FirstAptitudeChoiceHandler : IAptitudeChoiceHandler
+    {
+        public int Asked { get; private set; }
+
+        public AptitudeBaseData GetAptitudeChosenByUser(IReadOnlyList<AptitudeBaseData> aptitudesToChooseFrom)
+        {
+            Asked++;
+            return aptitudesToChooseFrom[0];
+        }
+    }
+
+    /// <summary>A Dark Heresy 2 character that is no Mystic gets no elite advance, so nothing is to be resolved.</summary>
+    private sealed class NoEliteAdvanceResolverFactory : IEliteAdvanceCreationChoiceResolverFactory<ExtendedCharacterTrait>
+    {
+        public IEliteAdvanceChoiceResolver<ExtendedCharacterAptitude, ExtendedCharacterCharacteristic, ExtendedCharacterSkill,
+            ExtendedCharacterTalent, ExtendedCharacterTrait, ExtendedCharacterPower> GetResolver(
+            ICharacterManagementSet<ExtendedCharacterAptitude, ExtendedCharacterCharacteristic, ExtendedCharacterSkill,
+                ExtendedCharacterTalent, ExtendedCharacterTrait, ExtendedCharacterPower, CreatedCharacter<ExtendedCharacterTrait>,
+                ICharacterTalentSource<StandaloneTalent, ExtendedCharacterTalent>,
+                ICharacterPowerSource<StandalonePower, ExtendedCharacterPower>> characterManagementSet) => null!;
+    }
+}
