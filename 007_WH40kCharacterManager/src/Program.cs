@@ -1,13 +1,17 @@
+using System.Net.Http;
 using WH40kCharacterManager.error;
 using WH40kCharacterManager.error.character;
 using WH40kCharacterManager.gui;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.modal;
 using WH40kCharacterManager.gui.modal.choice;
+using WH40kCharacterManager.gui.remote;
 using WH40kCharacterManager.infrastructure.events;
 using WH40kCharacterManager.io;
 using WH40kCharacterManager.io.database;
+using WH40kCharacterManager.io.credentialsManager;
 using WH40kCharacterManager.io.email;
+using WH40kCharacterManager.io.remote;
 using WH40kCharacterManager.io.settings;
 using WH40kCharacterManager.logic.character;
 using WH40kCharacterManager.logic.character.change;
@@ -40,6 +44,8 @@ public static class Program
         var userChoiceHandler = new WindowsUserChoiceHandler();
         var coreSettingsRepository = new CoreSettingsFileRepository(settingsFile);
         var rememberedCharacterRepository = new RememberedCharacterFileRepository(settingsFile);
+        var remoteServerSettings = new RemoteServerSettings(settingsFile);
+        var httpClient = new HttpClient();
 
         var componentsUpdateEvents = new CharacterDependentComponentsUpdateEventManager();
         var characterStateEvents = new CharacterStateChangeEventManager();
@@ -56,7 +62,7 @@ public static class Program
         var characterDetailsForErrorGeneratorFactory = new CharacterDetailsForErrorGeneratorFactory();
         var unexpectedExceptionHandler = new UnexpectedExceptionHandler(userChoiceHandler,
             new UnexpectedExceptionHandlerWithMessageSending(characterDetailsForErrorGeneratorFactory,
-                new ErrorEmailSender(settingsFile), messageDisplayer));
+                new ErrorEmailSender(remoteServerSettings), messageDisplayer));
 
         var saveHandler = new ConfigAwareCurrentCharacterSaveHandler(characterRepository, coreSettingsRepository,
             new CharacterSavePreparationHandlerSource(coreSettingsRepository));
@@ -68,32 +74,60 @@ public static class Program
                 new CurrentCharacterStateNotifiers(characterStateEvents, componentsUpdateEvents, messageEvents),
                 new EliteAdvanceChoiceResolverFactory(staticDataProvider, choiceHandlers)),
             characterStateEvents);
+        characterDetailsForErrorGeneratorFactory.SetCurrentCharacterDetailsForErrorGenerator(
+            new CurrentCharacterDetailsForErrorGenerator(characterContext, userActivity));
         characterStateEvents.CharacterSet += characterDetailsForErrorGeneratorFactory.HandleUserWorkingOnCharacter;
         characterStateEvents.CharacterReset += characterDetailsForErrorGeneratorFactory.HandleUserNotWorkingOnCharacter;
 
-        var updateManager = new UpdateManager(new CharacterStoreBackupManager(), characterRepository, new ManagerUpdatesHttpRepository(coreSettingsRepository),
+        var updateManager = new UpdateManager(new CharacterStoreBackupManager(), characterRepository, new RemoteManagerUpdatesRepository(httpClient, remoteServerSettings),
             new UpdateContentManager(), messageDisplayer, userChoiceHandler);
         updateManager.ApplicationClosing += databaseConnectionManager.Dispose;
 
+        var inputOutputContext = new InputOutputContext(characterRepository,
+            new RemoteCharacterRepository(new RemoteCharacterClient(httpClient, remoteServerSettings), new UserCredentialsManagerRepository()),
+            new CharacterStoreBackupManager(), coreSettingsRepository);
+
         var characterToLoadChoiceHandler = new CharacterToLoadChoiceHandler(characterContext, characterRepository, rememberedCharacterRepository,
             unexpectedExceptionHandler, componentsUpdateEvents);
-        componentsUpdateEvents.NewCharacterRequested += async characterId => await characterToLoadChoiceHandler.HandleCharacterChosenAsync(characterId);
+        componentsUpdateEvents.NewCharacterRequested += async characterId =>
+        {
+            try
+            {
+                await characterToLoadChoiceHandler.HandleCharacterChosenAsync(characterId);
+            }
+            catch (Exception e)
+            {
+                await characterToLoadChoiceHandler.HandleExceptionAsync(e);
+            }
+        };
 
         var mainForm = new MainForm(
             new MainFormViewModel(componentsUpdateEvents, componentsUpdateEvents, characterStateEvents, coreSettingsRepository),
             new MenuStripViewModel(characterContext, saveHandler, updateManager, unexpectedExceptionHandler, componentsUpdateEvents,
                 characterStateEvents),
             new MainTabPanelViewModel(characterContext,
-                new MainPanelFactoriesManager(characterContext, characterRepository, staticDataProvider, coreSettingsRepository),
+                new MainPanelFactoriesManager(characterContext, characterRepository, staticDataProvider, coreSettingsRepository,
+                    messageDisplayer, componentsUpdateEvents),
                 coreSettingsRepository, messageDisplayer, componentsUpdateEvents, characterStateEvents),
             userChoiceHandler,
             new CharacterChoiceDialogHandler(characterToLoadChoiceHandler, "Load character"),
             new CharacterChoiceDialogHandler(new CharacterToDeleteChoiceHandler(characterContext, characterRepository,
                 rememberedCharacterRepository, unexpectedExceptionHandler, componentsUpdateEvents), "Delete character"),
+            new RemoteCharacterManagementDialogFactory(characterContext, inputOutputContext),
             userActivity);
 
         if (rememberedCharacterRepository.TryGetRememberedCharacterId(out long rememberedCharacterId))
-            mainForm.Load += async (_, _) => await characterToLoadChoiceHandler.HandleCharacterChosenAsync(rememberedCharacterId);
+            mainForm.Load += async (_, _) =>
+            {
+                try
+                {
+                    await characterToLoadChoiceHandler.HandleCharacterChosenAsync(rememberedCharacterId);
+                }
+                catch (Exception e)
+                {
+                    await characterToLoadChoiceHandler.HandleExceptionAsync(e);
+                }
+            };
         return mainForm;
     }
 }

@@ -126,7 +126,7 @@ public sealed class RemoteTests : IDisposable
         using (var connection = OpenDatabase("second"))
         {
             var repository = connection.GetCharacterRepository();
-            await new DownloadViewModel(NoCharacter(), remote, repository, new CharacterDatabaseBackupCreator(),
+            await new DownloadViewModel(NoCharacter(), remote, repository, new CharacterStoreBackupManager(),
                 new CoreSettingsFileRepository(_settingsFile), messages).DownloadCharacterDataAsync();
 
             Assert.Equal(["Created character Ursula."], received);

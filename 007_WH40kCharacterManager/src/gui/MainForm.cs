@@ -1,6 +1,7 @@
 using WH40kCharacterManager.error.character;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.modal.choice;
+using WH40kCharacterManager.gui.remote;
 using WH40kCharacterManager.logic;
 using WH40kCharacterManager.viewModel.main;
 
@@ -23,7 +24,8 @@ public sealed class MainForm : Form
 
     public MainForm(MainFormViewModel viewModel, MenuStripViewModel menuStripViewModel, MainTabPanelViewModel tabPanelViewModel,
                     IUserChoiceHandler userChoiceHandler, ICharacterChoiceDialogHandler characterToLoadDialogHandler,
-                    ICharacterChoiceDialogHandler characterToDeleteDialogHandler, IUserActivityForErrorStorage userActivityStorage)
+                    ICharacterChoiceDialogHandler characterToDeleteDialogHandler,
+                    IRemoteCharacterManagementDialogFactory remoteCharacterManagementDialogFactory, IUserActivityForErrorStorage userActivityStorage)
     {
         _viewModel = viewModel;
         _menuStripViewModel = menuStripViewModel;
@@ -42,9 +44,14 @@ public sealed class MainForm : Form
         characterMenu.DropDownItems.Add(new ToolStripMenuItem("Load character", null, HandleLoadClicked));
         characterMenu.DropDownItems.Add(_saveMenuItem);
         characterMenu.DropDownItems.Add(new ToolStripMenuItem("Delete character", null, HandleDeleteClicked));
+        var remoteMenu = new ToolStripMenuItem("Remote");
+        remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Upload characters", null,
+            (_, _) => remoteCharacterManagementDialogFactory.GetUploadWindow().ShowDialog(this)));
+        remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Download characters", null,
+            (_, _) => remoteCharacterManagementDialogFactory.GetDownloadWindow().ShowDialog(this)));
         var helpMenu = new ToolStripMenuItem("Help");
         helpMenu.DropDownItems.Add(new ToolStripMenuItem("Check for update", null, HandleCheckForUpdateClicked));
-        _menuStrip.Items.AddRange(new ToolStripItem[] { characterMenu, helpMenu, _addXpMenuItem });
+        _menuStrip.Items.AddRange(new ToolStripItem[] { characterMenu, remoteMenu, helpMenu, _addXpMenuItem });
 
         MainMenuStrip = _menuStrip;
         Controls.Add(_tabControl);
