@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+using CharacterData.data.enums;
+using WH40kCharacterManager.gui.elite.factory;
+using WH40kCharacterManager.gui.main.cost;
+using WH40kCharacterManager.logic.character.change;
+using Xunit;
+
+namespace WH40kCharacterManager.Tests.EliteAdvances;
+
+[Collection(nameof(Database.GameDatabaseTests))]
+public sealed class EliteAdvancePanelTests : IDisposable
+{
+    // Influence 75: the Inquisitor's requirement
+    private readonly LoadedCharacter _loaded = new("UPDATE CharacterCharacteristics SET value = 75, minimumValue = 75 WHERE characteristicId = 10;");
+
+    public void Dispose() => _loaded.Dispose();
+
+    [Fact]
+    public void BuyingTheInquisitorSpendsItsXpAndGivesWhatItGrantsAskingTheSpeciality()
+    {
+        var character = _loaded.Context.CurrentCharacter;
+        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostContext(_loaded.Context.CharacterChangeEventManager)).GetTabContent();
+        var rows = panel.Controls[0].Controls.Cast<Control>().ToList();
+        Button Buy(string advance) => rows.Single(r => r.Controls[0].Text == advance).Controls.OfType<Button>().Single();
+
+        Assert.False(Buy("Astropath").Enabled);
+        Assert.True(Buy("Inquisitor").Enabled);
+        Buy("Inquisitor").PerformClick();
+        Assert.True(SpinWait.SpinUntil(() => character.XpSpent > 0, TimeSpan.FromSeconds(30)));
+
+        Assert.Equal((1000, 0), (character.XpSpent, character.XpToSpend));
+        Assert.NotNull(character.GetAdvanceByType(EliteAdvanceType.Inquisitor));
+        Assert.Contains(character.Aptitudes, a => a.Name == "Leadership");
+        Assert.Contains(character.Talents, t => t.Name == "Peer" && t.Speciality == "Inquisition" && t.HowMany == 1);
+        Assert.Contains(character.Skills, s => s.Name == "Forbidden Lore" && s.Speciality == "Xenos" && s.Rank == 1);
+        Assert.Equal(new[] { "skill speciality" }, _loaded.Choices.Asked);
+        Assert.Equal("Bought", Buy("Inquisitor").Text);
+        Assert.False(Buy("Inquisitor").Enabled);
+    }
+
+    private sealed class CostContext(ICharacterChangeHandler changeHandler) : ICostAndRequirementsContext
+    {
+        public ICharacterChangeHandler CharacterChangeHandler => changeHandler;
+        public logic.plan.IPlanManager PlanManager => throw new NotSupportedException();
+        public logic.character.save.ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
+        public gui.talent.ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => throw new NotSupportedException();
+        public gui.power.IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => throw new NotSupportedException();
+        public logic.skill.ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => throw new NotSupportedException();
+        public gui.factory.IFateControlFactory FateControlFactory => throw new NotSupportedException();
+
+        public gui.characteristic.ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
+            global::CharacterManagementData.logic.IRequirementsDataSource requirementsDataSource, int maximumUpgrades)
+            => throw new NotSupportedException();
+    }
+}
