@@ -1,4 +1,5 @@
 using WH40kCharacterManager.gui.characteristic.factory;
+using WH40kCharacterManager.gui.elite.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.gui.plan.factory;
 using WH40kCharacterManager.gui.power.factory;
@@ -48,6 +49,8 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
             new NonModifiablePanelFactory(_characterContext, _costAndRequirementsContext.FateControlFactory)),
         CharacterSection.XP_INDEPENDENT => new TabContentSetupConfig("Corruption and insanity",
             new XpIndependentPanelFactory(_characterContext, _staticCharacterRelatedDataProvider.TraitSource)),
+        CharacterSection.ELITE_ADVANCES => new TabContentSetupConfig("Elite advances",
+            new EliteAdvancePanelFactory(_characterContext, _costAndRequirementsContext)),
         CharacterSection.CHARACTERISTICS => new TabContentSetupConfig("Characteristics",
             new CharacteristicsPanelFactory(_characterContext, new CharacteristicRowsAbstractFactory(_costAndRequirementsContext, _planEventManager))),
         CharacterSection.SKILLS => new TabContentSetupConfig("Skills",

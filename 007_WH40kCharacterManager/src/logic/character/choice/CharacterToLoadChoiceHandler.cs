@@ -27,6 +27,8 @@ namespace WH40kCharacterManager.logic.character.choice
 
             _rememberedCharacterRepository.SetRememberedCharacter(chosenCharacterId);
             CharacterDependentComponentsUpdateEventNotifier.RequestCharacterDependentComponentsSetup();
+            if (_characterContext.CurrentCharacter.Active)
+                CharacterDependentComponentsUpdateEventNotifier.RequestEnablingXpButton();
         }
     }
 }
