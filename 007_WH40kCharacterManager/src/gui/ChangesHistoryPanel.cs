@@ -25,7 +25,7 @@ public sealed partial class ChangesHistoryPanel : MainPanelBase
         await ShowChangesHistoryAsync();
     }
 
-    private async void ShowChangesHistoryAsync(object? sender, EventArgs e) => await ShowChangesHistoryAsync();
+    private void ShowChangesHistoryAsync(object? sender, EventArgs e) => UpdateChangesHistoryAsync();
 
     private async Task ShowChangesHistoryAsync()
     {

@@ -64,10 +64,10 @@ partial class SkillCheckboxes
         tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
         tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
         tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-        tableLayoutPanel1.Controls.Add(_thirdCheckbox, 0, 0);
-        tableLayoutPanel1.Controls.Add(_fourthCheckbox, 0, 0);
+        tableLayoutPanel1.Controls.Add(_thirdCheckbox, 2, 0);
+        tableLayoutPanel1.Controls.Add(_fourthCheckbox, 3, 0);
         tableLayoutPanel1.Controls.Add(_firstCheckbox, 0, 0);
-        tableLayoutPanel1.Controls.Add(_secondCheckbox, 0, 0);
+        tableLayoutPanel1.Controls.Add(_secondCheckbox, 1, 0);
         tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
         tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
         tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(0);
