@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+using CharacterData.logic.talentSet;
+using GuiBaseClasses;
+using WH40kCharacterManager.gui.talent.factory;
+using WH40kCharacterManager.viewModel.talents;
+
+namespace WH40kCharacterManager.gui.talent;
+
+/// <summary>A window choosing a talent set and showing the overview of its talents (filters, sorting, pages).</summary>
+public sealed class TalentSetForOverviewChoiceDialog : Form
+{
+    private readonly TalentSetForOverviewChoiceViewModel _viewModel;
+    private readonly ITalentOverviewPanelFactory _panelFactory;
+    private readonly ComboBox _talentSetComboBox;
+    private readonly Panel _overviewHost;
+
+    public TalentSetForOverviewChoiceDialog(TalentSetForOverviewChoiceViewModel viewModel, ITalentOverviewPanelFactory panelFactory)
+    {
+        _viewModel = viewModel;
+        _panelFactory = panelFactory;
+        Text = "Talents overview";
+        Font = ResourceManager.StandardFont;
+        MinimizeBox = false;
+        ShowInTaskbar = false;
+        StartPosition = FormStartPosition.CenterParent;
+        AutoSize = true;
+        AutoSizeMode = AutoSizeMode.GrowAndShrink;
+
+        _talentSetComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300, Dock = DockStyle.Top };
+        _talentSetComboBox.Items.AddRange(viewModel.TalentSets.Cast<object>().ToArray());
+        _overviewHost = new Panel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Fill };
+        Controls.Add(_overviewHost);
+        Controls.Add(_talentSetComboBox);
+        _talentSetComboBox.SelectedIndexChanged += HandleTalentSetChanged;
+        _talentSetComboBox.SelectedIndex = 0;
+    }
+
+    private async void HandleTalentSetChanged(object? sender, EventArgs e)
+    {
+        var talentSet = (TalentSet)_talentSetComboBox.SelectedItem;
+        var talents = await _viewModel.GetTalentsAsync(talentSet);
+        if (talentSet != _talentSetComboBox.SelectedItem)
+            return;
+
+        foreach (Control oldPanel in _overviewHost.Controls.Cast<Control>().ToList())
+            oldPanel.Dispose();
+        _overviewHost.Controls.Add(_panelFactory.GetPanel(talents, _viewModel.AptitudeNames));
+    }
+}
