@@ -23,12 +23,11 @@ public sealed class TalentSetForOverviewChoiceDialog : Form
         MinimizeBox = false;
         ShowInTaskbar = false;
         StartPosition = FormStartPosition.CenterParent;
-        AutoSize = true;
-        AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        ClientSize = new Size(710, 400);
 
         _talentSetComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300, Dock = DockStyle.Top };
         _talentSetComboBox.Items.AddRange(viewModel.TalentSets.Cast<object>().ToArray());
-        _overviewHost = new Panel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Fill };
+        _overviewHost = new Panel { Dock = DockStyle.Fill };
         Controls.Add(_overviewHost);
         Controls.Add(_talentSetComboBox);
         _talentSetComboBox.SelectedIndexChanged += HandleTalentSetChanged;
@@ -44,6 +43,9 @@ public sealed class TalentSetForOverviewChoiceDialog : Form
 
         foreach (Control oldPanel in _overviewHost.Controls.Cast<Control>().ToList())
             oldPanel.Dispose();
-        _overviewHost.Controls.Add(_panelFactory.GetPanel(talents, _viewModel.AptitudeNames));
+        var overviewPanel = _panelFactory.GetPanel(talents, _viewModel.AptitudeNames);
+        overviewPanel.Dock = DockStyle.Fill;
+        _overviewHost.Controls.Add(overviewPanel);
+        ClientSize = new Size(overviewPanel.MinimumSize.Width, _talentSetComboBox.Height + overviewPanel.MinimumSize.Height);
     }
 }
