@@ -1,0 +1,139 @@
+using CharacterData.data;
+using CharacterData.data.dto;
+using CharacterData.data.dto.creationStep;
+using CharacterData.data.enums;
+using CharacterManagementData.data.dto.choiceResult;
+using CharacterManagementData.data.dto.creation;
+using CharacterManagementData.logic.characteristics;
+using CharacterManagementData.logic.common;
+using CharacterManagementData.logic.creation.step;
+using GuiBaseClasses;
+
+namespace WH40kCharacterManager.gui.characterCreation.common;
+
+/// <summary>
+/// One step offered at a creation stage: its description, a list for each choice the step asks for, a box for each
+/// speciality to give and the bonus to pick; applying the choices gives the stage's output.
+/// </summary>
+public class CommonCreationStepGuiManager
+{
+    private const string SpecialityError = "Provide the specialities";
+
+    private readonly CreationStage _stage;
+    private readonly List<ComboBox> _choiceBoxes = [];
+    private readonly List<(TextBox box, IElementWithEditableSpeciality element)> _specialityBoxes = [];
+    private readonly ComboBox? _bonusBox;
+    private readonly TableLayoutPanel _control;
+
+    private readonly List<AptitudeBaseData> _aptitudes;
+    private readonly List<IOneOrMoreTalents> _talents;
+    private readonly List<SkillBaseData> _skills;
+    private readonly List<TraitBaseData> _traits;
+    private readonly List<CharacteristicModifierData> _modifiers;
+
+    public CommonCreationStepGuiManager(CommonCreationStepChoicesSet step, CreationStage stage)
+    {
+        Step = step;
+        _stage = stage;
+        _aptitudes = [.. step.AptitudeManager.ForcedElements];
+        _talents = [.. step.TalentManager.ForcedElements];
+        _skills = [.. step.SkillManager.ForcedElements];
+        _traits = [.. step.TraitManager.ForcedElements];
+        _modifiers = [.. step.CharacteristicModifierManager.ForcedElements];
+
+        _control = new TableLayoutPanel { AutoSize = true, ColumnCount = 1, Dock = DockStyle.Fill, AutoScroll = true };
+        _control.Controls.Add(GetDescriptionLabel());
+        AddChoices(step.AptitudeManager, _aptitudes, "Aptitude");
+        AddChoices(step.TalentManager, _talents, "Talent");
+        AddChoices(step.SkillManager, _skills, "Skill");
+        AddChoices(step.TraitManager, _traits, "Trait");
+        AddChoices(step.CharacteristicModifierManager, _modifiers, "Characteristic");
+        foreach (var element in step.SkillManager.SpecialityElements.Cast<IElementWithSpeciality>()
+                     .Concat(step.TalentManager.SpecialityElements).OfType<IElementWithEditableSpeciality>())
+        {
+            var box = new TextBox { Width = 200, Font = ResourceManager.StandardFont };
+            box.TextChanged += (_, _) => TriggerChoiceMayBeCompleted();
+            _specialityBoxes.Add((box, element));
+            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel($"Speciality of {element.Label}:"));
+            _control.Controls.Add(box);
+        }
+
+        if (step.BonusChoices is { Count: > 0 })
+        {
+            _bonusBox = NewComboBox(step.BonusChoices);
+            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel("Bonus:"));
+            _control.Controls.Add(_bonusBox);
+        }
+    }
+
+    protected CommonCreationStepChoicesSet Step { get; }
+
+    public string Name => Step.Name;
+
+    public Control Control => _control;
+
+    public virtual IEnumerable<string> ChoiceErrors =>
+        _specialityBoxes.Any(b => string.IsNullOrWhiteSpace(b.box.Text)) ? [SpecialityError] : [];
+
+    public event EventHandler? ChoiceMayBeCompleted;
+
+    public virtual ChosenCreationStageOutput ApplyChanges()
+    {
+        foreach (var (box, element) in _specialityBoxes)
+        {
+            element.Speciality = box.Text.Trim();
+        }
+
+        return new ChosenCreationStageOutput(CreationStep.StagesDictionary[_stage],
+            [Step.GetChosenStepBaseData(_bonusBox?.SelectedIndex)],
+            _aptitudes.Concat(Chosen<AptitudeBaseData>()), _talents.Concat(Chosen<IOneOrMoreTalents>()),
+            _skills.Concat(Chosen<SkillBaseData>()).Concat(Step.SkillManager.SpecialityElements),
+            _traits.Concat(Chosen<TraitBaseData>()),
+            _modifiers.Concat(Chosen<CharacteristicModifierData>()),
+            Array.Empty<Disorder>(), Array.Empty<long>(), Array.Empty<long>(),
+            [Step.AlternativeCharacteristicModifierForTalent], [Step.AlternativeCharacteristicModifierForSkill],
+            0, 0, Step.XpCosts?.FirstOrDefault() ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
+            Step.RestrictOtherStepChoicesData);
+    }
+
+    protected Label GetDescriptionLabel()
+    {
+        var label = GuiUtils.GetNoneAnchorLabel(string.Join(Environment.NewLine,
+            new[] { Step.Name, Step.Bonus, Step.Additional }.Where(t => !string.IsNullOrWhiteSpace(t))));
+        label.MaximumSize = new Size(560, 0);
+        label.AutoSize = true;
+        return label;
+    }
+
+    protected void TriggerChoiceMayBeCompleted() => ChoiceMayBeCompleted?.Invoke(this, EventArgs.Empty);
+
+    private IEnumerable<T> Chosen<T>() => _choiceBoxes.Select(c => c.SelectedItem).OfType<T>();
+
+    private void AddChoices<T>(ElementsToReceiveManager<T> manager, List<T> forced, string kind) where T : IElementWithLabel
+    {
+        foreach (var choice in manager.ChoiceElements)
+        {
+            var box = NewComboBox(choice.Cast<object>().ToList());
+            box.DisplayMember = nameof(IElementWithLabel.Label);
+            _choiceBoxes.Add(box);
+            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel($"{kind} to choose:"));
+            _control.Controls.Add(box);
+        }
+
+        if (forced.Count > 0)
+        {
+            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel($"{kind}s: " + string.Join(", ", forced.Select(e => e.Label))));
+        }
+    }
+
+    private static ComboBox NewComboBox<T>(IReadOnlyList<T> items)
+    {
+        var box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 300, Font = ResourceManager.StandardFont };
+        foreach (var item in items)
+        {
+            box.Items.Add(item!);
+        }
+        box.SelectedIndex = 0;
+        return box;
+    }
+}
