@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CharacterManagementData.data.dto.character;
-using CharacterManagementData.data.dto.phase;
 using WH40kCharacterManager.gui.characterCreation.common;
 
 namespace WH40kCharacterManager.gui.characterCreation.events;
