@@ -88,25 +88,21 @@ public sealed class CharacterCreationTests : IDisposable
         {
             stages.SetOutputForChosenStageOptions(output, stage);
         }
-        while (context.CurrentStage != CreationStage.WOUNDS_AND_FATE_POINTS)
+        while (context.CurrentStage != CreationStage.StepChoiceSummary)
         {
             stages.HandleNextCreationStage();
         }
-
-        var woundsAndFate = new WoundsAndFateViewModel(context);
-        woundsAndFate.SaveMandatoryDataInContext(9, 2);
-        woundsAndFate.HandleNextCreationStage();
         Assert.Null(context.CharacterCreation);
-        woundsAndFate.HandleNextCreationStage();
+        stages.HandleNextCreationStage();
         var created = await context.CharacterCreation!;
 
         var stored = Assert.Single((await repository.GetAllCharactersAsync()).Where(c => c.Name == "Interrogator Vex"));
         Assert.DoesNotContain(stored.Name, existingNames);
         var character = (await repository.ReadCharacterManagementSetAsync(stored.Id, provider))!.Character;
         Assert.Equal("DH2Default", character.CreationType);
-        Assert.Equal(9 + chosen.Sum(c => c.output.WoundsModifier), character.Wounds);
-        Assert.Equal(2 + chosen.Sum(c => c.output.FateModifier), character.Fate);
-        Assert.Equal(["Crusader:Role", "Hive World:DH2 Homeworld", "Imperial Navy:Background", "Space Marine basics:Wounds and Fate Points"],
+        Assert.Equal(chosen.Sum(c => c.output.WoundsModifier), character.Wounds);
+        Assert.Equal(chosen.Sum(c => c.output.FateModifier), character.Fate);
+        Assert.Equal(["Crusader:Role", "Hive World:DH2 Homeworld", "Imperial Navy:Background"],
             character.CreationSteps.Select(s => s.Name + ":" + s.Type).OrderBy(s => s));
         var aptitudesGiven = chosen.SelectMany(c => c.output.Aptitudes).Select(a => a.Type).ToList();
         Assert.Equal(aptitudesGiven.Distinct().Count() + aptitudeChoices.Asked, character.Aptitudes.Count);

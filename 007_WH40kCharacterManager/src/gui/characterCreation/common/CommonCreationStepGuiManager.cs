@@ -66,7 +66,7 @@ public class CommonCreationStepGuiManager
         }
     }
 
-    protected CommonCreationStepChoicesSet Step { get; }
+    public CommonCreationStepChoicesSet Step { get; }
 
     public string Name => Step.Name;
 
