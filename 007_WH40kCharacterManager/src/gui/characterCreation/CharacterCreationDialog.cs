@@ -173,7 +173,7 @@ public sealed partial class CharacterCreationDialog : Form
             return [];
         };
 
-        return Column(GuiUtils.GetNoneAnchorLabel("Name of the character:"), nameBox);
+        return Column(GuiUtils.GetLeftAnchorLabel("Name of the character:"), nameBox);
     }
 
     private Control GetCharacteristicsControl()
@@ -181,9 +181,10 @@ public sealed partial class CharacterCreationDialog : Form
         var viewModel = new GenerateCharacteristicsViewModel(_context!);
         var storage = viewModel.CharacteristicsGenerationStorage;
         var table = new TableLayoutPanel { AutoSize = true, ColumnCount = 3 };
+        for (var column = 0; column < table.ColumnCount; column++) table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
         var controls = storage.CreationManagers.Values
             .Select((manager, row) => CharacteristicControls.CreateAndAddToLayout(table.Controls, manager, row)).ToList();
-        var description = GuiUtils.GetNoneAnchorLabel(string.Empty);
+        var description = GuiUtils.GetLeftAnchorLabel(string.Empty);
         description.MaximumSize = new Size(560, 0);
         var randomButton = new RadioButton { Text = "Random", AutoSize = true, Checked = !storage.ExternalSource };
         var externalButton = new RadioButton { Text = "External", AutoSize = true, Checked = storage.ExternalSource };
@@ -217,7 +218,7 @@ public sealed partial class CharacterCreationDialog : Form
         if (steps.Count == 0)
         {
             _applyStage = () => Advance(viewModel.HandleNextCreationStage);
-            return GuiUtils.GetNoneAnchorLabel($"{CreationStep.StagesDictionary[stage]}: nothing to choose at this stage.");
+            return GuiUtils.GetLeftAnchorLabel($"{CreationStep.StagesDictionary[stage]}: nothing to choose at this stage.");
         }
 
         var managers = steps.Select(step => new CommonCreationStepGuiManager(step, stage)).ToList();
@@ -243,7 +244,7 @@ public sealed partial class CharacterCreationDialog : Form
             return [];
         };
 
-        return Column(GuiUtils.GetNoneAnchorLabel(CreationStep.StagesDictionary[stage]), Row(stepList, stepPanel));
+        return Column(GuiUtils.GetLeftAnchorLabel(CreationStep.StagesDictionary[stage]), Row(stepList, stepPanel));
     }
 
     private Control GetWoundsAndFateControl()

@@ -54,14 +54,14 @@ public class CommonCreationStepGuiManager
             var box = new TextBox { Width = 200, Font = ResourceManager.StandardFont };
             box.TextChanged += (_, _) => TriggerChoiceMayBeCompleted();
             _specialityBoxes.Add((box, element));
-            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel($"Speciality of {element.Label}:"));
+            _control.Controls.Add(GuiUtils.GetLeftAnchorLabel($"Speciality of {element.Label}:"));
             _control.Controls.Add(box);
         }
 
         if (step.BonusChoices is { Count: > 0 })
         {
             _bonusBox = NewComboBox(step.BonusChoices);
-            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel("Bonus:"));
+            _control.Controls.Add(GuiUtils.GetLeftAnchorLabel("Bonus:"));
             _control.Controls.Add(_bonusBox);
         }
     }
@@ -98,7 +98,7 @@ public class CommonCreationStepGuiManager
 
     protected Label GetDescriptionLabel()
     {
-        var label = GuiUtils.GetNoneAnchorLabel(string.Join(Environment.NewLine,
+        var label = GuiUtils.GetLeftAnchorLabel(string.Join(Environment.NewLine,
             new[] { Step.Name, Step.Bonus, Step.Additional }.Where(t => !string.IsNullOrWhiteSpace(t))));
         label.MaximumSize = new Size(560, 0);
         label.AutoSize = true;
@@ -116,13 +116,13 @@ public class CommonCreationStepGuiManager
             var box = NewComboBox(choice.Cast<object>().ToList());
             box.DisplayMember = nameof(IElementWithLabel.Label);
             _choiceBoxes.Add(box);
-            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel($"{kind} to choose:"));
+            _control.Controls.Add(GuiUtils.GetLeftAnchorLabel($"{kind} to choose:"));
             _control.Controls.Add(box);
         }
 
         if (forced.Count > 0)
         {
-            _control.Controls.Add(GuiUtils.GetNoneAnchorLabel($"{kind}s: " + string.Join(", ", forced.Select(e => e.Label))));
+            _control.Controls.Add(GuiUtils.GetLeftAnchorLabel($"{kind}s: " + string.Join(", ", forced.Select(e => e.Label))));
         }
     }
 

@@ -13,7 +13,7 @@ public sealed class WoundsAndFatePointsChoicePanel : UserControl
     private readonly RadioButton _externalButton = new() { Text = "External", AutoSize = true, Font = ResourceManager.StandardFont };
     private readonly NumericUpDown _woundsRoll = new() { Minimum = 1, Maximum = 5, Font = ResourceManager.StandardFont };
     private readonly NumericUpDown _fateRoll = new() { Minimum = 1, Maximum = 10, Font = ResourceManager.StandardFont };
-    private readonly Label _result = GuiUtils.GetNoneAnchorLabel(string.Empty);
+    private readonly Label _result = GuiUtils.GetLeftAnchorLabel(string.Empty);
     private int _woundsModifier;
     private int _randomFatePoints;
 
@@ -25,9 +25,9 @@ public sealed class WoundsAndFatePointsChoicePanel : UserControl
         var layout = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, Dock = DockStyle.Fill };
         layout.Controls.Add(_randomButton, 0, 0);
         layout.Controls.Add(_externalButton, 1, 0);
-        layout.Controls.Add(GuiUtils.GetNoneAnchorLabel("Wounds roll (d5):"), 0, 1);
+        layout.Controls.Add(GuiUtils.GetLeftAnchorLabel("Wounds roll (d5):"), 0, 1);
         layout.Controls.Add(_woundsRoll, 1, 1);
-        layout.Controls.Add(GuiUtils.GetNoneAnchorLabel("Fate roll (d10):"), 0, 2);
+        layout.Controls.Add(GuiUtils.GetLeftAnchorLabel("Fate roll (d10):"), 0, 2);
         layout.Controls.Add(_fateRoll, 1, 2);
         layout.Controls.Add(_result, 0, 3);
         layout.SetColumnSpan(_result, 2);
