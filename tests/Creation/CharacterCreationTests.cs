@@ -105,7 +105,8 @@ public sealed class CharacterCreationTests : IDisposable
         Assert.Equal(["Crusader:Role", "Hive World:DH2 Homeworld", "Imperial Navy:Background"],
             character.CreationSteps.Select(s => s.Name + ":" + s.Type).OrderBy(s => s));
         var aptitudesGiven = chosen.SelectMany(c => c.output.Aptitudes).Select(a => a.Type).ToList();
-        Assert.Equal(aptitudesGiven.Distinct().Count() + aptitudeChoices.Asked, character.Aptitudes.Count);
+        Assert.Equal(1, aptitudeChoices.Asked); // Offence comes from both Imperial Navy and Crusader
+        Assert.Equal(aptitudesGiven.Distinct().Count() + 1, character.Aptitudes.Count);
         Assert.Equal(created.Skills.Count, character.Skills.Count);
         Assert.True(character.Skills.Count > 0);
         Assert.All(character.Characteristics.Where(c => c.Type <= CharacteristicType.Fellowship), c => Assert.True(c.Value >= 30));
