@@ -98,6 +98,7 @@ public sealed class CharacterCreationTests : IDisposable
 
         var stored = Assert.Single((await repository.GetAllCharactersAsync()).Where(c => c.Name == "Interrogator Vex"));
         Assert.DoesNotContain(stored.Name, existingNames);
+        Assert.Equal(stored.Id, created.Id); // the main window sets the saved character current by this id
         var character = (await repository.ReadCharacterManagementSetAsync(stored.Id, provider))!.Character;
         Assert.Equal("DH2Default", character.CreationType);
         Assert.Equal(chosen.Sum(c => c.output.WoundsModifier), character.Wounds);
