@@ -1,0 +1,220 @@
+using CharacterData.data.enums;
+using CharacterData.logic.talentSet;
+using CharacterManagementData.data.dto;
+using CharacterManagementData.data.dto.character;
+using CharacterManagementData.logic;
+using CharacterManagementData.logic.character;
+using WH40kCharacterManager.data.dto;
+using WH40kCharacterManager.data.dto.character;
+using WH40kCharacterManager.data.dto.power;
+using WH40kCharacterManager.data.dto.skill;
+using WH40kCharacterManager.data.dto.talent;
+using WH40kCharacterManager.gui.characteristic;
+using WH40kCharacterManager.gui.factory;
+using WH40kCharacterManager.gui.main.cost;
+using WH40kCharacterManager.gui.power;
+using WH40kCharacterManager.gui.requirements;
+using WH40kCharacterManager.gui.skill;
+using WH40kCharacterManager.gui.skill.factory;
+using WH40kCharacterManager.gui.talent;
+using WH40kCharacterManager.gui.talent.factory;
+using WH40kCharacterManager.infrastructure.events;
+using WH40kCharacterManager.io;
+using WH40kCharacterManager.io.database;
+using WH40kCharacterManager.io.settings;
+using WH40kCharacterManager.logic.character;
+using WH40kCharacterManager.logic.character.change;
+using WH40kCharacterManager.logic.character.save;
+using WH40kCharacterManager.logic.character.state;
+using WH40kCharacterManager.logic.elite.choiceResult;
+using WH40kCharacterManager.logic.multiple;
+using WH40kCharacterManager.logic.plan;
+using WH40kCharacterManager.logic.skill;
+using WH40kCharacterManager.logic.skill.events;
+using WH40kCharacterManager.logic.skill.state.upgrade;
+using WH40kCharacterManager.logic.talent.events;
+using WH40kCharacterManager.logic.talent.state.upgrade;
+using WH40kCharacterManager.message;
+using WH40kCharacterManager.Tests.Database;
+using Xunit;
+using System.Windows.Forms;
+using CharacterData.data.dto.aptitude;
+using CharacterData.data.dto.trait;
+using CharacterManagementData.data.dto.skill;
+using CharacterManagementData.data.dto.talent;
+using IReadOnlyCharacterSkill = CharacterData.data.dto.skill.IReadOnlyCharacterSkill;
+using ExtendedCharacterSkill = WH40kCharacterManager.data.dto.skill.ExtendedCharacterSkill;
+using ExtendedCharacterCharacteristic = WH40kCharacterManager.data.dto.ExtendedCharacterCharacteristic;
+
+namespace WH40kCharacterManager.Tests.Skills;
+
+/// <summary>
+/// The skills and talents tabs as the program makes them (SkillPanelFactory/TalentPanelFactory.GetTabContent) for a
+/// character read from a copy of the built CharacterData.db through the character context; rows are acted on as a
+/// click would. The costs-and-requirements context is not written yet: <see cref="StandardCosts"/> stands in for it.
+/// </summary>
+[Collection(nameof(GameDatabaseTests))]
+public sealed class SkillAndTalentTabsTests : IDisposable
+{
+    private const int StartingXp = 5000;
+    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "SkillAndTalentTabsTests-" + Guid.NewGuid().ToString("N"));
+    private readonly string _previousFolder = Environment.CurrentDirectory;
+    private readonly CharacterDatabaseConnectionManager _connection;
+    private readonly CharacterContext _context;
+    private readonly StandardCosts _costs;
+    private readonly CoreSettingsFileRepository _settings;
+
+    public SkillAndTalentTabsTests()
+    {
+        Directory.CreateDirectory(_folder);
+        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
+            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
+            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
+        Environment.CurrentDirectory = _folder;
+        _connection = new CharacterDatabaseConnectionManager();
+        var provider = _connection.GetStaticCharacterRelatedDataProvider();
+        var repository = _connection.GetCharacterRepository();
+
+        var created = new CreatedCharacter
+        {
+            Name = "Ione", Notes = "", CreationType = "DH2Default", TalentSet = TalentSet.ParseTalentSetName("DH2Default"),
+            XpToSpend = StartingXp,
+            Aptitudes = new[] { AptitudeType.AGILITY, AptitudeType.GENERAL, AptitudeType.KNOWLEDGE, AptitudeType.WILLPOWER }
+                .Select(provider.AptitudeSource.GetCharacterAptitudeByType).ToList(),
+            Characteristics = provider.CharacteristicSource.GetAllCharacteristics(true)
+                .Select(c => new global::CharacterManagementData.data.dto.characteristic.ExtendedCharacterCharacteristic(c, 40)).ToList(),
+        };
+        repository.InsertCharacterAsync(created).GetAwaiter().GetResult();
+
+        var stateEvents = new CharacterStateChangeEventManager();
+        var noCharacter = new NoCurrentCharacterState(new CharacterStateRepositories(repository, provider),
+            new CharacterOwnerChoiceHandlers(null!, null!, null!, null!, null!, null!, null!, null!),
+            new CurrentCharacterStateNotifiers(stateEvents, new CharacterDependentComponentsUpdateEventManager(), new MessageEventManager()),
+            new NoEliteAdvances());
+        _context = new CharacterContext(noCharacter, stateEvents);
+        Assert.True(_context.TryToSetCharacterAsync(created.Id).GetAwaiter().GetResult());
+        _costs = new StandardCosts(_context.CharacterChangeEventManager);
+        _settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(_folder, "settings.txt")));
+    }
+
+    public void Dispose()
+    {
+        _connection.Dispose();
+        Environment.CurrentDirectory = _previousFolder;
+        Directory.Delete(_folder, true);
+    }
+
+    private Character Character => _context.CurrentCharacter;
+
+    [Fact]
+    public void SkillRankBoughtAndGivenBackInTheSkillsTabChangesTheCharacterAndItsXp()
+    {
+        var skills = _connection.GetStaticCharacterRelatedDataProvider().SkillSource;
+        using var panel = Assert.IsType<SkillPanel>(new SkillPanelFactory(skills, _context, _costs, new Displayer(),
+            new PlanEventManager(), _settings).GetTabContent());
+
+        var row = Rows<SkillTableRow>(panel).First();
+        var skill = skills.GetAllSkills().Single(s => s.Name == row.ToString());
+        var firstRank = Rows<CheckBox>(row).Single(c => c.Enabled);
+        int cost = global::CharacterManagementData.logic.skill.SkillXpManager.GetRankXpCosts(skill, _context.RequirementsDataSource)[0];
+
+        firstRank.Checked = true;
+        Assert.Equal(1, Character.GetSkillById(skill.SkillId)!.Rank);
+        Assert.Equal((StartingXp - cost, cost), (Character.XpToSpend, Character.XpSpent));
+
+        firstRank.Checked = false;
+        Assert.Equal(0, Character.GetSkillById(skill.SkillId)!.Rank);
+        Assert.Equal((StartingXp, 0), (Character.XpToSpend, Character.XpSpent));
+
+        var specialist = Rows<SpecialistSkillTableRow>(panel).First();
+        var shown = Rows<Label>(panel).Single(l => l.Text.StartsWith("Skills shown: "));
+        string shownBefore = shown.Text;
+        Rows<TextBox>(specialist).Single().Text = "Imperium";
+        Rows<Button>(specialist).Single().PerformClick();
+        var specialistSkill = skills.GetAllSkills().Single(s => s.Name == specialist.ToString());
+        Assert.NotNull(Character.GetSkillById(specialistSkill.SkillId, "Imperium"));
+        Assert.Equal($"Skills shown: {int.Parse(shownBefore.Substring(14)) + 1}", shown.Text);
+    }
+
+    [Fact]
+    public void TalentBoughtInTheTalentsTabChangesTheCharacterAndItsXp()
+    {
+        using var panel = Assert.IsType<TalentPanel>(new TalentPanelFactory(_context, _costs, new Displayer(),
+            new PlanEventManager(), _settings).GetTabContent());
+
+        var row = Rows<TalentTableRow>(panel).First(r => Rows<CheckBox>(r).Single().Enabled);
+        int cost = int.Parse(row.Controls.Find("_costLabel", true).Single().Text);
+
+        Rows<CheckBox>(row).Single().Checked = true;
+
+        Assert.Equal(1, Assert.Single(Character.Talents, t => t.Label == row.ToString()).HowMany);
+        Assert.Equal((StartingXp - cost, cost), (Character.XpToSpend, Character.XpSpent));
+    }
+
+    private static IEnumerable<T> Rows<T>(Control parent) where T : Control
+        => parent.Controls.Cast<Control>().SelectMany(c => c is T found ? new[] { found } : Rows<T>(c));
+
+    private sealed class StandardCosts(ICharacterChangeHandler changeHandler)
+        : ICostAndRequirementsContext, ISkillSetCostAndRequirementsManager, ITalentSetCostAndRequirementsManager
+    {
+        public IPlanManager PlanManager { get; } = new PlanManager();
+        public ICharacterChangeHandler CharacterChangeHandler => changeHandler;
+        public IMinimumForMultipleOptionProvider MinimumForMultipleOptionProvider { get; } = new StandardMinimumForMultipleOptionProvider();
+        public IRequirementsProviderFactory RequirementsProviderFactory { get; } = new StandardRequirementsProviderFactory();
+        public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => this;
+        public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => this;
+        public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => throw new NotSupportedException();
+        public IFateControlFactory FateControlFactory => throw new NotSupportedException();
+        public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
+
+        public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
+            IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
+
+        public bool ShouldSkillPlanBeAvailable(IReadOnlyCharacterSkillWithPlans skill) => true;
+
+        public ISkillUpgradeState GetInitialSkillUpgradeState(IReadOnlyCharacterSkill skill, ISkillUpgradeEventNotifier eventNotifier,
+            IReadOnlyList<int> xpCosts) => new UpgradePossibleState(eventNotifier, skill.Rank, xpCosts);
+
+        public ITalentUpgradeState GetInitialTalentUpgradeState(ITalentUpgradeEventNotifier talentEventNotifier)
+            => new TalentUpgradeByRequirements(talentEventNotifier);
+
+        public bool GetIfPlanForNonMultipleShouldBeAvailable(IReadOnlyCharacterTalentWithPlans talent) => !talent.IsBought;
+    }
+
+    private sealed class TalentUpgradeByRequirements(ITalentUpgradeEventNotifier notifier) : ITalentUpgradeState
+    {
+        private ITalentWithXpCost<ICharacterTalentWithRequirements>? _talent;
+
+        public ITalentUpgradeState Initialize(IRequirementsDataSource requirementsDataSource,
+            ITalentWithXpCost<ICharacterTalentWithRequirements> talent)
+        {
+            _talent = talent;
+            return HandleRequirementsDataSourceUpdated(requirementsDataSource);
+        }
+
+        public ITalentUpgradeState HandleRequirementsDataSourceUpdated(IRequirementsDataSource requirementsDataSource)
+        {
+            if (_talent!.CheckRequirementsWithXp(requirementsDataSource)) notifier.NotifyRequirementsAreMet();
+            else notifier.NotifyRequirementsAreNotMet();
+            return this;
+        }
+
+        public ITalentUpgradeState HandleTalentHowManyChanged(int xpToSpend) => this;
+    }
+
+    private sealed class NoEliteAdvances : IEliteAdvanceChoiceResolverFactory
+    {
+        public IEliteAdvanceChoiceResolver<Character> GetResolver(ICharacterManagementSet<ExtendedCharacterAptitude,
+            ExtendedCharacterCharacteristic, ExtendedCharacterSkill, ExtendedCharacterTalent, ExtendedCharacterTrait,
+            ExtendedCharacterPower, Character, IUpdateableCharacterTalentSource, IUpdateablePowerSource> set) => null!;
+    }
+
+    private sealed class Displayer : IMessageDisplayer
+    {
+        public void Display(MessageType messageType, params string[] templatePlaceholderValues) { }
+        public void Display(string message) { }
+        public IDisposable DisplayWaitMessage() => new MemoryStream();
+    }
+}
