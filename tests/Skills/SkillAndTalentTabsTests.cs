@@ -50,7 +50,8 @@ namespace WH40kCharacterManager.Tests.Skills;
 
 /// <summary>
 /// The skills and talents tabs as the program makes them (SkillPanelFactory/TalentPanelFactory.GetTabContent) for a
-/// character read from a copy of the built CharacterData.db through the character context; rows are acted on as a
+/// character read from a copy of the built CharacterData.db through the character context; rows are bought, planned
+/// (the plan then performed) and given specialities as a
 /// click would. The costs-and-requirements context is not written yet: <see cref="StandardCosts"/> stands in for it.
 /// </summary>
 [Collection(nameof(GameDatabaseTests))]
@@ -109,7 +110,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     private Character Character => _context.CurrentCharacter;
 
     [Fact]
-    public void SkillRankBoughtAndGivenBackInTheSkillsTabChangesTheCharacterAndItsXp()
+    public void SkillRankBoughtGivenBackAndPlannedInTheSkillsTabChangesTheCharacterAndItsXp()
     {
         var skills = _connection.GetStaticCharacterRelatedDataProvider().SkillSource;
         using var panel = Assert.IsType<SkillPanel>(new SkillPanelFactory(skills, _context, _costs, new Displayer(),
@@ -128,6 +129,12 @@ public sealed class SkillAndTalentTabsTests : IDisposable
         Assert.Equal(0, Character.GetSkillById(skill.SkillId)!.Rank);
         Assert.Equal((StartingXp, 0), (Character.XpToSpend, Character.XpSpent));
 
+        Rows<Button>(row).Single().PerformClick();
+        Assert.Single(_costs.PlanManager.Plans).Perform();
+        Assert.Equal((1, StartingXp - cost), (Character.GetSkillById(skill.SkillId)!.Rank, Character.XpToSpend));
+        Assert.True(firstRank.Checked);
+        Assert.Empty(_costs.PlanManager.Plans);
+
         var specialist = Rows<SpecialistSkillTableRow>(panel).First();
         var shown = Rows<Label>(panel).Single(l => l.Text.StartsWith("Skills shown: "));
         string shownBefore = shown.Text;
@@ -139,7 +146,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     }
 
     [Fact]
-    public void TalentBoughtInTheTalentsTabChangesTheCharacterAndItsXp()
+    public void TalentBoughtAndPlannedInTheTalentsTabChangesTheCharacterAndItsXp()
     {
         using var panel = Assert.IsType<TalentPanel>(new TalentPanelFactory(_context, _costs, new Displayer(),
             new PlanEventManager(), _settings).GetTabContent());
@@ -151,6 +158,15 @@ public sealed class SkillAndTalentTabsTests : IDisposable
 
         Assert.Equal(1, Assert.Single(Character.Talents, t => t.Label == row.ToString()).HowMany);
         Assert.Equal((StartingXp - cost, cost), (Character.XpToSpend, Character.XpSpent));
+
+        var planned = Rows<TalentTableRow>(panel).First(r => r != row && Rows<CheckBox>(r).Single().Enabled);
+        int plannedCost = int.Parse(planned.Controls.Find("_costLabel", true).Single().Text);
+        Rows<Button>(planned).Single().PerformClick();
+        Assert.Single(_costs.PlanManager.Plans).Perform();
+
+        Assert.Equal(1, Assert.Single(Character.Talents, t => t.Label == planned.ToString()).HowMany);
+        Assert.Equal(StartingXp - cost - plannedCost, Character.XpToSpend);
+        Assert.Empty(_costs.PlanManager.Plans);
     }
 
     private static IEnumerable<T> Rows<T>(Control parent) where T : Control
