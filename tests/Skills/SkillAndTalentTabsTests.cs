@@ -169,6 +169,22 @@ public sealed class SkillAndTalentTabsTests : IDisposable
         Assert.Empty(_costs.PlanManager.Plans);
     }
 
+    [Fact]
+    public void TalentsOverviewShowsTheTalentsUnderAHeadingRowAndNarrowsThemByAptitudes()
+    {
+        var talents = _context.TalentSource.AllTalents;
+        using var panel = new TalentOverviewPanelFactory(10).GetPanel(talents, new[] { "Agility", "Offence" });
+        var shown = Rows<Label>(panel).Single(l => l.Text.StartsWith("Talents shown: "));
+        Assert.Equal($"Talents shown: {talents.Count}", shown.Text);
+        Assert.Equal(new[] { "Name", "Tier", "Aptitudes" }, Rows<Label>(Rows<TalentOverviewDescriptionRow>(panel).Single()).Select(l => l.Text));
+
+        foreach (var aptitude in Rows<CheckBox>(panel).Take(2)) aptitude.Checked = true; // "Has exactly two Aptitudes from:"
+
+        var both = talents.Where(t => new[] { t.FirstAptitude?.Name, t.SecondAptitude?.Name }.OrderBy(n => n).SequenceEqual(new[] { "Agility", "Offence" })).ToList();
+        Assert.NotEmpty(both);
+        Assert.Equal($"Talents shown: {both.Count}", shown.Text);
+    }
+
     private static IEnumerable<T> Rows<T>(Control parent) where T : Control
         => parent.Controls.Cast<Control>().SelectMany(c => c is T found ? new[] { found } : Rows<T>(c));
 

@@ -64,8 +64,8 @@ public sealed class TalentOverviewRow : UserControl
         _mainPanel.Dock = DockStyle.Fill;
         _mainPanel.Name = "_mainPanel";
         _mainPanel.RowCount = 1;
-        _mainPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 25F));
-        _mainPanel.Size = new Size(680, 25);
+        _mainPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+        _mainPanel.Size = new Size(680, 30);
         // 
         // _nameLabel
         // 
@@ -93,7 +93,7 @@ public sealed class TalentOverviewRow : UserControl
         AutoScaleMode = AutoScaleMode.None;
         Controls.Add(_mainPanel);
         Name = "TalentOverviewRow";
-        Size = new Size(680, 25);
+        Size = new Size(680, 30);
         _mainPanel.ResumeLayout(false);
         _mainPanel.PerformLayout();
         ResumeLayout(false);
