@@ -1,208 +1,35 @@
 using WH40kCharacterManager.gui.requirements;
-using WH40kCharacterManager.logic.plan;
 using WH40kCharacterManager.logic.talent.events;
 using WH40kCharacterManager.viewModel.talents;
 
 namespace WH40kCharacterManager.gui.talent;
 
 /// <summary>A talent bought several times: as <see cref="TalentTableRow"/>, with a count instead of a check box.</summary>
-public sealed class MultipleTalentTableRow : UserControl
+public sealed class MultipleTalentTableRow : TalentTableRow
 {
-    private readonly CharacterTalentRowViewModel _viewModel;
-    private readonly ITalentEventPublisher _talentEventPublisher;
-    private readonly IRequirementsProvider _requirementsProvider;
-    private readonly ToolTip _descriptionToolTip = new() { AutoPopDelay = 30000 };
     private const int MaximumCount = 99;
-
-    private bool _canBeBought = true;
-    private bool _canBeUnbought = true;
-
-    public event HandlePlansSortRequest? PlanSortRequested;
 
     public MultipleTalentTableRow(CharacterTalentRowViewModel viewModel, IRequirementsProviderFactory requirementsProviderFactory,
         ITalentEventPublisher talentEventPublisher, Color rowColor)
-    {
-        InitializeComponent();
-        _viewModel = viewModel;
-        _talentEventPublisher = talentEventPublisher;
-        BackColor = rowColor;
-        _nameLabel.Text = _viewModel.Label;
-        _aptitudesLabel.Text = _viewModel.Aptitudes;
-        _costLabel.Text = _viewModel.XpCost.ToString();
-        _descriptionToolTip.SetToolTip(_nameLabel, _viewModel.Description);
-        _howManySpinbox.Maximum = MaximumCount;
-        _howManySpinbox.Value = _viewModel.HowMany;
-        _requirementsProvider = requirementsProviderFactory.GetRequirementsProvider(_nameLabel, _viewModel.RequirementsText);
-        if (string.IsNullOrWhiteSpace(_viewModel.RequirementsText))
+        : base(viewModel, requirementsProviderFactory, talentEventPublisher, rowColor, new NumericUpDown
         {
-            _requirementsProvider.HandleRequirementsShouldBeHidden();
-        }
-
-        _mainPanel.CellPaint += GuiBaseClasses.GuiUtils.TableLayoutColumnPaintEventHandler;
-        _talentEventPublisher.TalentRequirementsAreMet += HandleRequirementsAreMet;
-        _talentEventPublisher.TalentRequirementsAreNotMet += HandleRequirementsAreNotMet;
-        _talentEventPublisher.TalentCannotBeBoughtMore += HandleCannotBeBoughtMore;
-        _talentEventPublisher.TalentCannotBeUnbought += HandleCannotBeUnbought;
-        _viewModel.AdjustPlanButtonRequested += HandleAdjustPlanButtonRequest;
-        _viewModel.UpgradeFromPlanRequested += HandleUpgradeFromPlan;
-        _viewModel.Initialize();
-        AdjustControls();
-    }
-
-    private void HandleRequirementsAreMet()
+            Anchor = AnchorStyles.None, Maximum = MaximumCount, Name = "_howManySpinbox", Size = new Size(45, 21),
+            Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238),
+        })
     {
-        _requirementsProvider.HandleRequirementsAreMet();
-        _canBeBought = true;
-        AdjustControls();
+        HowManySpinbox.ValueChanged += (_, _) => HandleHowManyChosen();
     }
 
-    private void HandleRequirementsAreNotMet()
+    private NumericUpDown HowManySpinbox => (NumericUpDown)BuyControl;
+
+    protected override int ChosenHowMany => (int)HowManySpinbox.Value;
+
+    protected override void ShowHowMany(int howMany) => HowManySpinbox.Value = howMany;
+
+    // the count can only go where the talent can be bought or given back
+    protected override void AdjustBuyControl(bool canBeBought, bool canBeUnbought)
     {
-        _requirementsProvider.HandleRequirementsAreNotMet();
-        _canBeBought = false;
-        AdjustControls();
+        HowManySpinbox.Minimum = canBeUnbought ? ViewModel.MinimumHowMany : ViewModel.HowMany;
+        HowManySpinbox.Maximum = canBeBought ? MaximumCount : ViewModel.HowMany;
     }
-
-    private void HandleCannotBeBoughtMore()
-    {
-        _canBeBought = false;
-        AdjustControls();
-    }
-
-    private void HandleCannotBeUnbought()
-    {
-        _canBeUnbought = false;
-        AdjustControls();
-    }
-
-    private void HandleUpgradeFromPlan() => _howManySpinbox.Value = _viewModel.HowMany + 1;
-
-    private void HandleAdjustPlanButtonRequest() => AdjustControls();
-
-    private void AdjustControls()
-    {
-        // the count can only go where the talent can be bought or given back
-        _howManySpinbox.Minimum = _canBeUnbought ? _viewModel.MinimumHowMany : _viewModel.HowMany;
-        _howManySpinbox.Maximum = _canBeBought ? MaximumCount : _viewModel.HowMany;
-        _planButton.Enabled = _viewModel.IsPlanButtonEnabled;
-    }
-
-    private void HowManySpinboxValueChanged(object? sender, EventArgs e)
-    {
-        _canBeBought = _canBeUnbought = true;
-        _viewModel.HandleHowManyChanged((int)_howManySpinbox.Value);
-        PlanSortRequested?.Invoke();
-        AdjustControls();
-    }
-
-    private void PlanButtonClick(object? sender, EventArgs e) => _viewModel.AddPlan();
-
-    public override string ToString() => _viewModel.Label;
-
-    #region Component Designer generated code
-
-    private System.ComponentModel.IContainer? components = null;
-    private TableLayoutPanel _mainPanel;
-    private Label _nameLabel;
-    private Label _aptitudesLabel;
-    private Label _costLabel;
-    private NumericUpDown _howManySpinbox;
-    private Button _planButton;
-
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing)
-        {
-            _talentEventPublisher.TalentRequirementsAreMet -= HandleRequirementsAreMet;
-            _talentEventPublisher.TalentRequirementsAreNotMet -= HandleRequirementsAreNotMet;
-            _talentEventPublisher.TalentCannotBeBoughtMore -= HandleCannotBeBoughtMore;
-            _talentEventPublisher.TalentCannotBeUnbought -= HandleCannotBeUnbought;
-            _viewModel.Dispose();
-            _descriptionToolTip.Dispose();
-            components?.Dispose();
-        }
-        base.Dispose(disposing);
-    }
-
-    private void InitializeComponent()
-    {
-        _mainPanel = new TableLayoutPanel();
-        _nameLabel = new Label();
-        _aptitudesLabel = new Label();
-        _costLabel = new Label();
-        _howManySpinbox = new NumericUpDown();
-        _planButton = new Button();
-        _mainPanel.SuspendLayout();
-        SuspendLayout();
-        // 
-        // _mainPanel
-        // 
-        _mainPanel.ColumnCount = 5;
-        _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 250F));
-        _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 220F));
-        _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
-        _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 60F));
-        _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
-        _mainPanel.Controls.Add(_nameLabel, 0, 0);
-        _mainPanel.Controls.Add(_aptitudesLabel, 1, 0);
-        _mainPanel.Controls.Add(_costLabel, 2, 0);
-        _mainPanel.Controls.Add(_howManySpinbox, 3, 0);
-        _mainPanel.Controls.Add(_planButton, 4, 0);
-        _mainPanel.Dock = DockStyle.Fill;
-        _mainPanel.Name = "_mainPanel";
-        _mainPanel.RowCount = 1;
-        _mainPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
-        _mainPanel.Size = new Size(680, 30);
-        // 
-        // _nameLabel
-        // 
-        _nameLabel.Anchor = AnchorStyles.Left;
-        _nameLabel.AutoSize = true;
-        _nameLabel.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
-        _nameLabel.Name = "_nameLabel";
-        // 
-        // _aptitudesLabel
-        // 
-        _aptitudesLabel.Anchor = AnchorStyles.Left;
-        _aptitudesLabel.AutoSize = true;
-        _aptitudesLabel.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
-        _aptitudesLabel.Name = "_aptitudesLabel";
-        // 
-        // _costLabel
-        // 
-        _costLabel.Anchor = AnchorStyles.None;
-        _costLabel.AutoSize = true;
-        _costLabel.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
-        _costLabel.Name = "_costLabel";
-        // 
-        // _howManySpinbox
-        // 
-        _howManySpinbox.Anchor = AnchorStyles.None;
-        _howManySpinbox.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
-        _howManySpinbox.Name = "_howManySpinbox";
-        _howManySpinbox.Size = new Size(45, 21);
-        _howManySpinbox.ValueChanged += HowManySpinboxValueChanged;
-        // 
-        // _planButton
-        // 
-        _planButton.Anchor = AnchorStyles.None;
-        _planButton.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
-        _planButton.Name = "_planButton";
-        _planButton.Size = new Size(75, 23);
-        _planButton.Text = "Plan";
-        _planButton.UseVisualStyleBackColor = true;
-        _planButton.Click += PlanButtonClick;
-        // 
-        // MultipleTalentTableRow
-        // 
-        AutoScaleMode = AutoScaleMode.None;
-        Controls.Add(_mainPanel);
-        Name = "MultipleTalentTableRow";
-        Size = new Size(680, 30);
-        _mainPanel.ResumeLayout(false);
-        _mainPanel.PerformLayout();
-        ResumeLayout(false);
-    }
-
-    #endregion
 }

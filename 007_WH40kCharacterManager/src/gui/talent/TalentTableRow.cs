@@ -7,9 +7,10 @@ namespace WH40kCharacterManager.gui.talent;
 
 /// <summary>A talent bought once: its name (description as tool tip, requirements icon), aptitudes, XP cost,
 /// the check box that buys it and the button that plans it.</summary>
-public sealed class TalentTableRow : UserControl
+public class TalentTableRow : UserControl
 {
     private readonly CharacterTalentRowViewModel _viewModel;
+    private readonly Control _buyControl;
     private readonly ITalentEventPublisher _talentEventPublisher;
     private readonly IRequirementsProvider _requirementsProvider;
     private readonly ToolTip _descriptionToolTip = new() { AutoPopDelay = 30000 };
@@ -20,16 +21,27 @@ public sealed class TalentTableRow : UserControl
 
     public TalentTableRow(CharacterTalentRowViewModel viewModel, IRequirementsProviderFactory requirementsProviderFactory,
         ITalentEventPublisher talentEventPublisher, Color rowColor)
+        : this(viewModel, requirementsProviderFactory, talentEventPublisher, rowColor,
+            new CheckBox { Anchor = AnchorStyles.None, AutoSize = true, Name = "_boughtCheckbox" })
+    {
+        ((CheckBox)_buyControl).CheckedChanged += (_, _) => HandleHowManyChosen();
+    }
+
+    /// <summary>A row whose <paramref name="buyControl"/> (in the fourth column) chooses how many times the talent is bought.</summary>
+    protected TalentTableRow(CharacterTalentRowViewModel viewModel, IRequirementsProviderFactory requirementsProviderFactory,
+        ITalentEventPublisher talentEventPublisher, Color rowColor, Control buyControl)
     {
         InitializeComponent();
         _viewModel = viewModel;
+        _buyControl = buyControl;
+        _mainPanel.Controls.Add(_buyControl, 3, 0);
         _talentEventPublisher = talentEventPublisher;
         BackColor = rowColor;
         _nameLabel.Text = _viewModel.Label;
         _aptitudesLabel.Text = _viewModel.Aptitudes;
         _costLabel.Text = _viewModel.XpCost.ToString();
         _descriptionToolTip.SetToolTip(_nameLabel, _viewModel.Description);
-        _boughtCheckbox.Checked = _viewModel.HowMany > 0;
+        ShowHowMany(_viewModel.HowMany);
         _requirementsProvider = requirementsProviderFactory.GetRequirementsProvider(_nameLabel, _viewModel.RequirementsText);
         if (string.IsNullOrWhiteSpace(_viewModel.RequirementsText))
         {
@@ -73,20 +85,31 @@ public sealed class TalentTableRow : UserControl
         AdjustControls();
     }
 
-    private void HandleUpgradeFromPlan() => _boughtCheckbox.Checked = true;
+    protected CharacterTalentRowViewModel ViewModel => _viewModel;
+
+    protected Control BuyControl => _buyControl;
+
+    protected virtual int ChosenHowMany => ((CheckBox)_buyControl).Checked ? 1 : 0;
+
+    protected virtual void ShowHowMany(int howMany) => ((CheckBox)_buyControl).Checked = howMany > 0;
+
+    protected virtual void AdjustBuyControl(bool canBeBought, bool canBeUnbought)
+        => _buyControl.Enabled = ChosenHowMany > 0 ? canBeUnbought && _viewModel.MinimumHowMany == 0 : canBeBought;
+
+    private void HandleUpgradeFromPlan() => ShowHowMany(_viewModel.HowMany + 1);
 
     private void HandleAdjustPlanButtonRequest() => AdjustControls();
 
     private void AdjustControls()
     {
-        _boughtCheckbox.Enabled = _boughtCheckbox.Checked ? _canBeUnbought && _viewModel.MinimumHowMany == 0 : _canBeBought;
+        AdjustBuyControl(_canBeBought, _canBeUnbought);
         _planButton.Enabled = _viewModel.IsPlanButtonEnabled;
     }
 
-    private void BoughtCheckboxCheckedChanged(object? sender, EventArgs e)
+    protected void HandleHowManyChosen()
     {
         _canBeBought = _canBeUnbought = true;
-        _viewModel.HandleHowManyChanged(_boughtCheckbox.Checked ? 1 : 0);
+        _viewModel.HandleHowManyChanged(ChosenHowMany);
         PlanSortRequested?.Invoke();
         AdjustControls();
     }
@@ -102,7 +125,6 @@ public sealed class TalentTableRow : UserControl
     private Label _nameLabel;
     private Label _aptitudesLabel;
     private Label _costLabel;
-    private CheckBox _boughtCheckbox;
     private Button _planButton;
 
     protected override void Dispose(bool disposing)
@@ -126,7 +148,6 @@ public sealed class TalentTableRow : UserControl
         _nameLabel = new Label();
         _aptitudesLabel = new Label();
         _costLabel = new Label();
-        _boughtCheckbox = new CheckBox();
         _planButton = new Button();
         _mainPanel.SuspendLayout();
         SuspendLayout();
@@ -142,7 +163,6 @@ public sealed class TalentTableRow : UserControl
         _mainPanel.Controls.Add(_nameLabel, 0, 0);
         _mainPanel.Controls.Add(_aptitudesLabel, 1, 0);
         _mainPanel.Controls.Add(_costLabel, 2, 0);
-        _mainPanel.Controls.Add(_boughtCheckbox, 3, 0);
         _mainPanel.Controls.Add(_planButton, 4, 0);
         _mainPanel.Dock = DockStyle.Fill;
         _mainPanel.Name = "_mainPanel";
@@ -170,14 +190,6 @@ public sealed class TalentTableRow : UserControl
         _costLabel.AutoSize = true;
         _costLabel.Font = new Font("Microsoft Sans Serif", 9F, FontStyle.Regular, GraphicsUnit.Point, 238);
         _costLabel.Name = "_costLabel";
-        // 
-        // _boughtCheckbox
-        // 
-        _boughtCheckbox.Anchor = AnchorStyles.None;
-        _boughtCheckbox.AutoSize = true;
-        _boughtCheckbox.Name = "_boughtCheckbox";
-        _boughtCheckbox.Size = new Size(15, 14);
-        _boughtCheckbox.CheckedChanged += BoughtCheckboxCheckedChanged;
         // 
         // _planButton
         // 
