@@ -72,6 +72,9 @@ public sealed partial class PlanPanel : UserControl
 
     private void HandlePlanAdded(IPlan addedPlan)
     {
+        if (_rows.ContainsKey(addedPlan))
+            return; // registered again by a new powers tab: its row is there already
+
         _rows[addedPlan] = _rowFactory.GetPlanRow(addedPlan);
         SortAndShowRows();
     }

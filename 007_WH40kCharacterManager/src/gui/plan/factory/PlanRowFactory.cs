@@ -13,6 +13,8 @@ public sealed class PlanRowFactory(
     public PlanTableRow GetPlanRow(IPlan addedPlan) {
         PlanRowViewModel viewModel = new PlanRowViewModel(addedPlan, characterChangeEventManager,
             planEventManager, requirementsDataSource);
-        return new PlanTableRow(viewModel);
+        PlanTableRow row = new PlanTableRow(viewModel);
+        row.HandlePerformButtonEnableChange(addedPlan.CheckIfPossible(requirementsDataSource));
+        return row;
     }
 }
