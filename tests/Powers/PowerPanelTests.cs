@@ -33,7 +33,7 @@ namespace WH40kCharacterManager.Tests.Powers;
 public sealed class PowerPanelTests
 {
     [Fact]
-    public async Task BuyingAPowerThroughItsRowAddsItToTheCharacterAndSpendsItsXp()
+    public async Task BuyingAPowerThroughItsRowAddsItToTheCharacterSpendsItsXpAndFiltersSeeIt()
     {
         using var setup = await LoadedCharacterSetup.CreateAsync();
         using var panel = new PowerPanelFactory(setup.Context, setup.Costs, setup.Messages, setup.PlanEvents, setup.Settings)
@@ -45,7 +45,13 @@ public sealed class PowerPanelTests
 
         Assert.Equal(1, setup.Context.CurrentCharacter.GetPsychicPowerByName("Precognition")!.HowMany);
         Assert.Equal(LoadedCharacterSetup.InitialXp - 200, setup.Context.CurrentCharacter.XpToSpend);
+
+        Descendants(panel).OfType<CheckBox>().Single(box => box.Text == "Not bought").Checked = false;
+        Assert.Equal(["Precognition"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
     }
+
+    private static IEnumerable<Control> Descendants(Control parent)
+        => parent.Controls.Cast<Control>().SelectMany(child => Descendants(child).Prepend(child));
 
     internal static IEnumerable<T> Rows<T>(Control panel) where T : Control
         => panel.Controls.Find("_contentPanel", true).Single().Controls.OfType<T>();
