@@ -35,13 +35,13 @@ partial class XpIndependentPanel
         _disorderTextBox = new TextBox { Width = 290, Font = ResourceManager.StandardFont };
         _addDisorderButton = new Button { Text = "Add disorder", AutoSize = true };
 
-        AddRow("Corruption:", _corruptionUpDown, null);
-        AddRow("Insanity:", _insanityUpDown, null);
-        AddRow("Mutations:", _mutationsListBox, null);
+        AddRow("Corruption:", _corruptionUpDown);
+        AddRow("Insanity:", _insanityUpDown);
+        AddRow("Mutations:", _mutationsListBox);
         AddRow(string.Empty, _mutationComboBox, _addMutationButton);
-        AddRow("Malignancies:", _malignanciesListBox, null);
+        AddRow("Malignancies:", _malignanciesListBox);
         AddRow(string.Empty, _malignancyComboBox, _addMalignancyButton);
-        AddRow("Disorders:", _disordersListBox, null);
+        AddRow("Disorders:", _disordersListBox);
         AddRow(string.Empty, _disorderTextBox, _addDisorderButton);
 
         Controls.Add(_tableLayoutPanel);
@@ -49,17 +49,16 @@ partial class XpIndependentPanel
         Size = new System.Drawing.Size(628, 673);
     }
 
-    private void AddRow(string title, Control control, Control? button)
+    private void AddRow(string title, params Control[] controls)
     {
         int row = _tableLayoutPanel.RowCount++;
         _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
         var label = GuiUtils.GetLeftAnchorLabel(title);
         label.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
         _tableLayoutPanel.Controls.Add(label, 0, row);
-        _tableLayoutPanel.Controls.Add(control, 1, row);
-        if (button != null)
+        for (int column = 0; column < controls.Length; column++)
         {
-            _tableLayoutPanel.Controls.Add(button, 2, row);
+            _tableLayoutPanel.Controls.Add(controls[column], column + 1, row);
         }
     }
 

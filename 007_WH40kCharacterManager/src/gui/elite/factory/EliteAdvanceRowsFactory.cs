@@ -47,7 +47,7 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
         Label nameLabel = GuiUtils.GetLeftAnchorLabel(viewModel.Name);
         descriptionToolTip.SetToolTip(nameLabel, ToolTipUtils.PrepareToolTipText(viewModel.Description));
         Button buyButton = new() { Text = "Buy", AutoSize = true, Font = ResourceManager.StandardFont };
-        NumericUpDown ratingUpDown = new() { Width = 50, Anchor = AnchorStyles.Left, Visible = viewModel.HasRating };
+        NumericUpDown ratingUpDown = new() { Width = 50, Anchor = AnchorStyles.Left };
         row.Controls.AddRange([nameLabel, GuiUtils.GetLeftAnchorLabel($"{viewModel.XpCost} XP"), buyButton, ratingUpDown]);
 
         bool refreshing = false;
@@ -57,6 +57,7 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
             buyButton.Enabled = viewModel.State.EnabledToBuy;
             buyButton.Text = viewModel.State.AlreadyBought ? "Bought" : "Buy";
             ratingUpDown.Enabled = viewModel.State.EnabledToChangeRating;
+            ratingUpDown.Visible = viewModel.HasRating && viewModel.State.AlreadyBought;
             if (viewModel.State.AlreadyBought && viewModel.HasRating)
             {
                 ratingUpDown.Minimum = viewModel.State.MinimumRating;
