@@ -46,6 +46,7 @@ public static class Program
         var rememberedCharacterRepository = new RememberedCharacterFileRepository(settingsFile);
         var remoteServerSettings = new RemoteServerSettings(settingsFile);
         var httpClient = new HttpClient();
+        var userCredentialsRepository = new UserCredentialsManagerRepository();
 
         var componentsUpdateEvents = new CharacterDependentComponentsUpdateEventManager();
         var characterStateEvents = new CharacterStateChangeEventManager();
@@ -84,7 +85,7 @@ public static class Program
         updateManager.ApplicationClosing += databaseConnectionManager.Dispose;
 
         var inputOutputContext = new InputOutputContext(characterRepository,
-            new RemoteCharacterRepository(new RemoteCharacterClient(httpClient, remoteServerSettings), new UserCredentialsManagerRepository()),
+            new RemoteCharacterRepository(new RemoteCharacterClient(httpClient, remoteServerSettings), userCredentialsRepository),
             new CharacterStoreBackupManager(), coreSettingsRepository);
 
         var characterToLoadChoiceHandler = new CharacterToLoadChoiceHandler(characterContext, characterRepository, rememberedCharacterRepository,
@@ -114,6 +115,8 @@ public static class Program
             new CharacterChoiceDialogHandler(new CharacterToDeleteChoiceHandler(characterContext, characterRepository,
                 rememberedCharacterRepository, unexpectedExceptionHandler, componentsUpdateEvents), "Delete character"),
             new RemoteCharacterManagementDialogFactory(characterContext, inputOutputContext),
+            new WindowsUtilityModalDisplayer(characterContext, staticDataProvider, coreSettingsRepository,
+                new RemoteUserRepository(httpClient, remoteServerSettings), userCredentialsRepository, messageDisplayer),
             userActivity);
 
         if (rememberedCharacterRepository.TryGetRememberedCharacterId(out long rememberedCharacterId))

@@ -1,5 +1,6 @@
 using WH40kCharacterManager.error.character;
 using WH40kCharacterManager.gui.factory;
+using WH40kCharacterManager.gui.modal;
 using WH40kCharacterManager.gui.modal.choice;
 using WH40kCharacterManager.gui.remote;
 using WH40kCharacterManager.logic;
@@ -20,12 +21,14 @@ public sealed class MainForm : Form
     private readonly TabControl _tabControl = new() { Dock = DockStyle.Fill, Name = "_tabControl" };
     private readonly ToolStripMenuItem _saveMenuItem;
     private readonly ToolStripMenuItem _addXpMenuItem;
+    private readonly ToolStripMenuItem _pdfMenuItem;
     private bool _closingConfirmed;
 
     public MainForm(MainFormViewModel viewModel, MenuStripViewModel menuStripViewModel, MainTabPanelViewModel tabPanelViewModel,
                     IUserChoiceHandler userChoiceHandler, ICharacterChoiceDialogHandler characterToLoadDialogHandler,
                     ICharacterChoiceDialogHandler characterToDeleteDialogHandler,
-                    IRemoteCharacterManagementDialogFactory remoteCharacterManagementDialogFactory, IUserActivityForErrorStorage userActivityStorage)
+                    IRemoteCharacterManagementDialogFactory remoteCharacterManagementDialogFactory, IUtilityModalDisplayer utilityModalDisplayer,
+                    IUserActivityForErrorStorage userActivityStorage)
     {
         _viewModel = viewModel;
         _menuStripViewModel = menuStripViewModel;
@@ -40,6 +43,8 @@ public sealed class MainForm : Form
 
         _saveMenuItem = new ToolStripMenuItem("Save character", null, HandleSaveClicked) { Enabled = false };
         _addXpMenuItem = new ToolStripMenuItem("Add XP", null, HandleAddXpClicked) { Enabled = false };
+        _pdfMenuItem = new ToolStripMenuItem("Character sheet (PDF)", null, (_, _) => utilityModalDisplayer.DisplayPdfSheetGenerationDialog())
+            { Enabled = false };
         var characterMenu = new ToolStripMenuItem("Character");
         characterMenu.DropDownItems.Add(new ToolStripMenuItem("Load character", null, HandleLoadClicked));
         characterMenu.DropDownItems.Add(_saveMenuItem);
@@ -49,9 +54,16 @@ public sealed class MainForm : Form
             (_, _) => remoteCharacterManagementDialogFactory.GetUploadWindow().ShowDialog(this)));
         remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Download characters", null,
             (_, _) => remoteCharacterManagementDialogFactory.GetDownloadWindow().ShowDialog(this)));
+        remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Create user", null, (_, _) => utilityModalDisplayer.DisplayUserCreationDialog()));
+        var toolsMenu = new ToolStripMenuItem("Tools");
+        toolsMenu.DropDownItems.Add(_pdfMenuItem);
+        toolsMenu.DropDownItems.Add(new ToolStripMenuItem("Talent overview", null,
+            (_, _) => utilityModalDisplayer.DisplayTalentSetForOverviewChoiceDialog()));
+        toolsMenu.DropDownItems.Add(new ToolStripMenuItem("Creation helpers", null, (_, _) => utilityModalDisplayer.DisplayCreationHelpersDialog()));
+        toolsMenu.DropDownItems.Add(new ToolStripMenuItem("Settings", null, (_, _) => utilityModalDisplayer.DisplaySettingsDialog()));
         var helpMenu = new ToolStripMenuItem("Help");
         helpMenu.DropDownItems.Add(new ToolStripMenuItem("Check for update", null, HandleCheckForUpdateClicked));
-        _menuStrip.Items.AddRange(new ToolStripItem[] { characterMenu, remoteMenu, helpMenu, _addXpMenuItem });
+        _menuStrip.Items.AddRange(new ToolStripItem[] { characterMenu, remoteMenu, toolsMenu, helpMenu, _addXpMenuItem });
 
         MainMenuStrip = _menuStrip;
         Controls.Add(_tabControl);
@@ -61,7 +73,7 @@ public sealed class MainForm : Form
         _viewModel.XpButtonEnabledChanged += enabled => _addXpMenuItem.Enabled = enabled;
         _viewModel.ScreenHeightChanged += height => ClientSize = new Size(ClientSize.Width, height);
         _tabPanelViewModel.TabsChanged += RecreateTabs;
-        _menuStripViewModel.CharacterReset += () => _saveMenuItem.Enabled = false;
+        _menuStripViewModel.CharacterReset += () => _saveMenuItem.Enabled = _pdfMenuItem.Enabled = false;
 
         FormClosing += HandleFormClosing;
         _tabControl.SelectedIndexChanged +=
@@ -87,7 +99,7 @@ public sealed class MainForm : Form
             _tabControl.TabPages.Add(page);
         }
 
-        _saveMenuItem.Enabled = _tabControl.TabCount > 0;
+        _saveMenuItem.Enabled = _pdfMenuItem.Enabled = _tabControl.TabCount > 0;
         if (_tabControl.TabCount > 0)
             _tabPanelViewModel.DisplayCharacterSetupInfo();
     }
