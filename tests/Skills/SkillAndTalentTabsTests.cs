@@ -1,19 +1,15 @@
 using CharacterData.data.enums;
 using CharacterData.logic.talentSet;
-using CharacterManagementData.data.dto;
 using CharacterManagementData.data.dto.character;
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.character;
-using WH40kCharacterManager.data.dto;
 using WH40kCharacterManager.data.dto.character;
 using WH40kCharacterManager.data.dto.power;
-using WH40kCharacterManager.data.dto.skill;
 using WH40kCharacterManager.data.dto.talent;
 using WH40kCharacterManager.gui.characteristic;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.gui.power;
-using WH40kCharacterManager.gui.requirements;
 using WH40kCharacterManager.gui.skill;
 using WH40kCharacterManager.gui.skill.factory;
 using WH40kCharacterManager.gui.talent;
@@ -27,22 +23,14 @@ using WH40kCharacterManager.logic.character.change;
 using WH40kCharacterManager.logic.character.save;
 using WH40kCharacterManager.logic.character.state;
 using WH40kCharacterManager.logic.elite.choiceResult;
-using WH40kCharacterManager.logic.multiple;
 using WH40kCharacterManager.logic.plan;
 using WH40kCharacterManager.logic.skill;
-using WH40kCharacterManager.logic.skill.events;
-using WH40kCharacterManager.logic.skill.state.upgrade;
-using WH40kCharacterManager.logic.talent.events;
-using WH40kCharacterManager.logic.talent.state.upgrade;
 using WH40kCharacterManager.message;
 using WH40kCharacterManager.Tests.Database;
 using Xunit;
 using System.Windows.Forms;
 using CharacterData.data.dto.aptitude;
 using CharacterData.data.dto.trait;
-using CharacterManagementData.data.dto.skill;
-using CharacterManagementData.data.dto.talent;
-using IReadOnlyCharacterSkill = CharacterData.data.dto.skill.IReadOnlyCharacterSkill;
 using ExtendedCharacterSkill = WH40kCharacterManager.data.dto.skill.ExtendedCharacterSkill;
 using ExtendedCharacterCharacteristic = WH40kCharacterManager.data.dto.ExtendedCharacterCharacteristic;
 
@@ -52,7 +40,7 @@ namespace WH40kCharacterManager.Tests.Skills;
 /// The skills and talents tabs as the program makes them (SkillPanelFactory/TalentPanelFactory.GetTabContent) for a
 /// character read from a copy of the built CharacterData.db through the character context; rows are bought, planned
 /// (the plan then performed) and given specialities as a
-/// click would. The costs-and-requirements context is not written yet: <see cref="StandardCosts"/> stands in for it.
+/// click would. The costs-and-requirements context is the integrator's: <see cref="StandardCosts"/> joins the standard skill and talent halves.
 /// </summary>
 [Collection(nameof(GameDatabaseTests))]
 public sealed class SkillAndTalentTabsTests : IDisposable
@@ -188,52 +176,18 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     private static IEnumerable<T> Rows<T>(Control parent) where T : Control
         => parent.Controls.Cast<Control>().SelectMany(c => c is T found ? new[] { found } : Rows<T>(c));
 
-    private sealed class StandardCosts(ICharacterChangeHandler changeHandler)
-        : ICostAndRequirementsContext, ISkillSetCostAndRequirementsManager, ITalentSetCostAndRequirementsManager
+    private sealed class StandardCosts(ICharacterChangeHandler changeHandler) : ICostAndRequirementsContext
     {
         public IPlanManager PlanManager { get; } = new PlanManager();
         public ICharacterChangeHandler CharacterChangeHandler => changeHandler;
-        public IMinimumForMultipleOptionProvider MinimumForMultipleOptionProvider { get; } = new StandardMinimumForMultipleOptionProvider();
-        public IRequirementsProviderFactory RequirementsProviderFactory { get; } = new StandardRequirementsProviderFactory();
-        public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => this;
-        public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => this;
+        public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => new StandardTalentSetCostAndRequirementsManager(changeHandler, PlanManager);
+        public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => new StandardSkillSetCostAndRequirementsManager(changeHandler, PlanManager);
         public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => throw new NotSupportedException();
         public IFateControlFactory FateControlFactory => throw new NotSupportedException();
         public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
 
         public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
             IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
-
-        public bool ShouldSkillPlanBeAvailable(IReadOnlyCharacterSkillWithPlans skill) => true;
-
-        public ISkillUpgradeState GetInitialSkillUpgradeState(IReadOnlyCharacterSkill skill, ISkillUpgradeEventNotifier eventNotifier,
-            IReadOnlyList<int> xpCosts) => new UpgradePossibleState(eventNotifier, skill.Rank, xpCosts);
-
-        public ITalentUpgradeState GetInitialTalentUpgradeState(ITalentUpgradeEventNotifier talentEventNotifier)
-            => new TalentUpgradeByRequirements(talentEventNotifier);
-
-        public bool GetIfPlanForNonMultipleShouldBeAvailable(IReadOnlyCharacterTalentWithPlans talent) => !talent.IsBought;
-    }
-
-    private sealed class TalentUpgradeByRequirements(ITalentUpgradeEventNotifier notifier) : ITalentUpgradeState
-    {
-        private ITalentWithXpCost<ICharacterTalentWithRequirements>? _talent;
-
-        public ITalentUpgradeState Initialize(IRequirementsDataSource requirementsDataSource,
-            ITalentWithXpCost<ICharacterTalentWithRequirements> talent)
-        {
-            _talent = talent;
-            return HandleRequirementsDataSourceUpdated(requirementsDataSource);
-        }
-
-        public ITalentUpgradeState HandleRequirementsDataSourceUpdated(IRequirementsDataSource requirementsDataSource)
-        {
-            if (_talent!.CheckRequirementsWithXp(requirementsDataSource)) notifier.NotifyRequirementsAreMet();
-            else notifier.NotifyRequirementsAreNotMet();
-            return this;
-        }
-
-        public ITalentUpgradeState HandleTalentHowManyChanged(int xpToSpend) => this;
     }
 
     private sealed class NoEliteAdvances : IEliteAdvanceChoiceResolverFactory

@@ -80,10 +80,10 @@ public sealed class CharacterTalentRowViewModel : ITalentUpdateEventHandler
         }
 
         Talent.HowMany = newHowMany;
+        _upgradeState = _upgradeState.HandleTalentHowManyChanged(_requirementsDataSource.Character.XpToSpend - difference * XpCost);
         _additionState = _additionState.HandleHowManyChangedOrPlanAdded();
         _planState = difference > 0 ? _planState.HandleTalentBought() : _planState.HandleTalentUnbought();
         _characterChangeEventManager.NotifyCharacterChangedWithXpSpent(difference * XpCost);
-        _upgradeState = _upgradeState.HandleTalentHowManyChanged(_requirementsDataSource.Character.XpToSpend);
         AdjustPlanButtonRequested?.Invoke();
     }
 
