@@ -20,8 +20,7 @@ public sealed class MasterTalentSetCostAndRequirementsManager(ICharacterChangeHa
 
     public IRequirementsProviderFactory RequirementsProviderFactory { get; } = new MasterRequirementsProviderFactory();
 
-    public ITalentUpgradeState GetInitialTalentUpgradeState(ITalentUpgradeEventNotifier talentEventNotifier)
-        => new MasterUpgradeState(talentEventNotifier);
+    public ITalentUpgradeState GetInitialTalentUpgradeState(ITalentUpgradeEventNotifier talentEventNotifier) => new MasterUpgradeState();
 
     public bool GetIfPlanForNonMultipleShouldBeAvailable(IReadOnlyCharacterTalentWithPlans talent) => false;
 }

@@ -22,7 +22,7 @@ public sealed class StandardTalentSetCostAndRequirementsManager(ICharacterChange
     public IRequirementsProviderFactory RequirementsProviderFactory { get; } = new StandardRequirementsProviderFactory();
 
     public ITalentUpgradeState GetInitialTalentUpgradeState(ITalentUpgradeEventNotifier talentEventNotifier)
-        => new StandardUpgradeState(talentEventNotifier);
+        => new UninitializedUpgradeState(talentEventNotifier);
 
     public bool GetIfPlanForNonMultipleShouldBeAvailable(IReadOnlyCharacterTalentWithPlans talent)
         => talent.HowMany == 0 && talent.Plans.Count == 0;

@@ -8,7 +8,7 @@ using WH40kCharacterManager.logic.skill.state.upgrade;
 
 namespace WH40kCharacterManager.logic.skill;
 
-/// <summary>Skills in master mode: any rank may be set or taken back, whatever the XP; no plans.</summary>
+/// <summary>Skills in master mode: any rank may be given or taken away whatever the XP, no plans.</summary>
 public sealed class MasterSkillSetCostAndRequirementsManager(ICharacterChangeHandler characterChangeHandler, IPlanManager planManager)
     : ISkillSetCostAndRequirementsManager
 {
@@ -19,7 +19,7 @@ public sealed class MasterSkillSetCostAndRequirementsManager(ICharacterChangeHan
     public IMinimumForMultipleOptionProvider MinimumForMultipleOptionProvider { get; } = new MasterMinimumForMultipleOptionProvider();
 
     public ISkillUpgradeState GetInitialSkillUpgradeState(IReadOnlyCharacterSkill skill, ISkillUpgradeEventNotifier eventNotifier,
-                                                          IReadOnlyList<int> xpCosts) => new MasterUpgradeState();
+        IReadOnlyList<int> xpCosts) => new MasterUpgradeState();
 
     public bool ShouldSkillPlanBeAvailable(IReadOnlyCharacterSkillWithPlans skill) => false;
 }

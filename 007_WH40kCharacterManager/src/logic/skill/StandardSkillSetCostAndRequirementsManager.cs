@@ -8,8 +8,8 @@ using WH40kCharacterManager.logic.skill.state.upgrade;
 
 namespace WH40kCharacterManager.logic.skill;
 
-/// <summary>Skills as a player buys them: the next rank while the XP allows it, up to the highest rank, plans only for ranks
-/// not yet bought or planned.</summary>
+/// <summary>Skills as a player buys them: the next rank while the XP allows it, nothing below what was saved,
+/// plans up to the last rank.</summary>
 public sealed class StandardSkillSetCostAndRequirementsManager(ICharacterChangeHandler characterChangeHandler, IPlanManager planManager)
     : ISkillSetCostAndRequirementsManager
 {
@@ -22,8 +22,11 @@ public sealed class StandardSkillSetCostAndRequirementsManager(ICharacterChangeH
     public IMinimumForMultipleOptionProvider MinimumForMultipleOptionProvider { get; } = new StandardMinimumForMultipleOptionProvider();
 
     public ISkillUpgradeState GetInitialSkillUpgradeState(IReadOnlyCharacterSkill skill, ISkillUpgradeEventNotifier eventNotifier,
-                                                          IReadOnlyList<int> xpCosts)
-        => skill.Rank == MaximumRank ? new MaxRankAcquiredState(eventNotifier, xpCosts) : new UpgradePossibleState(eventNotifier, skill.Rank, xpCosts);
+        IReadOnlyList<int> xpCosts)
+        => skill.Rank == MaximumRank
+            ? new MaxRankAcquiredState(eventNotifier, xpCosts)
+            : new UpgradePossibleState(eventNotifier, skill.Rank, xpCosts);
 
-    public bool ShouldSkillPlanBeAvailable(IReadOnlyCharacterSkillWithPlans skill) => skill.Rank + skill.Plans.Count < MaximumRank;
+    public bool ShouldSkillPlanBeAvailable(IReadOnlyCharacterSkillWithPlans skill)
+        => (skill.Plans.Count > 0 ? skill.Plans[skill.Plans.Count - 1].Rank : skill.Rank) < MaximumRank;
 }
