@@ -9,12 +9,15 @@ using CharacterManagementData.logic.creation.builder;
 using CharacterManagementData.logic.creation.step;
 using CharacterManagementData.logic.creation.step.factory;
 using GuiBaseClasses;
+using WH40kCharacterManager.gui.characterCreation.DH;
 using WH40kCharacterManager.gui.characterCreation.common;
 using WH40kCharacterManager.gui.characterCreation.end;
 using WH40kCharacterManager.gui.characterCreation.events;
+using WH40kCharacterManager.gui.characterCreation.state.common;
 using WH40kCharacterManager.gui.characterCreation.type;
 using WH40kCharacterManager.gui.characterCreation.woundsAndFate;
 using WH40kCharacterManager.logic.creation;
+using WH40kCharacterManager.logic.divination;
 using WH40kCharacterManager.viewModel.creation;
 
 namespace WH40kCharacterManager.gui.characterCreation;
@@ -221,14 +224,18 @@ public sealed partial class CharacterCreationDialog : Form
             return GuiUtils.GetLeftAnchorLabel($"{CreationStep.StagesDictionary[stage]}: nothing to choose at this stage.");
         }
 
-        var managers = steps.Select(step => new CommonCreationStepGuiManager(step, stage)).ToList();
+        var (managers, reportChoice, goOn) = stage == CreationStage.Divinations
+            ? GetDivinationManagers(steps, viewModel)
+            : GetStepManagers(steps, stage, viewModel);
         var stepList = new ListBox { Width = 200, Height = 400, Font = ResourceManager.StandardFont };
         stepList.Items.AddRange(managers.Select(m => m.Name).ToArray<object>());
         var stepPanel = new Panel { AutoSize = true };
         stepList.SelectedIndexChanged += (_, _) =>
         {
+            var manager = managers[stepList.SelectedIndex];
             stepPanel.Controls.Clear();
-            stepPanel.Controls.Add(managers[stepList.SelectedIndex].Control);
+            stepPanel.Controls.Add(manager.Control);
+            reportChoice(manager);
         };
         stepList.SelectedIndex = _chosenSteps.TryGetValue(stage, out var chosen) ? Math.Max(0, steps.ToList().IndexOf(chosen)) : 0;
 
@@ -236,15 +243,39 @@ public sealed partial class CharacterCreationDialog : Form
         {
             var manager = managers[stepList.SelectedIndex];
             var errors = manager.ChoiceErrors.ToList();
-            if (errors.Count > 0) return errors;
-
-            _chosenSteps[stage] = manager.Step;
-            viewModel.SetOutputForChosenStageOptions(manager.ApplyChanges(), stage);
-            viewModel.HandleNextCreationStage();
-            return [];
+            if (errors.Count == 0) _chosenSteps[stage] = manager.Step;
+            goOn(manager);
+            return errors;
         };
 
         return Column(GuiUtils.GetLeftAnchorLabel(CreationStep.StagesDictionary[stage]), Row(stepList, stepPanel));
+    }
+
+    private static (IReadOnlyList<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>)
+        GetStepManagers(IReadOnlyList<CommonCreationStepChoicesSet> steps, CreationStage stage, MultipleStageViewModel viewModel)
+    {
+        ICommonCreationStageGuiManagerState state = new IncompleteCreationStageState(viewModel, stage);
+        var managers = steps.Select(step => new CommonCreationStepGuiManager(step, stage)).ToList();
+        void Report(CommonCreationStepGuiManager manager) => state = state.HandleChoiceMayBeCompleted(manager.ChoiceErrors.ToList());
+        foreach (var manager in managers)
+        {
+            manager.ChoiceMayBeCompleted += (_, _) => Report(manager);
+        }
+
+        return (managers, Report, manager => state.HandleNextButtonClicked(manager));
+    }
+
+    private static (IReadOnlyList<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>)
+        GetDivinationManagers(IReadOnlyList<CommonCreationStepChoicesSet> divinations, MultipleStageViewModel viewModel)
+    {
+        var choiceContext = new DivinationChoiceContext(new IncompleteCreationStageState(viewModel, CreationStage.Divinations));
+        var managers = divinations.Select(divination =>
+            divination.AlternativeCharacteristicModifierForTalent.PrimaryUpdate.HasEditableSpeciality
+                ? new DivinationGuiManagerWithCustomTalentSpeciality(divination, choiceContext)
+                : new DivinationGuiManager(divination, choiceContext)).ToList();
+
+        return (managers, manager => choiceContext.HandleChoiceMayBeCompleted(manager.ChoiceErrors.ToList()),
+            manager => choiceContext.HandleNextButtonClicked((DivinationGuiManager)manager));
     }
 
     private Control GetWoundsAndFateControl()

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CharacterManagementData.data.dto.creation;
-using CharacterManagementData.logic.cache;
 using CharacterManagementData.logic.creation.step;
 using GuiBaseClasses;
 using WH40kCharacterManager.logic.divination;

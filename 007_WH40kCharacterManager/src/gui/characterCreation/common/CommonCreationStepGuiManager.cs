@@ -70,7 +70,7 @@ public class CommonCreationStepGuiManager
 
     public string Name => Step.Name;
 
-    public Control Control => _control;
+    public virtual Control Control => _control;
 
     public virtual IEnumerable<string> ChoiceErrors =>
         _specialityBoxes.Any(b => string.IsNullOrWhiteSpace(b.box.Text)) ? [SpecialityError] : [];

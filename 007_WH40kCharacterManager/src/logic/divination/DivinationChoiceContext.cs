@@ -1,0 +1,17 @@
+using WH40kCharacterManager.gui.characterCreation.DH;
+using WH40kCharacterManager.gui.characterCreation.state.divination;
+
+namespace WH40kCharacterManager.logic.divination;
+
+/// <summary>The choice of a divination: whether the chosen one asks for nothing more, and going on with it.</summary>
+public sealed class DivinationChoiceContext
+{
+    private IDivinationStageGuiManagerState _state;
+
+    public DivinationChoiceContext(IDivinationStageGuiManagerState initialState) => _state = initialState;
+
+    public void HandleChoiceMayBeCompleted(IReadOnlyCollection<string> choiceErrors) =>
+        _state = _state.HandleChoiceMayBeCompleted(choiceErrors);
+
+    public void HandleNextButtonClicked(DivinationGuiManager selectedManager) => _state.HandleNextButtonClicked(selectedManager);
+}
