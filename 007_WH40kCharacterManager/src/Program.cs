@@ -18,6 +18,8 @@ using WH40kCharacterManager.logic.character.change;
 using WH40kCharacterManager.logic.character.choice;
 using WH40kCharacterManager.logic.character.save;
 using WH40kCharacterManager.logic.character.state;
+using WH40kCharacterManager.logic.creation.end;
+using WH40kCharacterManager.gui.characterCreation.end;
 using WH40kCharacterManager.logic.elite.choiceResult;
 using WH40kCharacterManager.message;
 using WH40kCharacterManager.update;
@@ -102,14 +104,19 @@ public static class Program
             }
         };
 
-        var mainForm = new MainForm(
-            new MainFormViewModel(componentsUpdateEvents, componentsUpdateEvents, characterStateEvents, coreSettingsRepository),
+        var endCreationEvents = new EndCharacterCreationEventManager();
+        endCreationEvents.CharacterCreationFinished += (_, character) => componentsUpdateEvents.RequestNewCharacter(character.Id);
+        var mainFormViewModel = new MainFormViewModel(componentsUpdateEvents, componentsUpdateEvents, characterStateEvents, coreSettingsRepository);
+        var mainForm = new MainForm(mainFormViewModel,
             new MenuStripViewModel(characterContext, saveHandler, updateManager, unexpectedExceptionHandler, componentsUpdateEvents,
                 characterStateEvents),
             new MainTabPanelViewModel(characterContext,
                 new MainPanelFactoriesManager(characterContext, characterRepository, staticDataProvider, coreSettingsRepository,
                     messageDisplayer, componentsUpdateEvents),
                 coreSettingsRepository, messageDisplayer, componentsUpdateEvents, characterStateEvents),
+            new CharacterCreationDialogFactory(staticDataProvider, characterRepository, characterRepository, characterRepository,
+                new EliteAdvanceCreationChoiceResolverFactory(staticDataProvider, choiceHandlers), choiceHandlers.AptitudeChoiceHandler,
+                new EndCharacterCreationStrategyFactory(endCreationEvents)),
             userChoiceHandler,
             new CharacterChoiceDialogHandler(characterToLoadChoiceHandler, "Load character"),
             new CharacterChoiceDialogHandler(new CharacterToDeleteChoiceHandler(characterContext, characterRepository,
@@ -118,6 +125,13 @@ public static class Program
             new WindowsUtilityModalDisplayer(characterContext, staticDataProvider, coreSettingsRepository,
                 new RemoteUserRepository(httpClient, remoteServerSettings), userCredentialsRepository, messageDisplayer),
             userActivity);
+
+        endCreationEvents.CharacterCreationAbandoned += (_, _) =>
+        {
+            characterContext.RestoreCharacterFromBackupIfExists();
+            mainFormViewModel.SetupCharacterDependentComponentsIfNecessary();
+            mainForm.Enabled = true;
+        };
 
         if (rememberedCharacterRepository.TryGetRememberedCharacterId(out long rememberedCharacterId))
             mainForm.Load += async (_, _) =>

@@ -15,6 +15,7 @@ public sealed class MainForm : Form
     private readonly MenuStripViewModel _menuStripViewModel;
     private readonly MainTabPanelViewModel _tabPanelViewModel;
     private readonly IUserChoiceHandler _userChoiceHandler;
+    private readonly ICharacterCreationDialogFactory _characterCreationDialogFactory;
     private readonly ICharacterChoiceDialogHandler _characterToLoadDialogHandler;
     private readonly ICharacterChoiceDialogHandler _characterToDeleteDialogHandler;
     private readonly MenuStrip _menuStrip = new() { Name = "_menuStrip" };
@@ -25,6 +26,7 @@ public sealed class MainForm : Form
     private bool _closingConfirmed;
 
     public MainForm(MainFormViewModel viewModel, MenuStripViewModel menuStripViewModel, MainTabPanelViewModel tabPanelViewModel,
+                    ICharacterCreationDialogFactory characterCreationDialogFactory,
                     IUserChoiceHandler userChoiceHandler, ICharacterChoiceDialogHandler characterToLoadDialogHandler,
                     ICharacterChoiceDialogHandler characterToDeleteDialogHandler,
                     IRemoteCharacterManagementDialogFactory remoteCharacterManagementDialogFactory, IUtilityModalDisplayer utilityModalDisplayer,
@@ -34,6 +36,7 @@ public sealed class MainForm : Form
         _menuStripViewModel = menuStripViewModel;
         _tabPanelViewModel = tabPanelViewModel;
         _userChoiceHandler = userChoiceHandler;
+        _characterCreationDialogFactory = characterCreationDialogFactory;
         _characterToLoadDialogHandler = characterToLoadDialogHandler;
         _characterToDeleteDialogHandler = characterToDeleteDialogHandler;
 
@@ -46,6 +49,7 @@ public sealed class MainForm : Form
         _pdfMenuItem = new ToolStripMenuItem("Character sheet (PDF)", null, (_, _) => utilityModalDisplayer.DisplayPdfSheetGenerationDialog())
             { Enabled = false };
         var characterMenu = new ToolStripMenuItem("Character");
+        characterMenu.DropDownItems.Add(new ToolStripMenuItem("New character", null, HandleNewCharacterClicked));
         characterMenu.DropDownItems.Add(new ToolStripMenuItem("Load character", null, HandleLoadClicked));
         characterMenu.DropDownItems.Add(_saveMenuItem);
         characterMenu.DropDownItems.Add(new ToolStripMenuItem("Delete character", null, HandleDeleteClicked));
@@ -102,6 +106,14 @@ public sealed class MainForm : Form
         _saveMenuItem.Enabled = _pdfMenuItem.Enabled = _tabControl.TabCount > 0;
         if (_tabControl.TabCount > 0)
             _tabPanelViewModel.DisplayCharacterSetupInfo();
+    }
+
+    private async void HandleNewCharacterClicked(object? sender, EventArgs e)
+    {
+        await SaveChangesIfUserWantsAsync();
+        _menuStripViewModel.PrepareForCharacterCreation();
+        var dialog = await _characterCreationDialogFactory.GetCharacterCreationDialogAsync();
+        dialog.Show(this);
     }
 
     private async void HandleLoadClicked(object? sender, EventArgs e)

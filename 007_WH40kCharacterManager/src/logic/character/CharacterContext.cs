@@ -60,4 +60,6 @@ public sealed class CharacterContext : ICurrentReadOnlyCharacterSource
     public void ResetCharacter() => _state = _state.ResetCharacter();
 
     public void CreateBackupIfApplicableAndReset() => _state = _state.CreateCharacterBackupIfApplicableAndReset();
+
+    public void RestoreCharacterFromBackupIfExists() => _state = _state.RestoreCharacterFromBackupIfExists();
 }
