@@ -87,10 +87,8 @@ public sealed class CharacterDataTests
     [InlineData("RT2Obrivel", CreationStage.HOMEWORLD_RT2_OBRIVEL, CreationStage.BACKGROUND_OBRIVEL)]
     public void CreationStepsKnowTheirStagePerCreationType(string creationType, CreationStage homeworld, CreationStage background)
     {
-        var plainHomeworld = new CreationStep("Hive World", CreationStep.StagesDictionary[CreationStage.Homeworld], "");
         var step = new CreationStep("Adeptus Arbites", CreationStep.StagesDictionary[background], "");
 
-        Assert.Equal(homeworld, plainHomeworld.GetStageType(creationType));
         Assert.Equal(homeworld, CreationStep.GetHomeworldTypeForCreationType(creationType));
         Assert.Equal(background, step.GetStageType(creationType));
         Assert.Equal(background, CreationStep.GetBackgroundTypeForCreationType(creationType));

@@ -17,7 +17,10 @@ using CharacterData.data.dto.power;
 using CharacterData.data.dto.skill;
 using CharacterData.data.dto.talent;
 using WH40kCharacterManager.io.database;
+using CharacterManagementData.logic.creation;
 using WH40kCharacterManager.logic.aptitude;
+using WH40kCharacterManager.logic.character.state;
+using WH40kCharacterManager.logic.elite.choiceResult;
 using WH40kCharacterManager.logic.creation;
 using WH40kCharacterManager.Tests.Database;
 using WH40kCharacterManager.viewModel.creation;
@@ -26,8 +29,9 @@ using Xunit;
 namespace WH40kCharacterManager.Tests.Creation;
 
 /// <summary>
-/// A whole Dark Heresy 2 creation through the creation view models with scripted choices, on a copy of the built
-/// CharacterData.db (read from the working folder, so it runs alone like the game database tests).
+/// Whole creations through the creation view models (a Dark Heresy 2 one with scripted choices, each creation type with
+/// the first step of each stage), on a copy of the built CharacterData.db (read from the working folder, so it runs alone
+/// like the game database tests).
 /// </summary>
 [Collection(nameof(GameDatabaseTests))]
 public sealed class CharacterCreationTests : IDisposable
@@ -110,7 +114,44 @@ public sealed class CharacterCreationTests : IDisposable
         Assert.Equal(aptitudesGiven.Distinct().Count() + 1, character.Aptitudes.Count);
         Assert.Equal(created.Skills.Count, character.Skills.Count);
         Assert.True(character.Skills.Count > 0);
-        Assert.All(character.Characteristics.Where(c => c.Type <= CharacteristicType.Fellowship), c => Assert.True(c.Value >= 30));
+        Assert.Equal([33, 33, 27], new[] { CharacteristicType.Agility, CharacteristicType.Perception, CharacteristicType.Willpower }
+            .Select(type => character.Characteristics.Single(c => c.Type == type).Value)); // rolls of 10, Hive World's +/- 3
+    }
+
+    [Theory]
+    [InlineData("DH2Default", "DH2 Homeworld, Background, Role, Divinations")]
+    [InlineData("DH2ObrivelDefault", "Obrivel Homeworld, Obrivel Background, Role, Divinations")]
+    [InlineData("OWDefault", "Origin, Officer, Regiment Type, Trainings, Drawbacks, Speciality")]
+    [InlineData("RT2Default", "RT Homeworld, Birthright, Lure of the Void, Trials and Travails, Motivation, Career")]
+    [InlineData("RT2Obrivel", "Obrivel RT Homeworld, Obrivel Birthright, Obrivel Lure of the Void, Obrivel Trials and Travails, Obrivel Motivation, Career")]
+    [InlineData("DWObrivel", "Space Marine Basics, Chapter, Deathwatch Speciality")]
+    public async Task EachCreationTypeOffersTheStepsOfItsStagesAndSavesTheChosenOnes(string creationType, string stepStages)
+    {
+        var provider = _connection.GetStaticCharacterRelatedDataProvider();
+        var repository = _connection.GetCharacterRepository();
+        var choices = new LoadedCharacter.FirstOptionChoices();
+        var handlers = new CharacterOwnerChoiceHandlers(null!, null!, choices, choices, choices, choices, choices, null!);
+        var context = new CreationContext(creationType.ToCreationBuilder(), provider, repository,
+            new EliteAdvanceCreationChoiceResolverFactory(provider, handlers), choices, repository);
+        context.SetCharacterName(creationType + " recruit");
+        var stages = new MultipleStageViewModel(context);
+
+        while (context.CurrentStage != CreationStage.StepChoiceSummary)
+        {
+            var forbidden = context.CreationStepsStorage.GetAllStandardCreationStageOutputs().Select(o => o.RestrictOtherStepChoicesData)
+                .Where(r => r?.StageType == context.CurrentStage).SelectMany(r => r.ForbiddenSteps).ToArray();
+            if (context.CurrentStage is not (CreationStage.Identity or CreationStage.CHARACTERISTICS or CreationStage.WOUNDS_AND_FATE_POINTS))
+            {
+                var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(context.CurrentStage, forbidden))[0];
+                stages.SetOutputForChosenStageOptions(Output(context.CurrentStage, step.Name).output, context.CurrentStage);
+            }
+            stages.HandleNextCreationStage();
+        }
+        stages.HandleNextCreationStage();
+        var created = await context.CharacterCreation!;
+
+        var character = (await repository.ReadCharacterManagementSetAsync(created.Id, provider))!.Character;
+        Assert.Equal(stepStages.Split([", "], StringSplitOptions.None).OrderBy(s => s), character.CreationSteps.Select(s => s.Type).OrderBy(s => s));
     }
 
     private static (CreationStage, ChosenCreationStageOutput output) Output(CreationStage stage, string stepName)

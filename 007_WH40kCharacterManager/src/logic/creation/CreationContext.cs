@@ -11,7 +11,7 @@ using WH40kCharacterManager.logic.aptitude;
 namespace WH40kCharacterManager.logic.creation;
 
 /// <summary>
-/// One creation of a character of the chosen type: the name, the characteristics, the stages of the creation type,
+/// One creation of a character of the chosen type: the name, the stages of the creation type (characteristics among them),
 /// wounds and fate points and the summary, one after another; after the last one the character is generated and
 /// saved.
 /// </summary>
@@ -31,8 +31,7 @@ public sealed class CreationContext : ICreationContext
     {
         _insertionRepository = insertionRepository;
         CreationTypeBaseData = creationTypeBuilder.GetCreationTypeFullBaseData();
-        Stages = [CreationStage.Identity, CreationStage.CHARACTERISTICS, .. CreationTypeBaseData.Stages,
-            CreationStage.WOUNDS_AND_FATE_POINTS, CreationStage.StepChoiceSummary];
+        Stages = [CreationStage.Identity, .. CreationTypeBaseData.Stages, CreationStage.WOUNDS_AND_FATE_POINTS, CreationStage.StepChoiceSummary];
         _creationStepsStorage = new CreationStepsStorage(Stages);
         CharacterGenerator = new CharacterGenerator(creationTypeBuilder, CreationTypeBaseData, _creationStepsStorage,
             staticDataProvider, dataSetsSource, choiceResolverFactory, aptitudeChoiceHandler);

@@ -48,64 +48,26 @@ public sealed class CreationStep : DtoWithId, ICreationStep, ILinkToEntity<Creat
 		[CreationStage.SPACE_MARINE_BASICS] = "Space Marine Basics",
 		[CreationStage.CHAPTER] = "Chapter",
 		[CreationStage.DW_SPECIALITY] = "Deathwatch Speciality",
-		[CreationStage.HOMEWORLD] = "Homeworld",
-		[CreationStage.Talent] = "Talent",
 		[CreationStage.Age] = "Age",
-		[CreationStage.Ambition] = "Ambition",
-		[CreationStage.Aptitudes] = "Aptitudes",
-		[CreationStage.Archetype] = "Archetype",
-		[CreationStage.Assets] = "Assets",
-		[CreationStage.Background1] = "Background 1",
-		[CreationStage.Background2] = "Background 2",
-		[CreationStage.BackgroundAndStartingSkills] = "Background and Starting Skills",
 		[CreationStage.BackgroundLockedSkills] = "Background Locked Skills",
 		[CreationStage.BirthOrder] = "Birth Order",
-		[CreationStage.CareerTypesAndCareers] = "Career Types and Careers",
-		[CreationStage.ChooseTalentSet] = "Choose Talent Set",
-		[CreationStage.ConditionDamage] = "Condition Damage",
 		[CreationStage.DeathwatchMarineOnlyCareer] = "Deathwatch Marine Only Career",
-		[CreationStage.DoctrineAndSkillChoice] = "Doctrine and Skill Choice",
-		[CreationStage.Drive] = "Drive",
-		[CreationStage.ExperienceAndDestinyPoints] = "Experience and Destiny Points",
-		[CreationStage.FORCED_TALENTS] = "Forced Talents",
-		[CreationStage.Faction] = "Faction",
-		[CreationStage.FateAndRole] = "Fate and Role",
-		[CreationStage.Gifts] = "Gifts",
 		[CreationStage.GrandCount] = "Grand Count",
-		[CreationStage.HomeworldAndAptitudes] = "Homeworld and Aptitudes",
-		[CreationStage.HomeworldMarinesRankAndRole] = "Homeworld Marines Rank and Role",
 		[CreationStage.HwOnlyCareer] = "Hw Only Career",
-		[CreationStage.Identity] = "Identity",
-		[CreationStage.MODIFIERS] = "Modifiers",
-		[CreationStage.MonsterousCreature] = "Monsterous Creature",
-		[CreationStage.NativeLanguageAndCulture] = "Native Language and Culture",
 		[CreationStage.OfficerOnlyCareer] = "Officer Only Career",
 		[CreationStage.OriginOnlyCareer] = "Origin Only Career",
-		[CreationStage.OriginPathAndSkillChoice] = "Origin Path and Skill Choice",
-		[CreationStage.Other] = "Other",
-		[CreationStage.PSYKER_AND_TECH_TRAINING] = "Psyker and Tech Training",
-		[CreationStage.Psychic] = "Psychic",
-		[CreationStage.RACIAL_SKILLS] = "Racial Skills",
 		[CreationStage.RpgOnlyCareer] = "Rpg Only Career",
-		[CreationStage.STEP_ADVANCED_RACIAL] = "Step Advanced Racial",
-		[CreationStage.SelectionOfPsionicPowers] = "Selection of Psionic Powers",
-		[CreationStage.Skills] = "Skills",
-		[CreationStage.SpecialistSquad] = "Specialist Squad",
-		[CreationStage.Species] = "Species",
-		[CreationStage.StartingKitAndPsychicPowers] = "Starting Kit and Psychic Powers",
 		[CreationStage.StepChoiceSummary] = "Step Choice Summary",
 		[CreationStage.TrainingAndSkills] = "Training and Skills",
 		[CreationStage.Trait] = "Trait",
 		[CreationStage.WOUNDS_AND_FATE_POINTS] = "Wounds and Fate Points",
-		[CreationStage.WargearAndCharacteristcs] = "Wargear and Characteristcs",
 		[CreationStage.WorshipperOnlyCareer] = "Worshipper Only Career",
-		[CreationStage.XenosCult] = "Xenos Cult",
 	}.ToFrozenDictionary();
 
 	private static readonly FrozenDictionary<string, CreationStage> StagesByName =
 		StagesDictionary.ToDictionary(kp => kp.Value, kp => kp.Key).ToFrozenDictionary();
 
-	private static bool IsObrivel(string creationType) => creationType.Contains("Obrivel");
+	private static bool IsObrivel(string creationType) => creationType.Contains("Obrivel") || creationType == "Borderhammer";
 
 	public static CreationStage GetHomeworldTypeForCreationType(string creationType)
 		=> creationType.StartsWith("RT2")
@@ -129,12 +91,8 @@ public sealed class CreationStep : DtoWithId, ICreationStep, ILinkToEntity<Creat
 	[ReadOnly(true)]
 	public string Bonus { get; }
 
-	/// <returns>the stage of this step; a plain homeworld step is the homeworld stage of <paramref name="creationType"/></returns>
-	public CreationStage GetStageType(string creationType)
-	{
-		var stage = StagesByName.TryGetValue(Type, out var result) ? result : CreationStage.UNKNOWN;
-		return stage == CreationStage.HOMEWORLD ? GetHomeworldTypeForCreationType(creationType) : stage;
-	}
+	/// <returns>the stage this step is saved with (<paramref name="creationType"/> doesn't change it)</returns>
+	public CreationStage GetStageType(string creationType) => StagesByName.TryGetValue(Type, out var result) ? result : CreationStage.UNKNOWN;
 
 	#region Methods overhead
 	public object Clone() => new CreationStep(Name, Type, Bonus) { Id = Id, ExternalId = ExternalId };

@@ -31,7 +31,7 @@ public class RT2ObrivelCreationBuilder : CreationTypeBaseDataBuilderBase, ICreat
         yield return CreationStage.Homeworld;
         yield return CreationStage.ChooseTalentSet;
         yield return CreationStage.Archetype;
-        yield return CreationStage.Background;
+        yield return CreationStage.LURE_OF_THE_VOID_OBRIVEL;
         yield return CreationStage.Gifts;
         yield return CreationStage.FateAndRole;
         yield return CreationStage.Other;
