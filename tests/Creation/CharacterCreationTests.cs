@@ -127,6 +127,25 @@ public sealed class CharacterCreationTests : IDisposable
     [InlineData("DWObrivel", "Space Marine Basics, Chapter, Deathwatch Speciality")]
     public async Task EachCreationTypeOffersTheStepsOfItsStagesAndSavesTheChosenOnes(string creationType, string stepStages)
     {
+        var character = await CreateWithStepsAsync(creationType);
+
+        Assert.Equal(stepStages.Split([", "], StringSplitOptions.None).OrderBy(s => s), character.CreationSteps.Select(s => s.Type).OrderBy(s => s));
+    }
+
+    [Fact]
+    public async Task MysticFromTheAdeptusAstraTelepathicaIsASanctionedPsyker()
+    {
+        var character = await CreateWithStepsAsync("DH2Default", "Adeptus Astra Telepathica", "Mystic");
+
+        Assert.Contains(character.EliteAdvances, a => a.Type == EliteAdvanceType.PSYKER && a.Active);
+        Assert.Contains(character.Traits, t => t.Name == "Sanctioned");
+        Assert.Equal(0, character.Corruption);
+    }
+
+    /// <summary>Goes through the stages of the creation type choosing the named steps, else the first step of each stage.</summary>
+    private async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(string creationType,
+        params string[] stepNames)
+    {
         var provider = _connection.GetStaticCharacterRelatedDataProvider();
         var repository = _connection.GetCharacterRepository();
         var choices = new LoadedCharacter.FirstOptionChoices();
@@ -142,7 +161,8 @@ public sealed class CharacterCreationTests : IDisposable
                 .Where(r => r?.StageType == context.CurrentStage).SelectMany(r => r.ForbiddenSteps).ToArray();
             if (context.CurrentStage is not (CreationStage.Identity or CreationStage.CHARACTERISTICS or CreationStage.WOUNDS_AND_FATE_POINTS))
             {
-                var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(context.CurrentStage, forbidden))[0];
+                var steps = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(context.CurrentStage, forbidden));
+                var step = steps.FirstOrDefault(s => stepNames.Contains(s.Name)) ?? steps[0];
                 stages.SetOutputForChosenStageOptions(Output(context.CurrentStage, step.Name).output, context.CurrentStage);
             }
             stages.HandleNextCreationStage();
@@ -150,8 +170,7 @@ public sealed class CharacterCreationTests : IDisposable
         stages.HandleNextCreationStage();
         var created = await context.CharacterCreation!;
 
-        var character = (await repository.ReadCharacterManagementSetAsync(created.Id, provider))!.Character;
-        Assert.Equal(stepStages.Split([", "], StringSplitOptions.None).OrderBy(s => s), character.CreationSteps.Select(s => s.Type).OrderBy(s => s));
+        return (await repository.ReadCharacterManagementSetAsync(created.Id, provider))!.Character;
     }
 
     private static (CreationStage, ChosenCreationStageOutput output) Output(CreationStage stage, string stepName)

@@ -16,7 +16,7 @@ public sealed class DH2EliteAdvanceGenerator<TraitDto> : EliteAdvanceGenerator<T
 
     protected override IEnumerable<EliteAdvance> GetAdvances()
     {
-        if (CreationStepsStorage.IsStepChosen("Mystic", Chapter))
+        if (CreationStepsStorage.IsStepChosen("Mystic", ROLE))
         {
             yield return CreateNewAdvance(Psyker, true);
         }

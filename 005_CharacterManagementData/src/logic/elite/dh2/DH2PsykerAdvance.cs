@@ -21,8 +21,8 @@ public sealed class DH2PsykerAdvance : PsykerAdvanceBase
 
     protected override bool ShouldBeSanctioned(IRequirementsDataSource requirementsDataSource)
     {
-        var creationStep = requirementsDataSource.Character.GetStepByStage(CreationStage.Homeworld) ??
-                           requirementsDataSource.Character.GetStepByStage(CreationStage.Birthright);
+        var creationStep = requirementsDataSource.Character.GetStepByStage(CreationStage.BACKGROUND) ??
+                           requirementsDataSource.Character.GetStepByStage(CreationStage.BACKGROUND_OBRIVEL);
         
         return creationStep?.Name.Equals("Adeptus Astra Telepathica") == true;
     }
@@ -30,5 +30,5 @@ public sealed class DH2PsykerAdvance : PsykerAdvanceBase
     protected override bool ShouldGainNewAptitude() => true;
     
     protected override bool ShouldRequirementBeRemembered(IRequirementsDataSource requirementsDataSource) =>
-        requirementsDataSource.Character.GetStepByStage(CreationStage.Chapter)?.Name.Equals("Mystic") == false;
+        requirementsDataSource.Character.GetStepByStage(CreationStage.ROLE)?.Name.Equals("Mystic") == false;
 }
