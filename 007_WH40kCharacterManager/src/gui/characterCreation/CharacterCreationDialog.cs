@@ -229,7 +229,7 @@ public sealed partial class CharacterCreationDialog : Form
             : GetStepManagers(steps, stage, viewModel);
         var stepList = new ListBox { Width = 200, Height = 400, Font = ResourceManager.StandardFont };
         stepList.Items.AddRange(managers.Select(m => m.Name).ToArray<object>());
-        var stepPanel = new Panel { AutoSize = true };
+        var stepPanel = new Panel { Width = 600, Height = stepList.Height, AutoScroll = true };
         stepList.SelectedIndexChanged += (_, _) =>
         {
             var manager = managers[stepList.SelectedIndex];

@@ -41,7 +41,7 @@ public class CommonCreationStepGuiManager
         _traits = [.. step.TraitManager.ForcedElements];
         _modifiers = [.. step.CharacteristicModifierManager.ForcedElements];
 
-        _control = new TableLayoutPanel { AutoSize = true, ColumnCount = 1, Dock = DockStyle.Fill, AutoScroll = true };
+        _control = new TableLayoutPanel { AutoSize = true, ColumnCount = 1 };
         _control.Controls.Add(GetDescriptionLabel());
         AddChoices(step.AptitudeManager, _aptitudes, "Aptitude");
         AddChoices(step.TalentManager, _talents, "Talent");
