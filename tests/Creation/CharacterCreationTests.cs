@@ -130,6 +130,7 @@ public sealed class CharacterCreationTests : IDisposable
         var character = await CreateWithStepsAsync(creationType);
 
         Assert.Equal(stepStages.Split([", "], StringSplitOptions.None).OrderBy(s => s), character.CreationSteps.Select(s => s.Type).OrderBy(s => s));
+        Assert.NotEmpty(character.Aptitudes);
     }
 
     [Fact]

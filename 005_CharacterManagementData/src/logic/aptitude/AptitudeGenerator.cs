@@ -28,7 +28,7 @@ public abstract class AptitudeGenerator<AptitudeDto> : IAptitudeGenerator<Aptitu
     public async Task HandleMandatoryAptitudesAsync(ICharacterWithEditableAptitudes<AptitudeDto> characterAptitudeAdapter,
         IAptitudesToHandle resultsSet)
     {
-        if (resultsSet.DiscardOldAptitudes)
+        if (resultsSet.DiscardOldAptitudes && resultsSet.MandatoryAptitudesData.Count > 0) // an OW speciality at creation brings none: the steps' stay
         {
             characterAptitudeAdapter.ReplaceAptitudesWith([]);
         }
