@@ -82,17 +82,18 @@ public static class Program
         characterStateEvents.CharacterSet += characterDetailsForErrorGeneratorFactory.HandleUserWorkingOnCharacter;
         characterStateEvents.CharacterReset += characterDetailsForErrorGeneratorFactory.HandleUserNotWorkingOnCharacter;
 
-        var updateManager = new UpdateManager(new CharacterStoreBackupManager(), characterRepository, new RemoteManagerUpdatesRepository(httpClient, remoteServerSettings),
+        var characterStoreBackupManager = new CharacterStoreBackupManager();
+        var updateManager = new UpdateManager(characterStoreBackupManager, characterRepository, new RemoteManagerUpdatesRepository(httpClient, remoteServerSettings),
             new UpdateContentManager(), messageDisplayer, userChoiceHandler);
         updateManager.ApplicationClosing += databaseConnectionManager.Dispose;
 
         var inputOutputContext = new InputOutputContext(characterRepository,
             new RemoteCharacterRepository(new RemoteCharacterClient(httpClient, remoteServerSettings), userCredentialsRepository),
-            new CharacterStoreBackupManager(), coreSettingsRepository);
+            characterStoreBackupManager, coreSettingsRepository);
 
         var characterToLoadChoiceHandler = new CharacterToLoadChoiceHandler(characterContext, characterRepository, rememberedCharacterRepository,
             unexpectedExceptionHandler, componentsUpdateEvents);
-        componentsUpdateEvents.NewCharacterRequested += async characterId =>
+        async void LoadCharacter(long characterId)
         {
             try
             {
@@ -102,7 +103,8 @@ public static class Program
             {
                 await characterToLoadChoiceHandler.HandleExceptionAsync(e);
             }
-        };
+        }
+        componentsUpdateEvents.NewCharacterRequested += LoadCharacter;
 
         var endCreationEvents = new EndCharacterCreationEventManager();
         endCreationEvents.CharacterCreationFinished += (_, character) => componentsUpdateEvents.RequestNewCharacter(character.Id);
@@ -134,17 +136,7 @@ public static class Program
         };
 
         if (rememberedCharacterRepository.TryGetRememberedCharacterId(out long rememberedCharacterId))
-            mainForm.Load += async (_, _) =>
-            {
-                try
-                {
-                    await characterToLoadChoiceHandler.HandleCharacterChosenAsync(rememberedCharacterId);
-                }
-                catch (Exception e)
-                {
-                    await characterToLoadChoiceHandler.HandleExceptionAsync(e);
-                }
-            };
+            mainForm.Load += (_, _) => LoadCharacter(rememberedCharacterId);
         return mainForm;
     }
 }
