@@ -74,8 +74,6 @@ public sealed partial class CharacterCreationDialog : Form
         _events.CreationTypeChoiceAbandoned += Close;
     }
 
-    public ICreationEventsPublisher CreationEvents => _events;
-
     private void HandleStartButtonClicked(object? sender, EventArgs e)
     {
         var builder = _componentsSet.CreationTypeProvider.ChosenCreationTypeBuilder;
