@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using CharacterData.data.enums;
 using WH40kCharacterManager.gui.elite.factory;
 using WH40kCharacterManager.gui.main.cost;
-using WH40kCharacterManager.logic.character.change;
 using Xunit;
 
 namespace WH40kCharacterManager.Tests.EliteAdvances;
@@ -19,7 +18,7 @@ public sealed class EliteAdvancePanelTests : IDisposable
     public void BuyingTheInquisitorSpendsItsXpAndGivesWhatItGrantsAskingTheSpeciality()
     {
         var character = _loaded.Context.CurrentCharacter;
-        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostContext(_loaded.Context.CharacterChangeEventManager)).GetTabContent();
+        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostAndRequirementsContext(_loaded.Context, null!, false)).GetTabContent();
         var rows = panel.Controls[0].Controls.Cast<Control>().ToList();
         Button Buy(string advance) => rows.Single(r => r.Controls[0].Text == advance).Controls.OfType<Button>().Single();
 
@@ -38,18 +37,4 @@ public sealed class EliteAdvancePanelTests : IDisposable
         Assert.False(Buy("Inquisitor").Enabled);
     }
 
-    private sealed class CostContext(ICharacterChangeHandler changeHandler) : ICostAndRequirementsContext
-    {
-        public ICharacterChangeHandler CharacterChangeHandler => changeHandler;
-        public logic.plan.IPlanManager PlanManager => throw new NotSupportedException();
-        public logic.character.save.ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
-        public gui.talent.ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => throw new NotSupportedException();
-        public gui.power.IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => throw new NotSupportedException();
-        public logic.skill.ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => throw new NotSupportedException();
-        public gui.factory.IFateControlFactory FateControlFactory => throw new NotSupportedException();
-
-        public gui.characteristic.ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
-            global::CharacterManagementData.logic.IRequirementsDataSource requirementsDataSource, int maximumUpgrades)
-            => throw new NotSupportedException();
-    }
 }

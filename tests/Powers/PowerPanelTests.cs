@@ -7,13 +7,9 @@ using CharacterManagementData.data.dto.character;
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.creation;
 using WH40kCharacterManager.data.dto.character;
-using WH40kCharacterManager.gui.characteristic;
-using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.gui.power;
 using WH40kCharacterManager.gui.power.factory;
-using WH40kCharacterManager.gui.skill;
-using WH40kCharacterManager.gui.talent;
 using WH40kCharacterManager.io.database;
 using WH40kCharacterManager.io.settings;
 using WH40kCharacterManager.logic.character;
@@ -23,7 +19,6 @@ using WH40kCharacterManager.logic.character.state;
 using WH40kCharacterManager.logic.character.state.save;
 using WH40kCharacterManager.logic.elite.choiceResult;
 using WH40kCharacterManager.logic.plan;
-using WH40kCharacterManager.logic.skill;
 using WH40kCharacterManager.message;
 using Xunit;
 
@@ -69,7 +64,7 @@ internal sealed class LoadedCharacterSetup : IDisposable
     private CharacterDatabaseConnectionManager? _connection;
 
     public CharacterContext Context { get; private set; } = null!;
-    public Costs Costs { get; private set; } = null!;
+    public CostAndRequirementsContext Costs { get; private set; } = null!;
     public Messages Messages { get; } = new();
     public PlanEventManager PlanEvents { get; } = new();
     public CoreSettingsFileRepository Settings { get; private set; } = null!;
@@ -96,7 +91,7 @@ internal sealed class LoadedCharacterSetup : IDisposable
             setup._connection.GetStaticCharacterRelatedDataProvider());
 
         setup.Context = new CharacterContext(new LoadedCharacterState(managementSet!), new CharacterStateChangeEventManager());
-        setup.Costs = new Costs(setup.Context.CharacterChangeEventManager);
+        setup.Costs = new CostAndRequirementsContext(setup.Context, setup.Messages, false);
         setup.Settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(setup._folder, "settings.txt")));
         return setup;
     }
@@ -126,21 +121,6 @@ internal sealed class LoadedCharacterSetup : IDisposable
         public ICurrentCharacterState CreateCharacterBackupIfApplicableAndReset() => throw new NotSupportedException();
         public ICurrentCharacterState RestoreCharacterFromBackupIfExists() => throw new NotSupportedException();
     }
-}
-
-internal sealed class Costs(ICharacterChangeHandler characterChangeHandler) : ICostAndRequirementsContext
-{
-    public IPlanManager PlanManager { get; } = new PlanManager();
-    public ICharacterChangeHandler CharacterChangeHandler => characterChangeHandler;
-    public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => _powers ??= new(characterChangeHandler, PlanManager);
-    public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => throw new NotSupportedException();
-    public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => throw new NotSupportedException();
-    public IFateControlFactory FateControlFactory => throw new NotSupportedException();
-    public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
-    public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
-        IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
-
-    private StandardPowerSetCostAndRequirementsManager? _powers;
 }
 
 internal sealed class Messages : IMessageDisplayer

@@ -40,7 +40,7 @@ namespace WH40kCharacterManager.Tests.Skills;
 /// The skills and talents tabs as the program makes them (SkillPanelFactory/TalentPanelFactory.GetTabContent) for a
 /// character read from a copy of the built CharacterData.db through the character context; rows are bought, planned
 /// (the plan then performed) and given specialities as a
-/// click would. The costs-and-requirements context is the integrator's: <see cref="StandardCosts"/> joins the standard skill and talent halves.
+/// click would. The costs-and-requirements context is the program's, in standard mode.
 /// </summary>
 [Collection(nameof(GameDatabaseTests))]
 public sealed class SkillAndTalentTabsTests : IDisposable
@@ -52,7 +52,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private readonly CharacterDatabaseConnectionManager _connection;
     private readonly CharacterContext _context;
-    private readonly StandardCosts _costs;
+    private readonly CostAndRequirementsContext _costs;
     private readonly CoreSettingsFileRepository _settings;
 
     public SkillAndTalentTabsTests()
@@ -84,7 +84,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
             new NoEliteAdvances());
         _context = new CharacterContext(noCharacter, stateEvents);
         Assert.True(_context.TryToSetCharacterAsync(created.Id).GetAwaiter().GetResult());
-        _costs = new StandardCosts(_context.CharacterChangeEventManager);
+        _costs = new CostAndRequirementsContext(_context, new Displayer(), false);
         _settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(_folder, "settings.txt")));
     }
 
@@ -175,20 +175,6 @@ public sealed class SkillAndTalentTabsTests : IDisposable
 
     private static IEnumerable<T> Rows<T>(Control parent) where T : Control
         => parent.Controls.Cast<Control>().SelectMany(c => c is T found ? new[] { found } : Rows<T>(c));
-
-    private sealed class StandardCosts(ICharacterChangeHandler changeHandler) : ICostAndRequirementsContext
-    {
-        public IPlanManager PlanManager { get; } = new PlanManager();
-        public ICharacterChangeHandler CharacterChangeHandler => changeHandler;
-        public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => new StandardTalentSetCostAndRequirementsManager(changeHandler, PlanManager);
-        public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => new StandardSkillSetCostAndRequirementsManager(changeHandler, PlanManager);
-        public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => throw new NotSupportedException();
-        public IFateControlFactory FateControlFactory => throw new NotSupportedException();
-        public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
-
-        public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
-            IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
-    }
 
     private sealed class NoEliteAdvances : IEliteAdvanceChoiceResolverFactory
     {
