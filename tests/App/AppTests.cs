@@ -80,14 +80,14 @@ public sealed class AppTests : IDisposable
     public async Task ErrorReportIsSentOnlyWhenTheUserAgreesAndTheOutcomeIsShown(bool userAgrees, bool sendingFails, MessageType? shown)
     {
         var sender = new Sender(sendingFails);
-        var displayer = new Displayer();
+        var displayer = new Powers.Messages();
         var handler = new UnexpectedExceptionHandler(new Choice(userAgrees),
             new UnexpectedExceptionHandlerWithMessageSending(new CharacterDetailsForErrorGeneratorFactory(), sender, displayer));
 
         await handler.HandleAsync(new InvalidOperationException("boom"));
 
         Assert.Equal(userAgrees ? "boom" : null, sender.Sent?.Exception.Message);
-        Assert.Equal(shown, displayer.Shown);
+        Assert.Equal(shown, displayer.Shown.Cast<MessageType?>().LastOrDefault());
     }
 
     private sealed class Choice(bool answer) : IUserChoiceHandler
@@ -105,13 +105,5 @@ public sealed class AppTests : IDisposable
             Sent = messageContent;
             return fails ? Task.FromException(new IOException("no server")) : Task.CompletedTask;
         }
-    }
-
-    private sealed class Displayer : IMessageDisplayer
-    {
-        public MessageType? Shown { get; private set; }
-        public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Shown = messageType;
-        public void Display(string message) { }
-        public IDisposable DisplayWaitMessage() => new MemoryStream();
     }
 }

@@ -28,18 +28,13 @@ namespace WH40kCharacterManager.Tests;
 /// </summary>
 public sealed class LoadedCharacter : IDisposable
 {
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "LoadedCharacter-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private readonly CharacterDatabaseConnectionManager _connection;
 
     public LoadedCharacter(string extraSql = "")
     {
-        Directory.CreateDirectory(_folder);
-        string database = Path.Combine(_folder, LocalCharacterDbContext.DatabaseName);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName), database);
+        string database = BuiltDatabase.CopyInto(_folder);
         using (var sql = new SqliteConnection($"Data Source={database}"))
         {
             sql.Open();

@@ -36,20 +36,13 @@ namespace WH40kCharacterManager.Tests.Creation;
 [Collection(nameof(GameDatabaseTests))]
 public sealed class CharacterCreationTests : IDisposable
 {
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "CharacterCreationTests-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private readonly CharacterDatabaseConnectionManager _connection;
 
     public CharacterCreationTests()
     {
-        Directory.CreateDirectory(_folder);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-                new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = _folder;
-        _connection = new CharacterDatabaseConnectionManager();
+        _connection = BuiltDatabase.OpenIn(_folder);
     }
 
     public void Dispose()

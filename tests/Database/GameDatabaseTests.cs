@@ -22,8 +22,7 @@ public sealed class GameDatabaseCollection;
 [Collection(nameof(GameDatabaseTests))]
 public sealed class GameDatabaseTests : IDisposable
 {
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-    private static readonly string RepositoryRoot = Path.GetFullPath(Path.Combine(BaseFolder, "..", "..", "..", ".."));
+    private static readonly string RepositoryRoot = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", ".."));
 
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "GameDatabaseTests-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
@@ -32,13 +31,7 @@ public sealed class GameDatabaseTests : IDisposable
 
     public GameDatabaseTests()
     {
-        Directory.CreateDirectory(_folder);
-        var configuration = new DirectoryInfo(BaseFolder).Parent!.Name;
-        File.Copy(Path.Combine(RepositoryRoot, "007_WH40kCharacterManager", "bin", configuration, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = _folder;
-
-        _connection = new CharacterDatabaseConnectionManager();
+        _connection = BuiltDatabase.OpenIn(_folder);
         _provider = _connection.GetStaticCharacterRelatedDataProvider();
     }
 

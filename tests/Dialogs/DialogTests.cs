@@ -41,8 +41,7 @@ public sealed class DialogTests : IDisposable
     {
         Directory.CreateDirectory(_folder);
         File.Copy(Path.Combine(BaseFolder, "Dark_Heresy_PC_Sheet.pdf"), Path.Combine(_folder, "Dark_Heresy_PC_Sheet.pdf"));
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin", new DirectoryInfo(BaseFolder).Parent!.Name, "net48",
-            LocalCharacterDbContext.DatabaseName), Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
+        BuiltDatabase.CopyInto(_folder);
         Environment.CurrentDirectory = _folder;
     }
 

@@ -38,15 +38,11 @@ namespace WH40kCharacterManager.Tests;
 /// </summary>
 public sealed class CharacterStoreTests
 {
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-
     [Fact]
     public async Task CharacterIsInsertedReadUpdatedWithChangedChildrenAndDeleted()
     {
         var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "store-" + Guid.NewGuid().ToString("N")));
-        var database = Path.Combine(folder.FullName, LocalCharacterDbContext.DatabaseName);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName), database);
+        var database = BuiltDatabase.CopyInto(folder.FullName);
         var context = new CharacterDesktopDbContext(database);
         try
         {

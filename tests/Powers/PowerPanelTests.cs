@@ -58,7 +58,6 @@ internal sealed class LoadedCharacterSetup : IDisposable
 {
     public const int InitialXp = 1000;
 
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "LoadedCharacter-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private CharacterDatabaseConnectionManager? _connection;
@@ -72,12 +71,7 @@ internal sealed class LoadedCharacterSetup : IDisposable
     public static async Task<LoadedCharacterSetup> CreateAsync()
     {
         var setup = new LoadedCharacterSetup();
-        Directory.CreateDirectory(setup._folder);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-                new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(setup._folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = setup._folder;
-        setup._connection = new CharacterDatabaseConnectionManager();
+        setup._connection = BuiltDatabase.OpenIn(setup._folder);
         var repository = setup._connection.GetCharacterRepository();
 
         var created = new CreatedCharacter
@@ -125,8 +119,8 @@ internal sealed class LoadedCharacterSetup : IDisposable
 
 internal sealed class Messages : IMessageDisplayer
 {
-    public List<string> Shown { get; } = [];
-    public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Shown.Add(messageType.ToString());
-    public void Display(string message) => Shown.Add(message);
+    public List<MessageType> Shown { get; } = [];
+    public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Shown.Add(messageType);
+    public void Display(string message) => throw new InvalidOperationException(message);
     public IDisposable DisplayWaitMessage() => new MemoryStream();
 }

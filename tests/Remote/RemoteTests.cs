@@ -39,8 +39,6 @@ public sealed class RemoteTests : IDisposable
 {
     private const string SmtpPassword = "stand-in mailbox password";
 
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "RemoteTests-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private readonly string? _previousConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
@@ -50,7 +48,7 @@ public sealed class RemoteTests : IDisposable
     private readonly SettingsFile _settingsFile;
     private readonly RemoteServerSettings _settings;
     private readonly UserCredentialsManagerRepository _credentials = new();
-    private readonly RecordingMessageDisplayer _messageDisplayer = new();
+    private readonly Powers.Messages _messageDisplayer = new();
 
     public RemoteTests()
     {
@@ -84,10 +82,10 @@ public sealed class RemoteTests : IDisposable
     {
         Assert.True(await CreateUserAsync("Ione", "ione@example.org", "secret"));
         Assert.Equal(new UserCredentials("Ione", "secret"), _credentials.GetCredentials());
-        Assert.Equal(MessageType.USER_CREATED, Assert.Single(_messageDisplayer.Messages));
+        Assert.Equal(MessageType.USER_CREATED, Assert.Single(_messageDisplayer.Shown));
 
         Assert.False(await CreateUserAsync("ione", "other@example.org", "other"));
-        Assert.Equal(MessageType.USERNAME_EMAIL_ALREADY_IN_USE, _messageDisplayer.Messages.Last());
+        Assert.Equal(MessageType.USERNAME_EMAIL_ALREADY_IN_USE, _messageDisplayer.Shown.Last());
         Assert.Equal(new UserCredentials("Ione", "secret"), _credentials.GetCredentials());
     }
 
@@ -145,7 +143,7 @@ public sealed class RemoteTests : IDisposable
 
         viewModel.HandleUsernameChanged(" ");
         Assert.False(viewModel.SaveSettings());
-        Assert.Equal(MessageType.PROVIDE_USERNAME_ERROR_PROMPT, Assert.Single(_messageDisplayer.Messages));
+        Assert.Equal(MessageType.PROVIDE_USERNAME_ERROR_PROMPT, Assert.Single(_messageDisplayer.Shown));
 
         viewModel.HandleUsernameChanged("Ursula");
         viewModel.HandlePasswordChanged("");
@@ -163,7 +161,7 @@ public sealed class RemoteTests : IDisposable
 
         await handler.HandleAsync(new InvalidOperationException("The warp is leaking."), "Unexpected error");
 
-        Assert.Equal(MessageType.ERROR_MESSAGE_SENT_SUCCESSFULLY, Assert.Single(_messageDisplayer.Messages));
+        Assert.Equal(MessageType.ERROR_MESSAGE_SENT_SUCCESSFULLY, Assert.Single(_messageDisplayer.Shown));
         string message = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(_folder, "mail"))));
         Assert.Contains("Subject: Unexpected error", message);
         Assert.Contains("The warp is leaking.", message);
@@ -178,15 +176,7 @@ public sealed class RemoteTests : IDisposable
         return viewModel.CreateUserAsync();
     }
 
-    private CharacterDatabaseConnectionManager OpenDatabase(string name)
-    {
-        string folder = Directory.CreateDirectory(Path.Combine(_folder, name)).FullName;
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = folder;
-        return new CharacterDatabaseConnectionManager();
-    }
+    private CharacterDatabaseConnectionManager OpenDatabase(string name) => BuiltDatabase.OpenIn(Path.Combine(_folder, name));
 
     private static CharacterContext NoCharacter() =>
         new(new NoCurrentCharacterState(null!, null!, null!, null!), new CharacterStateChangeEventManager());
@@ -198,16 +188,5 @@ public sealed class RemoteTests : IDisposable
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
         return port;
-    }
-
-    private sealed class RecordingMessageDisplayer : IMessageDisplayer
-    {
-        public List<MessageType> Messages { get; } = [];
-
-        public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Messages.Add(messageType);
-
-        public void Display(string message) => throw new InvalidOperationException(message);
-
-        public IDisposable DisplayWaitMessage() => throw new InvalidOperationException();
     }
 }

@@ -46,7 +46,6 @@ namespace WH40kCharacterManager.Tests.Skills;
 public sealed class SkillAndTalentTabsTests : IDisposable
 {
     private const int StartingXp = 5000;
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "SkillAndTalentTabsTests-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
@@ -57,12 +56,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
 
     public SkillAndTalentTabsTests()
     {
-        Directory.CreateDirectory(_folder);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = _folder;
-        _connection = new CharacterDatabaseConnectionManager();
+        _connection = BuiltDatabase.OpenIn(_folder);
         var provider = _connection.GetStaticCharacterRelatedDataProvider();
         var repository = _connection.GetCharacterRepository();
 
@@ -84,7 +78,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
             new NoEliteAdvances());
         _context = new CharacterContext(noCharacter, stateEvents);
         Assert.True(_context.TryToSetCharacterAsync(created.Id).GetAwaiter().GetResult());
-        _costs = new CostAndRequirementsContext(_context, new Displayer(), false);
+        _costs = new CostAndRequirementsContext(_context, new Powers.Messages(), false);
         _settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(_folder, "settings.txt")));
     }
 
@@ -101,7 +95,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     public void SkillRankBoughtGivenBackAndPlannedInTheSkillsTabChangesTheCharacterAndItsXp()
     {
         var skills = _connection.GetStaticCharacterRelatedDataProvider().SkillSource;
-        using var panel = Assert.IsType<SkillPanel>(new SkillPanelFactory(skills, _context, _costs, new Displayer(),
+        using var panel = Assert.IsType<SkillPanel>(new SkillPanelFactory(skills, _context, _costs, new Powers.Messages(),
             new PlanEventManager(), _settings).GetTabContent());
 
         var row = Rows<SkillTableRow>(panel).First();
@@ -136,7 +130,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     [Fact]
     public void TalentBoughtAndPlannedInTheTalentsTabChangesTheCharacterAndItsXp()
     {
-        using var panel = Assert.IsType<TalentPanel>(new TalentPanelFactory(_context, _costs, new Displayer(),
+        using var panel = Assert.IsType<TalentPanel>(new TalentPanelFactory(_context, _costs, new Powers.Messages(),
             new PlanEventManager(), _settings).GetTabContent());
 
         var row = Rows<TalentTableRow>(panel).First(r => Rows<CheckBox>(r).Single().Enabled);
@@ -181,12 +175,5 @@ public sealed class SkillAndTalentTabsTests : IDisposable
         public IEliteAdvanceChoiceResolver<Character> GetResolver(ICharacterManagementSet<ExtendedCharacterAptitude,
             ExtendedCharacterCharacteristic, ExtendedCharacterSkill, ExtendedCharacterTalent, ExtendedCharacterTrait,
             ExtendedCharacterPower, Character, IUpdateableCharacterTalentSource, IUpdateablePowerSource> set) => null!;
-    }
-
-    private sealed class Displayer : IMessageDisplayer
-    {
-        public void Display(MessageType messageType, params string[] templatePlaceholderValues) { }
-        public void Display(string message) { }
-        public IDisposable DisplayWaitMessage() => new MemoryStream();
     }
 }
