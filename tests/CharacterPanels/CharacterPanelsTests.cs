@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CharacterData.data.dto.mutation;
 using WH40kCharacterManager.gui.factory;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.CharacterPanels;
 
@@ -40,7 +41,4 @@ public sealed class CharacterPanelsTests : IDisposable
         Assert.Contains(character.Mutations, m => m.CorrespondsTo(chosen));
         Assert.DoesNotContain(mutations.Items.Cast<StandaloneMutation>(), m => m.Id == chosen.Id);
     }
-
-    private static IEnumerable<Control> Descendants(Control control)
-        => control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
 }

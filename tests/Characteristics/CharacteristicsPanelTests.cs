@@ -6,6 +6,7 @@ using WH40kCharacterManager.gui.characteristic.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.logic.plan;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.Characteristics;
 
@@ -65,8 +66,4 @@ public sealed class CharacteristicsPanelTests : IDisposable
 
     private static List<CheckBox> UpgradeBoxes(Control panel, string characteristic)
         => Descendants(Row(panel, characteristic)).OfType<CheckBox>().ToList();
-
-    private static IEnumerable<Control> Descendants(Control control)
-        => control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
-
 }

@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using CharacterData.data.dto.characteristic;
 using CharacterData.data.enums;
@@ -17,6 +16,7 @@ using WH40kCharacterManager.io.database;
 using WH40kCharacterManager.viewModel.pdf;
 using WH40kCharacterManager.viewModel.talents;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.Dialogs;
 
@@ -60,7 +60,7 @@ public sealed class DialogTests : IDisposable
         var answers = new Queue<DialogResult>([DialogResult.Cancel, DialogResult.OK]);
         var handler = new WindowsEliteAdvanceChoiceHandler(dialog =>
         {
-            var list = Controls<ComboBox>(dialog).Single();
+            var list = Descendants(dialog).OfType<ComboBox>().Single();
             Assert.Equal(["Psyker", "Inquisitor"], list.Items.Cast<string>());
             list.SelectedIndex = 1;
             return answers.Dequeue();
@@ -79,10 +79,10 @@ public sealed class DialogTests : IDisposable
         manager.SpecialityElements.Add(new TalentBaseData("Weapon Training", withRequirementToGetSpeciality: true));
         var handler = new WindowsTalentChoiceHandler(dialog =>
         {
-            var ok = Controls<Button>(dialog).Single(b => b.Text == "OK");
+            var ok = Descendants(dialog).OfType<Button>().Single(b => b.Text == "OK");
             Assert.False(ok.Enabled);
-            Controls<TextBox>(dialog).Single().Text = "Las";
-            Controls<ComboBox>(dialog).Single().SelectedIndex = 2;
+            Descendants(dialog).OfType<TextBox>().Single().Text = "Las";
+            Descendants(dialog).OfType<ComboBox>().Single().SelectedIndex = 2;
             Assert.True(ok.Enabled);
             return DialogResult.OK;
         });
@@ -97,7 +97,7 @@ public sealed class DialogTests : IDisposable
     {
         var handler = new WindowsSkillSpecialityChoiceHandler(dialog =>
         {
-            Controls<TextBox>(dialog).Single().Text = typed;
+            Descendants(dialog).OfType<TextBox>().Single().Text = typed;
             return answer;
         });
 
@@ -140,12 +140,12 @@ public sealed class DialogTests : IDisposable
     public void CreationHelperListsTheStepsGivingTheCheckedAptitudes()
     {
         using var dialog = new CreationHelpersDialog(Provider.AptitudeSource);
-        var aptitudes = Controls<CheckedListBox>(dialog).Single();
+        var aptitudes = Descendants(dialog).OfType<CheckedListBox>().Single();
         aptitudes.SetItemChecked(aptitudes.Items.IndexOf("Offence"), true);
         aptitudes.SetItemChecked(aptitudes.Items.IndexOf("Tech"), true);
-        Click(Controls<Button>(dialog).Single());
+        Click(Descendants(dialog).OfType<Button>().Single());
 
-        var matches = Controls<ListBox>(dialog).Single(l => l is not CheckedListBox).Items.Cast<string>().ToList();
+        var matches = Descendants(dialog).OfType<ListBox>().Single(l => l is not CheckedListBox).Items.Cast<string>().ToList();
         Assert.Contains("DH2 Homeworld: Agri-World, Background: Adeptus Mechanicus, Role: Warrior", matches);
         Assert.DoesNotContain("DH2 Homeworld: Agri-World, Background: Adeptus Mechanicus, Role: Sage", matches);
     }
@@ -159,12 +159,6 @@ public sealed class DialogTests : IDisposable
         using var panel = new TalentOverviewPanelFactory(5).GetPanel(await viewModel.GetTalentsAsync(set), viewModel.AptitudeNames);
 
         Assert.Equal(["Name", "Accelerated Repairs", "Adamantium Faith", "Air of Authority", "Ambassador Imperialis", "Ambidextrous"],
-            Controls<TalentOverviewRow>(panel).Select(r => r.ToString()));
+            Descendants(panel).OfType<TalentOverviewRow>().Select(r => r.ToString()));
     }
-
-    // what a click on a button does; PerformClick needs the button on screen
-    private static void Click(Button button) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(button, [EventArgs.Empty]);
-
-    private static IEnumerable<T> Controls<T>(Control parent) =>
-        parent.Controls.Cast<Control>().SelectMany(c => (c is T found ? [found] : Array.Empty<T>()).Concat(Controls<T>(c)));
 }

@@ -36,5 +36,4 @@ public sealed class EliteAdvancePanelTests : IDisposable
         Assert.Equal("Bought", Buy("Inquisitor").Text);
         Assert.False(Buy("Inquisitor").Enabled);
     }
-
 }

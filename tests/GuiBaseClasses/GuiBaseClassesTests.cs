@@ -7,6 +7,7 @@ using GuiBaseClasses.model.filtering;
 using GuiBaseClasses.viewModel;
 using GuiBaseClasses.viewModel.filtering.groups;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests;
 
@@ -78,10 +79,7 @@ public sealed class GuiBaseClassesTests
         => new(new StaticDataToFilterSource<int>(Numbers), filters, events, Sorters, 0);
 
     private static CheckBox Box(Control root, string text)
-        => AllControls(root).OfType<CheckBox>().Single(c => c.Text == text);
-
-    private static IEnumerable<Control> AllControls(Control root)
-        => root.Controls.Cast<Control>().SelectMany(c => AllControls(c).Prepend(c));
+        => Descendants(root).OfType<CheckBox>().Single(c => c.Text == text);
 
     private static int[] PageRows(Control panel) => panel.Controls.Find("_contentPanel", true).Single().Controls
         .Cast<Control>().Select(c => int.Parse(c.Name)).ToArray();

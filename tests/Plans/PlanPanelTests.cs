@@ -6,6 +6,7 @@ using WH40kCharacterManager.gui.power;
 using WH40kCharacterManager.gui.power.factory;
 using WH40kCharacterManager.Tests.Powers;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.Plans;
 
@@ -23,13 +24,13 @@ public sealed class PlanPanelTests
             .GetTabContent();
         var inferno = PowerPanelTests.Rows<PowerTableRow>(powers).Single(r => r.ToString() == "Inferno");
 
-        LoadedCharacterSetup.Click(LoadedCharacterSetup.Find<Button>(inferno, "_planButton"));
+        Click(Find<Button>(inferno, "_planButton"));
 
         var planRow = Assert.Single(PowerPanelTests.Rows<PlanTableRow>(plans));
         Assert.Equal("Inferno", planRow.ToString());
-        Assert.False(LoadedCharacterSetup.Find<Button>(inferno, "_planButton").Enabled);
+        Assert.False(Find<Button>(inferno, "_planButton").Enabled);
 
-        LoadedCharacterSetup.Click(LoadedCharacterSetup.Find<Button>(planRow, button));
+        Click(Find<Button>(planRow, button));
 
         Assert.Empty(PowerPanelTests.Rows<PlanTableRow>(plans));
         Assert.Empty(setup.Costs.PlanManager.Plans);

@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using CharacterData.data.dto;
 using CharacterData.data.enums;
@@ -21,6 +20,7 @@ using WH40kCharacterManager.logic.elite.choiceResult;
 using WH40kCharacterManager.logic.plan;
 using WH40kCharacterManager.message;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.Powers;
 
@@ -35,7 +35,7 @@ public sealed class PowerPanelTests
             .GetTabContent();
 
         Assert.Equal(["Inferno", "Precognition", "Winding Fate"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
-        LoadedCharacterSetup.Find<CheckBox>(Rows<PowerTableRow>(panel).Single(r => r.ToString() == "Precognition"), "_boughtCheckbox")
+        Find<CheckBox>(Rows<PowerTableRow>(panel).Single(r => r.ToString() == "Precognition"), "_boughtCheckbox")
             .Checked = true;
 
         Assert.Equal(1, setup.Context.CurrentCharacter.GetPsychicPowerByName("Precognition")!.HowMany);
@@ -44,9 +44,6 @@ public sealed class PowerPanelTests
         Descendants(panel).OfType<CheckBox>().Single(box => box.Text == "Not bought").Checked = false;
         Assert.Equal(["Precognition"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
     }
-
-    private static IEnumerable<Control> Descendants(Control parent)
-        => parent.Controls.Cast<Control>().SelectMany(child => Descendants(child).Prepend(child));
 
     internal static IEnumerable<T> Rows<T>(Control panel) where T : Control
         => panel.Controls.Find("_contentPanel", true).Single().Controls.OfType<T>();
@@ -89,12 +86,6 @@ internal sealed class LoadedCharacterSetup : IDisposable
         setup.Settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(setup._folder, "settings.txt")));
         return setup;
     }
-
-    public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
-
-    /// <summary>What a click does: the control's OnClick (PerformClick needs a shown form).</summary>
-    public static void Click(Control control)
-        => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, [EventArgs.Empty]);
 
     public void Dispose()
     {
