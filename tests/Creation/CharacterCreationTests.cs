@@ -58,7 +58,7 @@ public sealed class CharacterCreationTests : IDisposable
         var provider = _connection.GetStaticCharacterRelatedDataProvider();
         var repository = _connection.GetCharacterRepository();
         var existingNames = (await repository.GetAllCharactersAsync()).Select(c => c.Name).ToList();
-        var aptitudeChoices = new FirstAptitudeChoiceHandler();
+        var aptitudeChoices = new LoadedCharacter.FirstOptionChoices();
         var context = new CreationContext(new DH2DefaultCreationBuilder(), provider, repository,
             new NoEliteAdvanceResolverFactory(), aptitudeChoices, repository);
 
@@ -103,7 +103,7 @@ public sealed class CharacterCreationTests : IDisposable
         Assert.Equal(["Crusader:Role", "Hive World:DH2 Homeworld", "Imperial Navy:Background"],
             character.CreationSteps.Select(s => s.Name + ":" + s.Type).OrderBy(s => s));
         var aptitudesGiven = chosen.SelectMany(c => c.output.Aptitudes).Select(a => a.Type).ToList();
-        Assert.Equal(1, aptitudeChoices.Asked); // Offence comes from both Imperial Navy and Crusader
+        Assert.Equal(1, aptitudeChoices.Asked.Count); // Offence comes from both Imperial Navy and Crusader
         Assert.Equal(aptitudesGiven.Distinct().Count() + 1, character.Aptitudes.Count);
         Assert.Equal(created.Skills.Count, character.Skills.Count);
         Assert.True(character.Skills.Count > 0);
@@ -177,17 +177,6 @@ public sealed class CharacterCreationTests : IDisposable
             Picked(step.AptitudeManager), Picked(step.TalentManager), Picked(step.SkillManager), Picked(step.TraitManager),
             Picked(step.CharacteristicModifierManager), [], [], [], [], [], 0, 0, 0, step.FateModifier ?? 0,
             step.WoundsModifier ?? 0, null));
-    }
-
-    private sealed class FirstAptitudeChoiceHandler : IAptitudeChoiceHandler
-    {
-        public int Asked { get; private set; }
-
-        public AptitudeBaseData GetAptitudeChosenByUser(IReadOnlyList<AptitudeBaseData> aptitudesToChooseFrom)
-        {
-            Asked++;
-            return aptitudesToChooseFrom[0];
-        }
     }
 
     /// <summary>A Dark Heresy 2 character that is no Mystic gets no elite advance, so nothing is to be resolved.</summary>
