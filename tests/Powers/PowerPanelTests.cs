@@ -108,6 +108,7 @@ internal sealed class LoadedCharacterSetup : IDisposable
     }
 }
 
+/// <summary>The messages the program shows, by type, in order (the tests expect no free text).</summary>
 internal sealed class Messages : IMessageDisplayer
 {
     public List<MessageType> Shown { get; } = [];
