@@ -36,20 +36,13 @@ namespace WH40kCharacterManager.Tests.Creation;
 [Collection(nameof(GameDatabaseTests))]
 public sealed class CharacterCreationTests : IDisposable
 {
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
-
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "CharacterCreationTests-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private readonly CharacterDatabaseConnectionManager _connection;
 
     public CharacterCreationTests()
     {
-        Directory.CreateDirectory(_folder);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-                new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = _folder;
-        _connection = new CharacterDatabaseConnectionManager();
+        _connection = BuiltDatabase.OpenIn(_folder);
     }
 
     public void Dispose()
@@ -65,7 +58,7 @@ public sealed class CharacterCreationTests : IDisposable
         var provider = _connection.GetStaticCharacterRelatedDataProvider();
         var repository = _connection.GetCharacterRepository();
         var existingNames = (await repository.GetAllCharactersAsync()).Select(c => c.Name).ToList();
-        var aptitudeChoices = new FirstAptitudeChoiceHandler();
+        var aptitudeChoices = new LoadedCharacter.FirstOptionChoices();
         var context = new CreationContext(new DH2DefaultCreationBuilder(), provider, repository,
             new NoEliteAdvanceResolverFactory(), aptitudeChoices, repository);
 
@@ -110,7 +103,7 @@ public sealed class CharacterCreationTests : IDisposable
         Assert.Equal(["Crusader:Role", "Hive World:DH2 Homeworld", "Imperial Navy:Background"],
             character.CreationSteps.Select(s => s.Name + ":" + s.Type).OrderBy(s => s));
         var aptitudesGiven = chosen.SelectMany(c => c.output.Aptitudes).Select(a => a.Type).ToList();
-        Assert.Equal(1, aptitudeChoices.Asked); // Offence comes from both Imperial Navy and Crusader
+        Assert.Equal(1, aptitudeChoices.Asked.Count); // Offence comes from both Imperial Navy and Crusader
         Assert.Equal(aptitudesGiven.Distinct().Count() + 1, character.Aptitudes.Count);
         Assert.Equal(created.Skills.Count, character.Skills.Count);
         Assert.True(character.Skills.Count > 0);
@@ -184,17 +177,6 @@ public sealed class CharacterCreationTests : IDisposable
             Picked(step.AptitudeManager), Picked(step.TalentManager), Picked(step.SkillManager), Picked(step.TraitManager),
             Picked(step.CharacteristicModifierManager), [], [], [], [], [], 0, 0, 0, step.FateModifier ?? 0,
             step.WoundsModifier ?? 0, null));
-    }
-
-    private sealed class FirstAptitudeChoiceHandler : IAptitudeChoiceHandler
-    {
-        public int Asked { get; private set; }
-
-        public AptitudeBaseData GetAptitudeChosenByUser(IReadOnlyList<AptitudeBaseData> aptitudesToChooseFrom)
-        {
-            Asked++;
-            return aptitudesToChooseFrom[0];
-        }
     }
 
     /// <summary>A Dark Heresy 2 character that is no Mystic gets no elite advance, so nothing is to be resolved.</summary>

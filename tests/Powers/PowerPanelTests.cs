@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using CharacterData.data.dto;
 using CharacterData.data.enums;
@@ -7,13 +6,9 @@ using CharacterManagementData.data.dto.character;
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.creation;
 using WH40kCharacterManager.data.dto.character;
-using WH40kCharacterManager.gui.characteristic;
-using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.gui.power;
 using WH40kCharacterManager.gui.power.factory;
-using WH40kCharacterManager.gui.skill;
-using WH40kCharacterManager.gui.talent;
 using WH40kCharacterManager.io.database;
 using WH40kCharacterManager.io.settings;
 using WH40kCharacterManager.logic.character;
@@ -23,9 +18,9 @@ using WH40kCharacterManager.logic.character.state;
 using WH40kCharacterManager.logic.character.state.save;
 using WH40kCharacterManager.logic.elite.choiceResult;
 using WH40kCharacterManager.logic.plan;
-using WH40kCharacterManager.logic.skill;
 using WH40kCharacterManager.message;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.Powers;
 
@@ -40,7 +35,7 @@ public sealed class PowerPanelTests
             .GetTabContent();
 
         Assert.Equal(["Inferno", "Precognition", "Winding Fate"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
-        LoadedCharacterSetup.Find<CheckBox>(Rows<PowerTableRow>(panel).Single(r => r.ToString() == "Precognition"), "_boughtCheckbox")
+        Find<CheckBox>(Rows<PowerTableRow>(panel).Single(r => r.ToString() == "Precognition"), "_boughtCheckbox")
             .Checked = true;
 
         Assert.Equal(1, setup.Context.CurrentCharacter.GetPsychicPowerByName("Precognition")!.HowMany);
@@ -49,9 +44,6 @@ public sealed class PowerPanelTests
         Descendants(panel).OfType<CheckBox>().Single(box => box.Text == "Not bought").Checked = false;
         Assert.Equal(["Precognition"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
     }
-
-    private static IEnumerable<Control> Descendants(Control parent)
-        => parent.Controls.Cast<Control>().SelectMany(child => Descendants(child).Prepend(child));
 
     internal static IEnumerable<T> Rows<T>(Control panel) where T : Control
         => panel.Controls.Find("_contentPanel", true).Single().Controls.OfType<T>();
@@ -63,13 +55,12 @@ internal sealed class LoadedCharacterSetup : IDisposable
 {
     public const int InitialXp = 1000;
 
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "LoadedCharacter-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private CharacterDatabaseConnectionManager? _connection;
 
     public CharacterContext Context { get; private set; } = null!;
-    public Costs Costs { get; private set; } = null!;
+    public CostAndRequirementsContext Costs { get; private set; } = null!;
     public Messages Messages { get; } = new();
     public PlanEventManager PlanEvents { get; } = new();
     public CoreSettingsFileRepository Settings { get; private set; } = null!;
@@ -77,12 +68,7 @@ internal sealed class LoadedCharacterSetup : IDisposable
     public static async Task<LoadedCharacterSetup> CreateAsync()
     {
         var setup = new LoadedCharacterSetup();
-        Directory.CreateDirectory(setup._folder);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-                new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(setup._folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = setup._folder;
-        setup._connection = new CharacterDatabaseConnectionManager();
+        setup._connection = BuiltDatabase.OpenIn(setup._folder);
         var repository = setup._connection.GetCharacterRepository();
 
         var created = new CreatedCharacter
@@ -96,16 +82,10 @@ internal sealed class LoadedCharacterSetup : IDisposable
             setup._connection.GetStaticCharacterRelatedDataProvider());
 
         setup.Context = new CharacterContext(new LoadedCharacterState(managementSet!), new CharacterStateChangeEventManager());
-        setup.Costs = new Costs(setup.Context.CharacterChangeEventManager);
+        setup.Costs = new CostAndRequirementsContext(setup.Context, setup.Messages, false);
         setup.Settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(setup._folder, "settings.txt")));
         return setup;
     }
-
-    public static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
-
-    /// <summary>What a click does: the control's OnClick (PerformClick needs a shown form).</summary>
-    public static void Click(Control control)
-        => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(control, [EventArgs.Empty]);
 
     public void Dispose()
     {
@@ -128,25 +108,11 @@ internal sealed class LoadedCharacterSetup : IDisposable
     }
 }
 
-internal sealed class Costs(ICharacterChangeHandler characterChangeHandler) : ICostAndRequirementsContext
-{
-    public IPlanManager PlanManager { get; } = new PlanManager();
-    public ICharacterChangeHandler CharacterChangeHandler => characterChangeHandler;
-    public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => _powers ??= new(characterChangeHandler, PlanManager);
-    public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => throw new NotSupportedException();
-    public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => throw new NotSupportedException();
-    public IFateControlFactory FateControlFactory => throw new NotSupportedException();
-    public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
-    public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
-        IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
-
-    private StandardPowerSetCostAndRequirementsManager? _powers;
-}
-
+/// <summary>The messages the program shows, by type, in order (the tests expect no free text).</summary>
 internal sealed class Messages : IMessageDisplayer
 {
-    public List<string> Shown { get; } = [];
-    public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Shown.Add(messageType.ToString());
-    public void Display(string message) => Shown.Add(message);
+    public List<MessageType> Shown { get; } = [];
+    public void Display(MessageType messageType, params string[] templatePlaceholderValues) => Shown.Add(messageType);
+    public void Display(string message) => throw new InvalidOperationException(message);
     public IDisposable DisplayWaitMessage() => new MemoryStream();
 }

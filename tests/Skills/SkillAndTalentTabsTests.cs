@@ -40,29 +40,23 @@ namespace WH40kCharacterManager.Tests.Skills;
 /// The skills and talents tabs as the program makes them (SkillPanelFactory/TalentPanelFactory.GetTabContent) for a
 /// character read from a copy of the built CharacterData.db through the character context; rows are bought, planned
 /// (the plan then performed) and given specialities as a
-/// click would. The costs-and-requirements context is the integrator's: <see cref="StandardCosts"/> joins the standard skill and talent halves.
+/// click would. The costs-and-requirements context is the program's, in standard mode.
 /// </summary>
 [Collection(nameof(GameDatabaseTests))]
 public sealed class SkillAndTalentTabsTests : IDisposable
 {
     private const int StartingXp = 5000;
-    private static readonly string BaseFolder = AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
 
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "SkillAndTalentTabsTests-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
     private readonly CharacterDatabaseConnectionManager _connection;
     private readonly CharacterContext _context;
-    private readonly StandardCosts _costs;
+    private readonly CostAndRequirementsContext _costs;
     private readonly CoreSettingsFileRepository _settings;
 
     public SkillAndTalentTabsTests()
     {
-        Directory.CreateDirectory(_folder);
-        File.Copy(Path.Combine(BaseFolder, "..", "..", "..", "..", "007_WH40kCharacterManager", "bin",
-            new DirectoryInfo(BaseFolder).Parent!.Name, "net48", LocalCharacterDbContext.DatabaseName),
-            Path.Combine(_folder, LocalCharacterDbContext.DatabaseName));
-        Environment.CurrentDirectory = _folder;
-        _connection = new CharacterDatabaseConnectionManager();
+        _connection = BuiltDatabase.OpenIn(_folder);
         var provider = _connection.GetStaticCharacterRelatedDataProvider();
         var repository = _connection.GetCharacterRepository();
 
@@ -84,7 +78,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
             new NoEliteAdvances());
         _context = new CharacterContext(noCharacter, stateEvents);
         Assert.True(_context.TryToSetCharacterAsync(created.Id).GetAwaiter().GetResult());
-        _costs = new StandardCosts(_context.CharacterChangeEventManager);
+        _costs = new CostAndRequirementsContext(_context, new Powers.Messages(), false);
         _settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(_folder, "settings.txt")));
     }
 
@@ -101,7 +95,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     public void SkillRankBoughtGivenBackAndPlannedInTheSkillsTabChangesTheCharacterAndItsXp()
     {
         var skills = _connection.GetStaticCharacterRelatedDataProvider().SkillSource;
-        using var panel = Assert.IsType<SkillPanel>(new SkillPanelFactory(skills, _context, _costs, new Displayer(),
+        using var panel = Assert.IsType<SkillPanel>(new SkillPanelFactory(skills, _context, _costs, new Powers.Messages(),
             new PlanEventManager(), _settings).GetTabContent());
 
         var row = Rows<SkillTableRow>(panel).First();
@@ -136,7 +130,7 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     [Fact]
     public void TalentBoughtAndPlannedInTheTalentsTabChangesTheCharacterAndItsXp()
     {
-        using var panel = Assert.IsType<TalentPanel>(new TalentPanelFactory(_context, _costs, new Displayer(),
+        using var panel = Assert.IsType<TalentPanel>(new TalentPanelFactory(_context, _costs, new Powers.Messages(),
             new PlanEventManager(), _settings).GetTabContent());
 
         var row = Rows<TalentTableRow>(panel).First(r => Rows<CheckBox>(r).Single().Enabled);
@@ -176,31 +170,10 @@ public sealed class SkillAndTalentTabsTests : IDisposable
     private static IEnumerable<T> Rows<T>(Control parent) where T : Control
         => parent.Controls.Cast<Control>().SelectMany(c => c is T found ? new[] { found } : Rows<T>(c));
 
-    private sealed class StandardCosts(ICharacterChangeHandler changeHandler) : ICostAndRequirementsContext
-    {
-        public IPlanManager PlanManager { get; } = new PlanManager();
-        public ICharacterChangeHandler CharacterChangeHandler => changeHandler;
-        public ITalentSetCostAndRequirementsManager TalentSetCostAndRequirementsManager => new StandardTalentSetCostAndRequirementsManager(changeHandler, PlanManager);
-        public ISkillSetCostAndRequirementsManager SkillSetCostAndRequirementsManager => new StandardSkillSetCostAndRequirementsManager(changeHandler, PlanManager);
-        public IPowerSetCostAndRequirementsManager PowerSetCostAndRequirementsManager => throw new NotSupportedException();
-        public IFateControlFactory FateControlFactory => throw new NotSupportedException();
-        public ICharacterSavePreparationHandler CharacterSavePreparationHandler => throw new NotSupportedException();
-
-        public ICharacteristicRowCostAndRequirementsManager GetCharacteristicRowCostAndRequirementsManager(
-            IRequirementsDataSource requirementsDataSource, int maximumUpgrades) => throw new NotSupportedException();
-    }
-
     private sealed class NoEliteAdvances : IEliteAdvanceChoiceResolverFactory
     {
         public IEliteAdvanceChoiceResolver<Character> GetResolver(ICharacterManagementSet<ExtendedCharacterAptitude,
             ExtendedCharacterCharacteristic, ExtendedCharacterSkill, ExtendedCharacterTalent, ExtendedCharacterTrait,
             ExtendedCharacterPower, Character, IUpdateableCharacterTalentSource, IUpdateablePowerSource> set) => null!;
-    }
-
-    private sealed class Displayer : IMessageDisplayer
-    {
-        public void Display(MessageType messageType, params string[] templatePlaceholderValues) { }
-        public void Display(string message) { }
-        public IDisposable DisplayWaitMessage() => new MemoryStream();
     }
 }
