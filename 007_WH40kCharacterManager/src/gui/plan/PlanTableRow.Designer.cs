@@ -32,7 +32,9 @@ partial class PlanTableRow {
         _mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
         _mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
         _mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 100F));
-        _mainPanel.Controls.Add(_descriptionLabel,  0, 0);
+        // Mono adds the requirements icon to the label's parent: in a panel of its own it is drawn beside the label
+        _mainPanel.Controls.Add(new System.Windows.Forms.FlowLayoutPanel { Anchor = System.Windows.Forms.AnchorStyles.Left, AutoSize = true,
+            Margin = System.Windows.Forms.Padding.Empty, Controls = { _descriptionLabel } }, 0, 0);
         _mainPanel.Controls.Add(_prioritySpinbox,   1, 0);
         _mainPanel.Controls.Add(_xpLabel,           2, 0);
         _mainPanel.Controls.Add(_performButton,     3, 0);

@@ -25,7 +25,9 @@ partial class PowerTableRow
         _mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
         _mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
         _mainPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
-        _mainPanel.Controls.Add(_nameLabel, 0, 0);
+        // Mono adds the requirements icon to the label's parent: in a panel of its own it is drawn beside the label
+        _mainPanel.Controls.Add(new System.Windows.Forms.FlowLayoutPanel { Anchor = System.Windows.Forms.AnchorStyles.Left, AutoSize = true,
+            Margin = System.Windows.Forms.Padding.Empty, Controls = { _nameLabel } }, 0, 0);
         _mainPanel.Controls.Add(_disciplineLabel, 1, 0);
         _mainPanel.Controls.Add(_descriptionLabel, 2, 0);
         _mainPanel.Controls.Add(_xpLabel, 3, 0);

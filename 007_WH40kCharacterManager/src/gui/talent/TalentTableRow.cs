@@ -160,7 +160,9 @@ public class TalentTableRow : UserControl
         _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
         _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 60F));
         _mainPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100F));
-        _mainPanel.Controls.Add(_nameLabel, 0, 0);
+        // Mono adds the requirements icon to the label's parent: in a panel of its own it is drawn beside the label
+        _mainPanel.Controls.Add(new FlowLayoutPanel { Anchor = AnchorStyles.Left, AutoSize = true, Margin = Padding.Empty,
+            Controls = { _nameLabel } }, 0, 0);
         _mainPanel.Controls.Add(_aptitudesLabel, 1, 0);
         _mainPanel.Controls.Add(_costLabel, 2, 0);
         _mainPanel.Controls.Add(_planButton, 4, 0);
