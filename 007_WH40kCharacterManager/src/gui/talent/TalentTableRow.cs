@@ -13,7 +13,7 @@ public class TalentTableRow : UserControl
     private readonly Control _buyControl;
     private readonly ITalentEventPublisher _talentEventPublisher;
     private readonly IRequirementsProvider _requirementsProvider;
-    private readonly ToolTip _descriptionToolTip = new() { AutoPopDelay = 30000 };
+    private readonly ToolTip _descriptionToolTip = GuiBaseClasses.ToolTipUtils.GetDescriptionToolTip();
     private bool _canBeBought = true;
     private bool _canBeUnbought = true;
 
