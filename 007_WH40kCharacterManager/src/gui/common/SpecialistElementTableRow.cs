@@ -21,7 +21,7 @@ public abstract class SpecialistElementTableRow : UserControl
         var columns = new List<(Control Control, float Width)>
         {
             (new Label { Text = name, Anchor = AnchorStyles.Left, AutoSize = true, Font = RowFont(FontStyle.Italic) }, 250F),
-            (new Label { Text = aptitudes, Anchor = AnchorStyles.Left, AutoSize = true, Font = RowFont(FontStyle.Regular) }, 220F)
+            (new Label { Text = aptitudes, Anchor = AnchorStyles.Left, AutoSize = true, Font = RowFont(FontStyle.Regular) }, xpCost.HasValue ? 170F : 220F) // 680 px in all
         };
         if (xpCost.HasValue)
             columns.Add((new Label { Text = xpCost.Value.ToString(), Anchor = AnchorStyles.None, AutoSize = true, Font = RowFont(FontStyle.Regular) }, 50F));
