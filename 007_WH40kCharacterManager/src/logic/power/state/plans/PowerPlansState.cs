@@ -30,6 +30,12 @@ public abstract class PowerPlansState(ExtendedCharacterPower power, PowerPlansSt
 
     public IPowerPlansState CreateAndRegisterNewPlan(int priority)
     {
+        if (!PlanManager.ShowPlansTab) // master mode keeps no plans
+        {
+            MessageDisplayer.Display(MessageType.PLANS_UNAVAILABLE_MASTER_MODE_WARNING);
+            return this;
+        }
+
         PowerPlan? lastPlan = Power.Plans.LastOrDefault();
         int updateNumber = lastPlan is null ? Power.HowMany + 1 : lastPlan.UpdateNumber + 1;
 

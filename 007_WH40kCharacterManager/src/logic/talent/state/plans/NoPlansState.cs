@@ -27,7 +27,7 @@ public sealed class NoPlansState : ITalentPlansState
         => throw new InvalidOperationException($"{_talent.Details.Name} talent has no plans to remove");
 
     public ITalentPlansState CreateAndRegisterNewPlan(int priority)
-        => SomePlansState.AddNewPlan(_talent, _stateContext, priority);
+        => SomePlansState.AddNewPlan(this, _talent, _stateContext, priority);
 
     public void RegisterPlan(TalentPlan planToRegister) => _stateContext.PlanManager.AddPlan(planToRegister);
 }

@@ -1,5 +1,6 @@
 using WH40kCharacterManager.data.dto.talent;
 using WH40kCharacterManager.data.plans;
+using WH40kCharacterManager.message;
 
 namespace WH40kCharacterManager.logic.talent.state.plans;
 
@@ -54,15 +55,21 @@ public abstract class SomePlansState : ITalentPlansState
         return Plans.Count == 0 ? new NoPlansState(Talent, StateContext) : new DefaultStateWithPlans(Talent, StateContext);
     }
 
-    public ITalentPlansState CreateAndRegisterNewPlan(int priority) => AddNewPlan(Talent, StateContext, priority);
+    public ITalentPlansState CreateAndRegisterNewPlan(int priority) => AddNewPlan(this, Talent, StateContext, priority);
 
     public void RegisterPlan(TalentPlan planToRegister) => StateContext.PlanManager.AddPlan(planToRegister);
 
     protected abstract void ShowUpgradeAdditionalMessageIfNecessary();
 
-    internal static ITalentPlansState AddNewPlan(ITalentWithXpCost<ExtendedCharacterTalent> talent,
+    internal static ITalentPlansState AddNewPlan(ITalentPlansState current, ITalentWithXpCost<ExtendedCharacterTalent> talent,
         TalentPlansStateContext stateContext, int priority)
     {
+        if (!stateContext.PlanManager.ShowPlansTab) // master mode keeps no plans
+        {
+            stateContext.MessageDisplayer.Display(MessageType.PLANS_UNAVAILABLE_MASTER_MODE_WARNING);
+            return current;
+        }
+
         TalentPlan? lastPlan = talent.Details.Plans.LastOrDefault();
         int updateNumber = lastPlan is null ? talent.Details.HowMany + 1 : lastPlan.UpdateNumber + 1;
 
