@@ -53,13 +53,13 @@ namespace CharacterManagementData.logic.elite
 
             if (ShouldRequirementBeRemembered(requirementsDataSource))
             {
-                var fellowshipCharacteristic = requirementsDataSource.CharacteristicAdapter
-                    .GetCharacterCharacteristicByType(CharacteristicType.Fellowship);
+                var willpowerCharacteristic = requirementsDataSource.CharacteristicAdapter
+                    .GetCharacterCharacteristicByType(CharacteristicType.Willpower);
                 
-                int chosenValue = Math.Max(40, fellowshipCharacteristic.MinimumValue);
+                int chosenValue = Math.Max(40, willpowerCharacteristic.MinimumValue);
                 
                 resultsSet.ForcedCharacteristicMinimumValues.Add(
-                    new CharacteristicModifierData(CharacteristicType.Fellowship, chosenValue));
+                    new CharacteristicModifierData(CharacteristicType.Willpower, chosenValue));
             }
 
             return resultsSet;
@@ -81,7 +81,7 @@ namespace CharacterManagementData.logic.elite
         {
             EliteAdvanceRequirementsChecker checker = new(requirementsDataSource);
 
-            checker.CharacteristicRequirements[CharacteristicType.Fellowship] = 40;
+            checker.CharacteristicRequirements[CharacteristicType.Willpower] = 40;
 
             return checker.Check() && requirementsDataSource.Character.GetAdvanceByType(EliteAdvanceType.Untouchable) == null;
         }
