@@ -114,7 +114,7 @@ public static class Program
                 characterStateEvents),
             new MainTabPanelViewModel(characterContext,
                 new MainPanelFactoriesManager(characterContext, characterRepository, staticDataProvider, coreSettingsRepository,
-                    messageDisplayer, componentsUpdateEvents),
+                    messageDisplayer, componentsUpdateEvents, componentsUpdateEvents),
                 coreSettingsRepository, messageDisplayer, componentsUpdateEvents, characterStateEvents),
             new CharacterCreationDialogFactory(staticDataProvider, characterRepository, characterRepository, characterRepository,
                 new EliteAdvanceCreationChoiceResolverFactory(staticDataProvider, choiceHandlers), choiceHandlers.AptitudeChoiceHandler,

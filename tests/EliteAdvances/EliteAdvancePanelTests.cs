@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CharacterData.data.enums;
 using WH40kCharacterManager.gui.elite.factory;
 using WH40kCharacterManager.gui.main.cost;
+using WH40kCharacterManager.infrastructure.events;
 using Xunit;
 
 namespace WH40kCharacterManager.Tests.EliteAdvances;
@@ -18,7 +19,8 @@ public sealed class EliteAdvancePanelTests : IDisposable
     public void BuyingTheInquisitorSpendsItsXpAndGivesWhatItGrantsAskingTheSpeciality()
     {
         var character = _loaded.Context.CurrentCharacter;
-        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostAndRequirementsContext(_loaded.Context, null!, false)).GetTabContent();
+        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostAndRequirementsContext(_loaded.Context, null!, false),
+            new CharacterDependentComponentsUpdateEventManager()).GetTabContent();
         var rows = panel.Controls[0].Controls.Cast<Control>().ToList();
         Button Buy(string advance) => rows.Single(r => r.Controls[0].Text == advance).Controls.OfType<Button>().Single();
 

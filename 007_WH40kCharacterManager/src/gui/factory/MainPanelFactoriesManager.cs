@@ -23,6 +23,7 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
     private readonly IStaticCharacterRelatedDataProvider _staticCharacterRelatedDataProvider;
     private readonly ICoreSettingsRepository _coreSettingsRepository;
     private readonly IMessageDisplayer _messageDisplayer;
+    private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
     private ICostAndRequirementsContext _costAndRequirementsContext = null!;
     private PlanEventManager _planEventManager = null!;
 
@@ -32,13 +33,15 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
                                      IStaticCharacterRelatedDataProvider staticCharacterRelatedDataProvider,
                                      ICoreSettingsRepository coreSettingsRepository,
                                      IMessageDisplayer messageDisplayer,
-                                     ICharacterDependentComponentsUpdateEventPublisher characterDependentComponentsUpdateEventPublisher)
+                                     ICharacterDependentComponentsUpdateEventPublisher characterDependentComponentsUpdateEventPublisher,
+                                     ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
     {
         _characterContext = characterContext;
         _characterHistoryRepository = characterHistoryRepository;
         _staticCharacterRelatedDataProvider = staticCharacterRelatedDataProvider;
         _coreSettingsRepository = coreSettingsRepository;
         _messageDisplayer = messageDisplayer;
+        _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
         characterDependentComponentsUpdateEventPublisher.CharacterDependentComponentsSetupRequested += CreateContext;
         characterDependentComponentsUpdateEventPublisher.CharacterDependentComponentsRecreationRequested += CreateContext;
     }
@@ -50,7 +53,7 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
         CharacterSection.XP_INDEPENDENT => new TabContentSetupConfig("Corruption and insanity",
             new XpIndependentPanelFactory(_characterContext, _staticCharacterRelatedDataProvider.TraitSource)),
         CharacterSection.ELITE_ADVANCES => new TabContentSetupConfig("Elite advances",
-            new EliteAdvancePanelFactory(_characterContext, _costAndRequirementsContext)),
+            new EliteAdvancePanelFactory(_characterContext, _costAndRequirementsContext, _characterDependentComponentsUpdateEventNotifier)),
         CharacterSection.CHARACTERISTICS => new TabContentSetupConfig("Characteristics",
             new CharacteristicsPanelFactory(_characterContext, new CharacteristicRowsAbstractFactory(_costAndRequirementsContext, _planEventManager))),
         CharacterSection.SKILLS => new TabContentSetupConfig("Skills",

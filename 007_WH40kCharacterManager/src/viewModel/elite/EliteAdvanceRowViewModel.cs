@@ -1,6 +1,7 @@
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.elite;
 using WH40kCharacterManager.data.dto.character;
+using WH40kCharacterManager.infrastructure.events;
 using WH40kCharacterManager.logic.character.change;
 using WH40kCharacterManager.logic.elite;
 using WH40kCharacterManager.logic.elite.choiceResult;
@@ -20,12 +21,14 @@ public sealed class EliteAdvanceRowViewModel
     private readonly IEliteAdvanceStateFactory _stateFactory;
     private readonly IEliteAdvanceChoiceResolver<Character> _choiceResolver;
     private readonly ICharacterChangeHandler _characterChangeHandler;
+    private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
 
     public event HandleComponentsMayNeedRefresh? RowNeedsRefresh;
 
     public EliteAdvanceRowViewModel(EliteAdvance advance, Character character, IRequirementsDataSource requirementsDataSource,
         IEliteAdvanceStateFactory stateFactory, IEliteAdvanceChoiceResolver<Character> choiceResolver,
-        ICharacterChangeHandler characterChangeHandler, ICharacterChangeEventManager characterChangeEventManager)
+        ICharacterChangeHandler characterChangeHandler, ICharacterChangeEventManager characterChangeEventManager,
+        ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
     {
         _advance = advance;
         _character = character;
@@ -33,6 +36,7 @@ public sealed class EliteAdvanceRowViewModel
         _stateFactory = stateFactory;
         _choiceResolver = choiceResolver;
         _characterChangeHandler = characterChangeHandler;
+        _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
         State = stateFactory.GetState(advance);
         characterChangeEventManager.CharacterComponentsMayNeedRefresh += CheckRequirements;
     }
@@ -58,6 +62,7 @@ public sealed class EliteAdvanceRowViewModel
         State = _stateFactory.GetState(_advance);
         _characterChangeHandler.HandleXpSpent(_advance.XpCost);
         RowNeedsRefresh?.Invoke();
+        _characterDependentComponentsUpdateEventNotifier.RequestCharacterDependentComponentsRecreation();
     }
 
     public void ChangeRating(int newRating)

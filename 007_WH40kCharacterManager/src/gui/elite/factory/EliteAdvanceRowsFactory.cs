@@ -1,5 +1,6 @@
 using CharacterManagementData.logic.elite;
 using GuiBaseClasses;
+using WH40kCharacterManager.infrastructure.events;
 using WH40kCharacterManager.logic.character;
 using WH40kCharacterManager.logic.character.change;
 using WH40kCharacterManager.logic.elite.state;
@@ -14,11 +15,14 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
 
     private readonly CharacterContext _characterContext;
     private readonly ICharacterChangeHandler _characterChangeHandler;
+    private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
 
-    public EliteAdvanceRowsFactory(CharacterContext characterContext, ICharacterChangeHandler characterChangeHandler)
+    public EliteAdvanceRowsFactory(CharacterContext characterContext, ICharacterChangeHandler characterChangeHandler,
+        ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
     {
         _characterContext = characterContext;
         _characterChangeHandler = characterChangeHandler;
+        _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
     }
 
     public IEnumerable<Control> GetEliteAdvanceRows()
@@ -31,7 +35,8 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
         return EliteAdvance.GetAvailableEliteAdvancesPerCreationType(character.CreationType)
             .Select(type => EliteAdvance.CreateNewAdvance(type, requirementsDataSource, _characterContext.CurrentCreationType.PsykerFactory))
             .Select(advance => GetRow(new EliteAdvanceRowViewModel(advance, character, requirementsDataSource, stateFactory,
-                _characterContext.EliteAdvanceChoiceResolver, _characterChangeHandler, _characterContext.CharacterChangeEventManager),
+                _characterContext.EliteAdvanceChoiceResolver, _characterChangeHandler, _characterContext.CharacterChangeEventManager,
+                _characterDependentComponentsUpdateEventNotifier),
                 descriptionToolTip))
             .ToList();
     }
