@@ -18,7 +18,8 @@ namespace CharacterManagementData.logic.characteristics.creation
 
         protected override IEnumerable<CharacteristicModifierData> GetCharacteristicModifiers()
         {
-            return CreationStepsStorage.GetStandardCreationStageOutput(CreationStage.RACIAL_SKILLS, CreationStage.MODIFIERS).CharacteristicModifiers;
+            return CreationStepsStorage.GetStandardCreationStageOutput(CreationStage.RACIAL_SKILLS, CreationStage.MODIFIERS).CharacteristicModifiers
+                .Concat(CreationStepsStorage.GetStandardCreationStageOutput(CreationStage.DIVINATIONS).CharacteristicModifiers);
         }
     }
 
