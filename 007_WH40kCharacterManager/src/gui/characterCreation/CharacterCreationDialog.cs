@@ -235,7 +235,7 @@ public sealed partial class CharacterCreationDialog : Form
             stepPanel.Controls.Add(manager.Control);
             reportChoice(manager);
         };
-        stepList.SelectedIndex = _chosenSteps.TryGetValue(stage, out var chosen) ? Math.Max(0, steps.ToList().IndexOf(chosen)) : 0;
+        stepList.SelectedIndex = _chosenSteps.TryGetValue(stage, out var chosen) ? Math.Max(0, steps.ToList().FindIndex(s => s.Name == chosen.Name)) : 0;
 
         _applyStage = () =>
         {
