@@ -9,4 +9,6 @@ public sealed class DisorderRestrictions(string pattern, string hint)
     public string Pattern { get; } = pattern;
 
     public string Hint { get; } = hint;
+
+    public bool IsAllowed(string disorderName) => System.Text.RegularExpressions.Regex.IsMatch(disorderName, Pattern);
 }

@@ -18,11 +18,13 @@ namespace WH40kCharacterManager.gui.characterCreation.common;
 public class CommonCreationStepGuiManager
 {
     private const string SpecialityError = "Provide the specialities";
+    private const string DisorderError = "Provide the disorder in the form shown";
 
     private readonly CreationStage _stage;
     private readonly List<ComboBox> _choiceBoxes = [];
     private readonly List<(TextBox box, IElementWithEditableSpeciality element)> _specialityBoxes = [];
     private readonly ComboBox? _bonusBox;
+    private readonly TextBox? _disorderBox;
     private readonly TableLayoutPanel _control;
 
     private readonly List<AptitudeBaseData> _aptitudes;
@@ -58,6 +60,14 @@ public class CommonCreationStepGuiManager
             _control.Controls.Add(box);
         }
 
+        if (step.RestrictionsForDisorderToChoose is { } restrictions)
+        {
+            _disorderBox = new TextBox { Width = 300, Font = ResourceManager.StandardFont };
+            _disorderBox.TextChanged += (_, _) => TriggerChoiceMayBeCompleted();
+            _control.Controls.Add(GuiUtils.GetLeftAnchorLabel($"Disorder: {restrictions.Hint}"));
+            _control.Controls.Add(_disorderBox);
+        }
+
         if (step.BonusChoices is { Count: > 0 })
         {
             _bonusBox = NewComboBox(step.BonusChoices);
@@ -73,7 +83,8 @@ public class CommonCreationStepGuiManager
     public virtual Control Control => _control;
 
     public virtual IEnumerable<string> ChoiceErrors =>
-        _specialityBoxes.Any(b => string.IsNullOrWhiteSpace(b.box.Text)) ? [SpecialityError] : [];
+        _specialityBoxes.Any(b => string.IsNullOrWhiteSpace(b.box.Text)) ? [SpecialityError]
+        : _disorderBox is null || Step.RestrictionsForDisorderToChoose!.IsAllowed(_disorderBox.Text.Trim()) ? [] : [DisorderError];
 
     public event EventHandler? ChoiceMayBeCompleted;
 
@@ -90,7 +101,7 @@ public class CommonCreationStepGuiManager
             _skills.Concat(Chosen<SkillBaseData>()).Concat(Step.SkillManager.SpecialityElements),
             _traits.Concat(Chosen<TraitBaseData>()),
             _modifiers.Concat(Chosen<CharacteristicModifierData>()),
-            Array.Empty<Disorder>(), Array.Empty<long>(), Array.Empty<long>(),
+            _disorderBox is null ? [] : [new Disorder(_disorderBox.Text.Trim())], Array.Empty<long>(), Array.Empty<long>(),
             [Step.AlternativeCharacteristicModifierForTalent], [Step.AlternativeCharacteristicModifierForSkill],
             0, 0, Step.XpCosts?.FirstOrDefault() ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
             Step.RestrictOtherStepChoicesData);

@@ -18,6 +18,7 @@ public sealed class SummaryPanel : UserControl
             AddLine(lines, "Talents", output.Talents.Select(t => t.Label));
             AddLine(lines, "Traits", output.Traits.Select(t => t.Label));
             AddLine(lines, "Characteristics", output.CharacteristicModifiers.Select(m => m.Label));
+            AddLine(lines, "Disorders", output.Disorders.Select(d => d.Name));
         }
         lines.Add(string.Empty);
         AddLine(lines, "Aptitudes", creationStepsStorage.GetCurrentChosenAptitudes().Select(a => a.Label));
