@@ -97,7 +97,8 @@ public class CommonCreationStepGuiManager
 
         return new ChosenCreationStageOutput(CreationStep.StagesDictionary[_stage],
             [Step.GetChosenStepBaseData(_bonusBox?.SelectedIndex)],
-            _aptitudes.Concat(Chosen<AptitudeBaseData>()), _talents.Concat(Chosen<IOneOrMoreTalents>()),
+            _aptitudes.Concat(Chosen<AptitudeBaseData>()),
+            _talents.Concat(Chosen<IOneOrMoreTalents>()).Concat(Step.TalentManager.SpecialityElements),
             _skills.Concat(Chosen<SkillBaseData>()).Concat(Step.SkillManager.SpecialityElements),
             _traits.Concat(Chosen<TraitBaseData>()),
             _modifiers.Concat(Chosen<CharacteristicModifierData>()),
