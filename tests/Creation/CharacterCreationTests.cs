@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using CharacterData.data.dto.aptitude;
 using CharacterData.data.dto.creationStep;
 using CharacterData.data.dto.trait;
@@ -16,15 +17,21 @@ using CharacterManagementData.io.talent;
 using CharacterData.data.dto.power;
 using CharacterData.data.dto.skill;
 using CharacterData.data.dto.talent;
+using WH40kCharacterManager.gui.characterCreation;
+using WH40kCharacterManager.gui.characterCreation.common;
+using WH40kCharacterManager.gui.characterCreation.end;
+using WH40kCharacterManager.gui.characterCreation.type;
 using WH40kCharacterManager.io.database;
 using CharacterManagementData.logic.creation;
 using WH40kCharacterManager.logic.aptitude;
 using WH40kCharacterManager.logic.character.state;
 using WH40kCharacterManager.logic.elite.choiceResult;
 using WH40kCharacterManager.logic.creation;
+using WH40kCharacterManager.logic.creation.end;
 using WH40kCharacterManager.Tests.Database;
 using WH40kCharacterManager.viewModel.creation;
 using Xunit;
+using static WH40kCharacterManager.Tests.ControlTree;
 
 namespace WH40kCharacterManager.Tests.Creation;
 
@@ -129,16 +136,68 @@ public sealed class CharacterCreationTests : IDisposable
     [Fact]
     public async Task MysticFromTheAdeptusAstraTelepathicaIsASanctionedPsyker()
     {
-        var character = await CreateWithStepsAsync("DH2Default", "Adeptus Astra Telepathica", "Mystic");
+        var character = await CreateWithStepsAsync("DH2Default", ("Adeptus Astra Telepathica", []), ("Mystic", []));
 
         Assert.Contains(character.EliteAdvances, a => a.Type == EliteAdvanceType.PSYKER && a.Active);
         Assert.Contains(character.Traits, t => t.Name == "Sanctioned");
         Assert.Equal(0, character.Corruption);
     }
 
-    /// <summary>Goes through the stages of the creation type choosing the named steps, else the first step of each stage.</summary>
+    [Fact]
+    public async Task DivinationChangesTheCharacteristicsAndGivesThePhobiaTypedIn()
+    {
+        var character = await CreateWithStepsAsync("DH2Default", ("Trust in your fear.", ["Phobia (Rats)"]));
+
+        Assert.Equal("Phobia (Rats)", Assert.Single(character.Disorders).Name);
+        Assert.Equal(20 + 2 + 5, character.Characteristics.Single(c => c.Type == CharacteristicType.Perception).Value); // no roll made
+    }
+
+    [Fact]
+    public void DisorderNotInTheAskedFormIsRefused()
+    {
+        var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Divinations))
+            .Single(s => s.Name == "Trust in your fear.");
+        var manager = new CommonCreationStepGuiManager(step, CreationStage.Divinations);
+
+        Descendants(manager.Control).OfType<TextBox>().Single().Text = "Fear of rats";
+
+        Assert.Equal(["Provide the disorder in the form shown"], manager.ChoiceErrors);
+    }
+
+    [Fact]
+    public async Task TalentsWithTypedSpecialitiesAreSaved()
+    {
+        var character = await CreateWithStepsAsync("RT2Default", ("Duty to the Throne", ["Xenos", "Orks"]),
+            ("Rivals", ["House Vane", "Navigators"]), ("Rogue Trader", ["Las"]));
+
+        Assert.Subset(character.Talents.Select(t => $"{t.Name} ({t.Speciality})").ToHashSet(),
+            new HashSet<string> { "Hatred (Orks)", "Hatred (House Vane)", "Peer (Navigators)", "Weapon Training (Las)" });
+    }
+
+    [Fact]
+    public void BackShowsTheStepChosenBefore()
+    {
+        var repository = _connection.GetCharacterRepository();
+        using var dialog = new CharacterCreationDialog(new CreationTypeComponentsFactory().GetComponentsSet(),
+            builder => new CreationContext(builder, _connection.GetStaticCharacterRelatedDataProvider(), repository,
+                new NoEliteAdvanceResolverFactory(), new LoadedCharacter.FirstOptionChoices(), repository),
+            [], new EndCharacterCreationStrategyFactory(new EndCharacterCreationEventManager()));
+        ListBox Homeworlds() => Descendants(dialog).OfType<ListBox>().Single();
+
+        Click(Find<Button>(dialog, "_startButton"));
+        Descendants(dialog).OfType<TextBox>().Single().Text = "Vex";
+        Click(Find<Button>(dialog, "_nextButton"));
+        Homeworlds().SelectedItem = "Feral World";
+        Click(Find<Button>(dialog, "_nextButton"));
+        Click(Find<Button>(dialog, "_backButton"));
+
+        Assert.Equal("Feral World", Homeworlds().SelectedItem);
+    }
+
+    /// <summary>Goes through the stages of the creation type choosing the named steps through the step's panel, typing
+    /// the texts into its boxes in turn, else the first step of each stage.</summary>
     private async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(string creationType,
-        params string[] stepNames)
+        params (string name, string[] typed)[] namedSteps)
     {
         var provider = _connection.GetStaticCharacterRelatedDataProvider();
         var repository = _connection.GetCharacterRepository();
@@ -156,8 +215,10 @@ public sealed class CharacterCreationTests : IDisposable
             if (context.CurrentStage is not (CreationStage.Identity or CreationStage.CHARACTERISTICS or CreationStage.WOUNDS_AND_FATE_POINTS))
             {
                 var steps = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(context.CurrentStage, forbidden));
-                var step = steps.FirstOrDefault(s => stepNames.Contains(s.Name)) ?? steps[0];
-                stages.SetOutputForChosenStageOptions(Output(context.CurrentStage, step.Name).output, context.CurrentStage);
+                var named = namedSteps.FirstOrDefault(n => steps.Any(s => s.Name == n.name));
+                stages.SetOutputForChosenStageOptions(named.name is null ? Output(context.CurrentStage, steps[0].Name).output
+                    : Typed(new CommonCreationStepGuiManager(steps.Single(s => s.Name == named.name), context.CurrentStage), named.typed),
+                    context.CurrentStage);
             }
             stages.HandleNextCreationStage();
         }
@@ -165,6 +226,16 @@ public sealed class CharacterCreationTests : IDisposable
         var created = await context.CharacterCreation!;
 
         return (await repository.ReadCharacterManagementSetAsync(created.Id, provider))!.Character;
+    }
+
+    private static ChosenCreationStageOutput Typed(CommonCreationStepGuiManager manager, string[] typed)
+    {
+        foreach (var (box, text) in Descendants(manager.Control).OfType<TextBox>().Zip(typed, (box, text) => (box, text)))
+        {
+            box.Text = text;
+        }
+        Assert.Empty(manager.ChoiceErrors);
+        return manager.ApplyChanges();
     }
 
     private static (CreationStage, ChosenCreationStageOutput output) Output(CreationStage stage, string stepName)
