@@ -126,7 +126,7 @@ public static class Program
             new RemoteCharacterManagementDialogFactory(characterContext, inputOutputContext),
             new WindowsUtilityModalDisplayer(characterContext, staticDataProvider, coreSettingsRepository,
                 new RemoteUserRepository(httpClient, remoteServerSettings), userCredentialsRepository, messageDisplayer),
-            userActivity);
+            userActivity, unexpectedExceptionHandler);
 
         endCreationEvents.CharacterCreationAbandoned += (_, _) =>
         {

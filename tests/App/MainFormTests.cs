@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Data.Sqlite;
 using WH40kCharacterManager.gui;
 using WH40kCharacterManager.io.database;
 using WH40kCharacterManager.io.settings;
@@ -8,7 +9,8 @@ using Xunit;
 namespace WH40kCharacterManager.Tests;
 
 /// <summary>The composition as <see cref="Program.Main"/> starts it, without Application.Run: the window opens with its
-/// menu and no character, and its Load reopens the remembered character with one tab per section.</summary>
+/// menu and no character, its Load reopens the remembered character with one tab per section, and a menu job that fails
+/// on the database ends in the error report question.</summary>
 [Collection(nameof(Database.GameDatabaseTests))]
 public sealed class MainFormTests
 {
@@ -34,5 +36,40 @@ public sealed class MainFormTests
                              "Notes", "Changes history" },
             form.TabControl.TabPages.Cast<TabPage>().Select(page => page.Text));
         Assert.True(form.MenuStrip.Items[4].Enabled);
+    }
+
+    [Fact]
+    public void LoadCharacterOnADamagedDatabaseAsksWhetherToSendAnErrorReport()
+    {
+        using var stored = new LoadedCharacter();
+        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
+        new RememberedCharacterFileRepository(settings).SetRememberedCharacter(1);
+        using var connection = new CharacterDatabaseConnectionManager();
+        using MainForm form = Program.CreateMainForm(connection, settings);
+        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });
+        Assert.True(SpinWait.SpinUntil(() => form.TabControl.TabCount > 0, TimeSpan.FromSeconds(30)));
+        using (var sql = new SqliteConnection($"Data Source={LocalCharacterDbContext.DatabaseName}"))
+        {
+            sql.Open();
+            using var command = sql.CreateCommand();
+            command.CommandText = "DROP TABLE Characters";
+            command.ExecuteNonQuery();
+        }
+
+        var asked = new List<string>();
+        using var answerNo = new System.Windows.Forms.Timer { Interval = 100 };
+        answerNo.Tick += (_, _) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+            {
+                asked.Add(box.Text);
+                box.DialogResult = DialogResult.No;
+            }
+        };
+        answerNo.Start();
+        ((ToolStripMenuItem)form.MenuStrip.Items[0]).DropDownItems[1].PerformClick();
+
+        Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return asked.Count > 0; }, TimeSpan.FromSeconds(30)));
+        Assert.Equal(new[] { "Unexpected error" }, asked);
     }
 }

@@ -1,3 +1,4 @@
+using WH40kCharacterManager.error;
 using WH40kCharacterManager.error.character;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.modal;
@@ -18,6 +19,7 @@ public sealed class MainForm : Form
     private readonly ICharacterCreationDialogFactory _characterCreationDialogFactory;
     private readonly ICharacterChoiceDialogHandler _characterToLoadDialogHandler;
     private readonly ICharacterChoiceDialogHandler _characterToDeleteDialogHandler;
+    private readonly IUnexpectedExceptionHandler _unexpectedExceptionHandler;
     private readonly MenuStrip _menuStrip = new() { Name = "_menuStrip" };
     private readonly TabControl _tabControl = new() { Dock = DockStyle.Fill, Name = "_tabControl" };
     private readonly ToolStripMenuItem _saveMenuItem;
@@ -30,7 +32,7 @@ public sealed class MainForm : Form
                     IUserChoiceHandler userChoiceHandler, ICharacterChoiceDialogHandler characterToLoadDialogHandler,
                     ICharacterChoiceDialogHandler characterToDeleteDialogHandler,
                     IRemoteCharacterManagementDialogFactory remoteCharacterManagementDialogFactory, IUtilityModalDisplayer utilityModalDisplayer,
-                    IUserActivityForErrorStorage userActivityStorage)
+                    IUserActivityForErrorStorage userActivityStorage, IUnexpectedExceptionHandler unexpectedExceptionHandler)
     {
         _viewModel = viewModel;
         _menuStripViewModel = menuStripViewModel;
@@ -39,6 +41,7 @@ public sealed class MainForm : Form
         _characterCreationDialogFactory = characterCreationDialogFactory;
         _characterToLoadDialogHandler = characterToLoadDialogHandler;
         _characterToDeleteDialogHandler = characterToDeleteDialogHandler;
+        _unexpectedExceptionHandler = unexpectedExceptionHandler;
 
         Text = "WH40k Character Manager";
         Font = GuiBaseClasses.ResourceManager.StandardFont;
@@ -108,19 +111,19 @@ public sealed class MainForm : Form
             _tabPanelViewModel.DisplayCharacterSetupInfo();
     }
 
-    private async void HandleNewCharacterClicked(object? sender, EventArgs e)
+    private async void HandleNewCharacterClicked(object? sender, EventArgs e) => await HandleUnexpectedExceptionsAsync(async () =>
     {
         await SaveChangesIfUserWantsAsync();
-        _menuStripViewModel.PrepareForCharacterCreation();
         var dialog = await _characterCreationDialogFactory.GetCharacterCreationDialogAsync();
+        _menuStripViewModel.PrepareForCharacterCreation();
         dialog.Show(this);
-    }
+    });
 
-    private async void HandleLoadClicked(object? sender, EventArgs e)
+    private async void HandleLoadClicked(object? sender, EventArgs e) => await HandleUnexpectedExceptionsAsync(async () =>
     {
         await SaveChangesIfUserWantsAsync();
         await _characterToLoadDialogHandler.HandleAsync();
-    }
+    });
 
     private async void HandleDeleteClicked(object? sender, EventArgs e) => await _characterToDeleteDialogHandler.HandleAsync();
 
@@ -142,13 +145,26 @@ public sealed class MainForm : Form
             await _menuStripViewModel.UpdateCurrentCharacterAsync();
     }
 
+    /// <summary>An exception of <paramref name="action"/> goes to the error report question, as the menu's own jobs do.</summary>
+    private async Task HandleUnexpectedExceptionsAsync(Func<Task> action)
+    {
+        try
+        {
+            await action();
+        }
+        catch (Exception e)
+        {
+            await _unexpectedExceptionHandler.HandleAsync(e);
+        }
+    }
+
     private async void HandleFormClosing(object? sender, FormClosingEventArgs e)
     {
         if (_closingConfirmed)
             return;
 
         e.Cancel = true;
-        await SaveChangesIfUserWantsAsync();
+        await HandleUnexpectedExceptionsAsync(SaveChangesIfUserWantsAsync);
         _closingConfirmed = true;
         Close();
     }
