@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using CharacterData.data.dto;
 using CharacterData.data.dto.aptitude;
 using CharacterData.logic.talentSet;
@@ -10,6 +11,7 @@ using SmtpServer;
 using WH40kCharacterManager.data;
 using WH40kCharacterManager.error;
 using WH40kCharacterManager.error.character;
+using WH40kCharacterManager.gui.modal;
 using WH40kCharacterManager.io;
 using WH40kCharacterManager.io.credentialsManager;
 using WH40kCharacterManager.io.database;
@@ -151,6 +153,22 @@ public sealed class RemoteTests : IDisposable
         Assert.True(viewModel.SaveSettings());
         Assert.Equal(new UserCredentials("Ursula", "secret"), _credentials.GetCredentials());
         Assert.Equal(25, new CoreSettingsFileRepository(_settingsFile).GetCoreSettings().RowsPerPage);
+    }
+
+    [Fact]
+    public void StoredCredentialsAreClearedByEmptyingBothBoxesOfTheSettingsDialog()
+    {
+        _credentials.SaveCredentials(new UserCredentials("Ione", "secret"));
+        var viewModel = new SettingsDialogViewModel(new CoreSettingsFileRepository(_settingsFile),
+            new ValidCredentialsStateWithOriginalPassword(_credentials, _messageDisplayer, "Ione", "secret"));
+        using var dialog = new SettingsDialog(viewModel, _credentials.GetCredentials());
+
+        ControlTree.Find<TextBox>(dialog, "_usernameBox").Text = "";
+        ControlTree.Find<TextBox>(dialog, "_passwordBox").Text = "";
+        ControlTree.Click(ControlTree.Find<Button>(dialog, "_saveButton"));
+
+        Assert.Empty(_messageDisplayer.Shown);
+        Assert.Equal(UserCredentials.EmptyCredentials, _credentials.GetCredentials());
     }
 
     [Fact]

@@ -4,8 +4,8 @@ using WH40kCharacterManager.viewModel.settings;
 namespace WH40kCharacterManager.gui.modal;
 
 /// <summary>
-/// The settings: rows per page, screen height, master mode and the remote server credentials. The stored password is
-/// not shown; left empty, it stays as it was.
+/// The settings: rows per page, screen height, master mode and the remote server credentials, the stored password in the
+/// masked password box; both boxes emptied, the stored credentials are removed.
 /// </summary>
 public sealed partial class SettingsDialog : Form
 {
@@ -21,6 +21,7 @@ public sealed partial class SettingsDialog : Form
         _screenHeightInput.Value = Math.Max(_screenHeightInput.Minimum, Math.Min(_screenHeightInput.Maximum, settings.ScreenHeight));
         _masterModeCheckbox.Checked = settings.IsMasterMode;
         _usernameBox.Text = userCredentials.UserName;
+        _passwordBox.Text = userCredentials.Password;
     }
 
     private void HandleUsernameChanged(object sender, EventArgs e) => _viewModel.HandleUsernameChanged(_usernameBox.Text);
