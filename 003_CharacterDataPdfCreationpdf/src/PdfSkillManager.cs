@@ -39,6 +39,8 @@ public sealed class PdfSkillManager: IPdfSkillCheckboxManager
         {
             if ( skill.Rank == 0 )
                 continue;
+            if ( skill.IsSpecialist && !_specialistSkillSets.ContainsKey( skill.Name ) )
+                continue; // the sheet has no place for it
 
             if ( skill.IsSpecialist )
                 _specialistSkillSets[ skill.Name ].AddSkill( skill );

@@ -120,7 +120,7 @@ public sealed class CharacterCreationTests : IDisposable
     [InlineData("DWObrivel", "Space Marine Basics, Chapter, Deathwatch Speciality")]
     public async Task EachCreationTypeOffersTheStepsOfItsStagesAndSavesTheChosenOnes(string creationType, string stepStages)
     {
-        var character = await CreateWithStepsAsync(creationType);
+        var character = await CreateWithStepsAsync(_connection, creationType);
 
         Assert.Equal(stepStages.Split([", "], StringSplitOptions.None).OrderBy(s => s), character.CreationSteps.Select(s => s.Type).OrderBy(s => s));
         Assert.NotEmpty(character.Aptitudes);
@@ -129,7 +129,7 @@ public sealed class CharacterCreationTests : IDisposable
     [Fact]
     public async Task MysticFromTheAdeptusAstraTelepathicaIsASanctionedPsyker()
     {
-        var character = await CreateWithStepsAsync("DH2Default", "Adeptus Astra Telepathica", "Mystic");
+        var character = await CreateWithStepsAsync(_connection, "DH2Default", "Adeptus Astra Telepathica", "Mystic");
 
         Assert.Contains(character.EliteAdvances, a => a.Type == EliteAdvanceType.PSYKER && a.Active);
         Assert.Contains(character.Traits, t => t.Name == "Sanctioned");
@@ -137,11 +137,11 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     /// <summary>Goes through the stages of the creation type choosing the named steps, else the first step of each stage.</summary>
-    private async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(string creationType,
-        params string[] stepNames)
+    internal static async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(
+        CharacterDatabaseConnectionManager connection, string creationType, params string[] stepNames)
     {
-        var provider = _connection.GetStaticCharacterRelatedDataProvider();
-        var repository = _connection.GetCharacterRepository();
+        var provider = connection.GetStaticCharacterRelatedDataProvider();
+        var repository = connection.GetCharacterRepository();
         var choices = new LoadedCharacter.FirstOptionChoices();
         var handlers = new CharacterOwnerChoiceHandlers(null!, null!, choices, choices, choices, choices, choices, null!);
         var context = new CreationContext(creationType.ToCreationBuilder(), provider, repository,

@@ -16,22 +16,27 @@ using CharacterDataPdfCreation.pdf;
 using CharacterDataPdfCreation.pdf.handlers;
 using PdfSharp.Pdf.AcroForms;
 using PdfSharp.Pdf.IO;
+using WH40kCharacterManager.io.database;
 using WH40kCharacterManager.pdf;
 using WH40kCharacterManager.pdf.dh;
+using WH40kCharacterManager.Tests.Creation;
+using WH40kCharacterManager.Tests.Database;
 using Xunit;
 
 namespace WH40kCharacterManager.Tests.Pdf;
 
 // The sheets are filled and saved by relative path, as the program does from its folder: each test works in a
-// temp folder holding copies of the shipped templates.
+// temp folder holding copies of the shipped templates and of the built CharacterData.db (characters are created in it).
+[Collection(nameof(GameDatabaseTests))]
 public sealed class CharacterSheetPdfTests : IDisposable
 {
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "wh40k-pdf-" + Guid.NewGuid().ToString("N"));
     private readonly string _previousFolder = Environment.CurrentDirectory;
+    private readonly CharacterDatabaseConnectionManager _connection;
 
     public CharacterSheetPdfTests()
     {
-        Directory.CreateDirectory(_folder);
+        _connection = BuiltDatabase.OpenIn(_folder);
         foreach (string sheet in new[] { "Dark_Heresy_PC_Sheet.pdf", "Only_War_PC_Sheet.pdf" })
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, sheet), Path.Combine(_folder, sheet));
         Environment.CurrentDirectory = _folder;
@@ -39,13 +44,13 @@ public sealed class CharacterSheetPdfTests : IDisposable
 
     public void Dispose()
     {
+        _connection.Dispose();
         Environment.CurrentDirectory = _previousFolder;
         Directory.Delete(_folder, true);
     }
 
     [Theory]
     [InlineData("DH2Default", "Home World=Hive World", "Weapon Skill 1=4", "Weapon Skill 2=2", "Weapon Skill 4=x", "Weapon Skill 5=")]
-    [InlineData("OWDefault", "Speciality=Ballistic Specialist", "Weapon Skill=42", "Weapon Skill 2=x", "Weapon Skill 3=", "Weapon Skill 6=x")]
     public void SheetOfTheCreationTypeIsFilledFromTheCharacter(string creationType, params string[] expected)
     {
         var character = NewCharacter(creationType, "Imperium");
@@ -58,6 +63,25 @@ public sealed class CharacterSheetPdfTests : IDisposable
         Assert.Equal(["x", "x", ""], new[] { "Awareness 1", "Awareness 2", "Awareness 3" }.Select(n => fields[n]));
         Assert.Equal(["Imperium", "x", ""], new[] { "Common Lore 1.0", "Common Lore 1.1", "Common Lore 1.2" }.Select(n => fields[n]));
         Assert.All(expected.Select(e => e.Split('=')), e => Assert.Equal(e[1], fields[e[0]]));
+    }
+
+    // The Medic and the Adeptus Astra Telepathica character have a Scholastic or a Forbidden Lore, for which the sheets have no lines.
+    [Theory]
+    [InlineData("OWDefault", "Medic", "Speciality=Medic", "Medicae 1=x", "Medicae 2=", "Linguistics 1.0=Low Gothic", "Linguistics 1.1=x")]
+    [InlineData("DH2Default", "Adeptus Astra Telepathica, Sage", "Role=Sage", "Background=Adeptus Astra Telepathica", "Awareness 1=x", "Common Lore 1.0=Adeptus Astra Telepathica")]
+    public async Task SheetOfACreatedCharacterHoldsItsData(string creationType, string steps, params string[] expected)
+    {
+        var character = await CharacterCreationTests.CreateWithStepsAsync(_connection, creationType, steps.Split([", "], StringSplitOptions.None));
+
+        var fields = ReadFields(PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
+            .SaveCharacterSheetAttachment());
+
+        Assert.Equal(character.Name, fields["Character Name"]);
+        Assert.All(expected.Select(e => e.Split('=')), e => Assert.Equal(e[1], fields[e[0]]));
+        Assert.All(character.Characteristics.Where(c => c.Type != CharacteristicType.Influence), c => Assert.Equal(c.Value.ToString(),
+            fields.TryGetValue(c.Name, out string? value) ? value : fields[c.Name + " 1"] + fields[c.Name + " 2"]));
+        string talents = string.Join(", ", fields.Where(f => f.Key.StartsWith("Talents and Traits")).Select(f => f.Value));
+        Assert.All(character.Talents, t => Assert.Contains(t.IsSpecialist ? $"{t.Name} ({t.Speciality})" : t.Name, talents));
     }
 
     [Fact]
@@ -102,7 +126,6 @@ public sealed class CharacterSheetPdfTests : IDisposable
             new ExtendedCharacterTalent(Init(new StandaloneTalent(), "Name", "Ambidextrous")) { HowMany = 1 },
             new ExtendedCharacterTalent(Init(Init(new StandaloneTalent(), "Name", "Weapon Training"), "IsSpecialist", true), "Las") { HowMany = 1 },
         ],
-        EliteAdvances = [new EliteAdvanceData("Ballistic Specialist") { Active = true }],
     };
 
     // What the database gives the program: the settings the rule books fix for a skill or talent.

@@ -41,6 +41,9 @@ public class OWPdfTextFieldHandlerWithCreationSteps : OWPdfTextFieldHandler
         EliteAdvanceType.ScholasSpecialist3,
         EliteAdvanceType.XenologySpecialist0,
         EliteAdvanceType.XenologySpecialist1,
+        EliteAdvanceType.HeavyGunner, EliteAdvanceType.Medic, EliteAdvanceType.Operator, EliteAdvanceType.Sergeant, EliteAdvanceType.WeaponSpecialist,
+        EliteAdvanceType.Commissar, EliteAdvanceType.PriestSpeciality, EliteAdvanceType.OgrynSpeciality, EliteAdvanceType.RatlingSpeciality,
+        EliteAdvanceType.SanctionedPsyker, EliteAdvanceType.StormTrooper, EliteAdvanceType.TechPriestSpeciality,
     }.ToFrozenSet();
 
     public OWPdfTextFieldHandlerWithCreationSteps(IPdfManagerBaseConfiguration configuration, IPdfSkillCheckboxManager pdfSkillManager)
