@@ -117,7 +117,7 @@ public sealed class DialogTests : IDisposable
             Characteristics = StandaloneCharacteristic.CharacteristicDictionary.Values.Where(n => n != "Unknown")
                 .Select(n => new data.dto.ExtendedCharacterCharacteristic(new StandaloneCharacteristicWithAptitudes(n), 30)).ToList(),
         };
-        var viewModel = new PdfDialogViewModel(character)
+        var viewModel = new PdfDialogViewModel(character, new Powers.Messages())
         {
             SaveChangeableData = false
         };

@@ -42,7 +42,7 @@ namespace WH40kCharacterManager.gui.modal
 
         public void DisplayPdfSheetGenerationDialog()
         {
-            PdfDialogViewModel viewModel = new PdfDialogViewModel(_characterSource.CurrentCharacter);
+            PdfDialogViewModel viewModel = new PdfDialogViewModel(_characterSource.CurrentCharacter, _messageDisplayer);
             PdfDialog pdfDialog = new PdfDialog(viewModel);
             pdfDialog.ShowDialog();
         }

@@ -1,5 +1,6 @@
 using CharacterDataPdfCreation.pdf.handlers;
 using WH40kCharacterManager.data.dto.character;
+using WH40kCharacterManager.message;
 using WH40kCharacterManager.pdf;
 using WH40kCharacterManager.viewModel.pdf.state;
 
@@ -12,9 +13,14 @@ namespace WH40kCharacterManager.viewModel.pdf;
 public sealed class PdfDialogViewModel
 {
     private readonly Character _character;
+    private readonly IMessageDisplayer _messageDisplayer;
     private ISourceFileState _sourceFileState = new DefaultSourceFileState();
 
-    public PdfDialogViewModel(Character character) => _character = character;
+    public PdfDialogViewModel(Character character, IMessageDisplayer messageDisplayer)
+    {
+        _character = character;
+        _messageDisplayer = messageDisplayer;
+    }
 
     public bool SortTalentsByName { get; set; }
 
@@ -30,8 +36,18 @@ public sealed class PdfDialogViewModel
 
     public void ChooseCustomFile(string fileName) => _sourceFileState = _sourceFileState.CustomFileChosen(fileName);
 
-    /// <returns>whether the sheet was saved (the user may give up choosing which specialities fit on it)</returns>
-    public Task<bool> SaveCharacterSheetAsync() =>
-        PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(_character, new VerboseWarningAndErrorHandler(), SortTalentsByName,
-            SaveChangeableData, _sourceFileState.ChosenSourceFileName)).SaveCharacterSheetAsync();
+    /// <returns>whether the sheet was saved (the user may give up choosing which specialities fit on it; an error writing it is shown)</returns>
+    public async Task<bool> SaveCharacterSheetAsync()
+    {
+        try
+        {
+            return await PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(_character, new VerboseWarningAndErrorHandler(), SortTalentsByName,
+                SaveChangeableData, _sourceFileState.ChosenSourceFileName)).SaveCharacterSheetAsync();
+        }
+        catch (Exception e)
+        {
+            _messageDisplayer.Display("The character sheet could not be saved: " + e.Message);
+            return false;
+        }
+    }
 }
