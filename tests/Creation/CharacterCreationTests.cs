@@ -127,7 +127,7 @@ public sealed class CharacterCreationTests : IDisposable
     [InlineData("DWObrivel", "Space Marine Basics, Chapter, Deathwatch Speciality")]
     public async Task EachCreationTypeOffersTheStepsOfItsStagesAndSavesTheChosenOnes(string creationType, string stepStages)
     {
-        var character = await CreateWithStepsAsync(creationType);
+        var character = await CreateWithStepsAsync(_connection, creationType);
 
         Assert.Equal(stepStages.Split([", "], StringSplitOptions.None).OrderBy(s => s), character.CreationSteps.Select(s => s.Type).OrderBy(s => s));
         Assert.NotEmpty(character.Aptitudes);
@@ -136,7 +136,7 @@ public sealed class CharacterCreationTests : IDisposable
     [Fact]
     public async Task MysticFromTheAdeptusAstraTelepathicaIsASanctionedPsyker()
     {
-        var character = await CreateWithStepsAsync("DH2Default", ("Adeptus Astra Telepathica", []), ("Mystic", []));
+        var character = await CreateWithStepsAsync(_connection, "DH2Default", ("Adeptus Astra Telepathica", []), ("Mystic", []));
 
         Assert.Contains(character.EliteAdvances, a => a.Type == EliteAdvanceType.PSYKER && a.Active);
         Assert.Contains(character.Traits, t => t.Name == "Sanctioned");
@@ -146,7 +146,7 @@ public sealed class CharacterCreationTests : IDisposable
     [Fact]
     public async Task DivinationChangesTheCharacteristicsAndGivesThePhobiaTypedIn()
     {
-        var character = await CreateWithStepsAsync("DH2Default", ("Trust in your fear.", ["Phobia (Rats)"]));
+        var character = await CreateWithStepsAsync(_connection, "DH2Default", ("Trust in your fear.", ["Phobia (Rats)"]));
 
         Assert.Equal("Phobia (Rats)", Assert.Single(character.Disorders).Name);
         Assert.Equal(20 + 2 + 5, character.Characteristics.Single(c => c.Type == CharacteristicType.Perception).Value); // no roll made
@@ -167,7 +167,7 @@ public sealed class CharacterCreationTests : IDisposable
     [Fact]
     public async Task TalentsWithTypedSpecialitiesAreSaved()
     {
-        var character = await CreateWithStepsAsync("RT2Default", ("Duty to the Throne", ["Xenos", "Orks"]),
+        var character = await CreateWithStepsAsync(_connection, "RT2Default", ("Duty to the Throne", ["Xenos", "Orks"]),
             ("Rivals", ["House Vane", "Navigators"]), ("Rogue Trader", ["Las"]));
 
         Assert.Subset(character.Talents.Select(t => $"{t.Name} ({t.Speciality})").ToHashSet(),
@@ -196,11 +196,11 @@ public sealed class CharacterCreationTests : IDisposable
 
     /// <summary>Goes through the stages of the creation type choosing the named steps through the step's panel, typing
     /// the texts into its boxes in turn, else the first step of each stage.</summary>
-    private async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(string creationType,
-        params (string name, string[] typed)[] namedSteps)
+    internal static async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(
+        CharacterDatabaseConnectionManager connection, string creationType, params (string name, string[] typed)[] namedSteps)
     {
-        var provider = _connection.GetStaticCharacterRelatedDataProvider();
-        var repository = _connection.GetCharacterRepository();
+        var provider = connection.GetStaticCharacterRelatedDataProvider();
+        var repository = connection.GetCharacterRepository();
         var choices = new LoadedCharacter.FirstOptionChoices();
         var handlers = new CharacterOwnerChoiceHandlers(null!, null!, choices, choices, choices, choices, choices, null!);
         var context = new CreationContext(creationType.ToCreationBuilder(), provider, repository,
