@@ -9,7 +9,7 @@ using Xunit;
 namespace WH40kCharacterManager.Tests;
 
 /// <summary>The composition as <see cref="Program.Main"/> starts it, without Application.Run: the window opens with its
-/// menu and no character, its Load reopens the remembered character with one tab per section, and a menu job that fails
+/// menu and no character, its Load reopens the remembered character with one tab per section, an abandoned New character brings it back, and a menu job that fails
 /// on the database ends in the error report question.</summary>
 [Collection(nameof(Database.GameDatabaseTests))]
 public sealed class MainFormTests
@@ -36,6 +36,41 @@ public sealed class MainFormTests
                              "Notes", "Changes history" },
             form.TabControl.TabPages.Cast<TabPage>().Select(page => page.Text));
         Assert.True(form.MenuStrip.Items[4].Enabled);
+    }
+
+    [Fact]
+    public void AbandonedCreationBringsBackTheCharacterWithAddXp()
+    {
+        using var stored = new LoadedCharacter();
+        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
+        new RememberedCharacterFileRepository(settings).SetRememberedCharacter(1);
+        using var connection = new CharacterDatabaseConnectionManager();
+        using MainForm form = Program.CreateMainForm(connection, settings);
+        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });
+        Assert.True(SpinWait.SpinUntil(() => form.MenuStrip.Items[4].Enabled, TimeSpan.FromSeconds(30)));
+
+        var asked = new List<string>();
+        using var closeAndAnswerYes = new System.Windows.Forms.Timer { Interval = 100 };
+        closeAndAnswerYes.Tick += (_, _) =>
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+            {
+                if (open is WH40kCharacterManager.gui.characterCreation.CharacterCreationDialog)
+                    open.BeginInvoke(new Action(open.Close)); // its closing asks, in a message box, whether to abandon
+                else
+                {
+                    asked.Add(open.Text);
+                    open.DialogResult = DialogResult.Yes;
+                }
+            }
+        };
+        closeAndAnswerYes.Start();
+        ((ToolStripMenuItem)form.MenuStrip.Items[0]).DropDownItems[0].PerformClick();
+
+        Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return asked.Count > 0 && form.Enabled; }, TimeSpan.FromSeconds(30)));
+        Assert.Equal(new[] { "Character creation" }, asked);
+        Assert.True(form.MenuStrip.Items[4].Enabled);
+        Assert.Equal(9, form.TabControl.TabCount);
     }
 
     [Fact]

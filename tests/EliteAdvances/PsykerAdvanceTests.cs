@@ -32,7 +32,7 @@ public sealed class PsykerAdvanceTests
             null!, null!, components, states);
         using var form = new MainForm(new MainFormViewModel(components, components, states, settings), menu,
             new MainTabPanelViewModel(stored.Context, panels, settings, null!, components, states),
-            null!, null!, null!, null!, null!, null!, new UserActivityForErrorRepository());
+            null!, null!, null!, null!, null!, null!, new UserActivityForErrorRepository(), null!);
         Control Page(string name) => form.TabControl.TabPages.Cast<TabPage>().Single(page => page.Text == name);
         components.RequestCharacterDependentComponentsSetup();
 

@@ -30,6 +30,8 @@ namespace WH40kCharacterManager.logic.character.state
             ConnectCharacterEvents(_backupState.ManagementSet);
 
             CharacterStateChangeNotifier.NotifyCharacterSet();
+            if (_backupState.ManagementSet.Character.Active)
+                CharacterDependentComponentsUpdateEventNotifier.RequestEnablingXpButton();
 
             return _backupState;
         }
