@@ -7,6 +7,9 @@ public interface IReadOnlyCrudServicesAsync {
     /// <summary>An entity set, or for a DTO its linked entity set projected to the DTO; not tracked.</summary>
     IQueryable<T> ReadManyNoTracked<T>() where T : class;
 
+    /// <summary>The DTO projected from the entity with these keys (null if there is none); not tracked.</summary>
+    Task<T?> ReadSingleAsync<T>(params object[] keys) where T : class;
+
     /// <summary>The entity set filtered/ordered by query, projected to TDto; not tracked.</summary>
     IQueryable<TDto> ProjectFromEntityToDto<TEntity, TDto>(Func<IQueryable<TEntity>, IQueryable<TEntity>> query)
         where TEntity : class;

@@ -1,6 +1,7 @@
 // Stand-in for EfCore.GenericServices (no registry here serves it), written from its callers in this tree.
 // Reads project entity sets to DTOs (AutoMapper ProjectTo); creates map a DTO to a new entity; updates load the
 // entity with its [IncludeWhenSave] collections and map the DTO onto it; all through EF Core.
+using System.Collections;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -25,6 +26,9 @@ public class CrudServicesAsync : ICrudServicesAsync {
         Context.Model.FindEntityType(typeof(T)) is not null
             ? Context.Set<T>().AsNoTracking()
             : (IQueryable<T>)CallForDto(nameof(ProjectAll), typeof(T))!;
+
+    public async Task<T?> ReadSingleAsync<T>(params object[] keys) where T : class =>
+        (T?)await (Task<object?>)CallForDto(nameof(ReadSingleDto), typeof(T), new object[] { keys })!;
 
     public IQueryable<TDto> ProjectFromEntityToDto<TEntity, TDto>(Func<IQueryable<TEntity>, IQueryable<TEntity>> query)
         where TEntity : class =>
@@ -76,11 +80,33 @@ public class CrudServicesAsync : ICrudServicesAsync {
         LoadWithSavedCollections<TEntity>(Context.Model.FindEntityType(typeof(TEntity)).FindPrimaryKey().Properties
             .Select(key => KeyOfDto(typeof(TDto), key.Name).GetValue(dto)).ToArray());
 
+    // EF Core 3.1 reads all collections of a query in one statement joining them, its rows the product of their sizes:
+    // each [IncludeWhenSave] path is loaded by a query of its own, the context puts the tracked entities together
     private TEntity? LoadWithSavedCollections<TEntity>(object?[] keyValues) where TEntity : class {
-        IQueryable<TEntity> query = Context.Set<TEntity>();
         foreach (var path in IncludeWhenSavePaths(typeof(TEntity), "", new HashSet<Type>())) {
-            query = query.Include(path);
+            Context.Set<TEntity>().Include(path).Where(SameKey<TEntity>(keyValues)).Load();
         }
+        return Context.Set<TEntity>().SingleOrDefault(SameKey<TEntity>(keyValues));
+    }
+
+    // so too a DTO: it is read without its collection members, then each of them by a query of its own
+    private async Task<object?> ReadSingleDto<TDto, TEntity>(object[] keys) where TEntity : class {
+        var entities = Context.Set<TEntity>().AsNoTracking().Where(SameKey<TEntity>(keys));
+        var projection = (LambdaExpression)((UnaryExpression)((MethodCallExpression)_configAndMapper.Mapper.ProjectTo<TDto>(entities)
+            .Expression).Arguments[1]).Operand;
+        var dto = (MemberInitExpression)projection.Body;
+        var collections = dto.Bindings.OfType<MemberAssignment>()
+            .Where(b => b.Expression.Type != typeof(string) && typeof(IEnumerable).IsAssignableFrom(b.Expression.Type)).ToList();
+        var read = await entities.Select(Expression.Lambda<Func<TEntity, TDto>>(
+            dto.Update(dto.NewExpression, dto.Bindings.Except(collections)), projection.Parameters)).SingleOrDefaultAsync();
+        foreach (var collection in read is null ? [] : collections) {
+            ((PropertyInfo)collection.Member).SetValue(read, await entities.Select(
+                Expression.Lambda<Func<TEntity, object>>(collection.Expression, projection.Parameters)).SingleAsync());
+        }
+        return read;
+    }
+
+    private Expression<Func<TEntity, bool>> SameKey<TEntity>(object?[] keyValues) {
         var entity = Expression.Parameter(typeof(TEntity), "entity");
         Expression? sameKey = null;
         var keys = Context.Model.FindEntityType(typeof(TEntity)).FindPrimaryKey().Properties;
@@ -90,7 +116,7 @@ public class CrudServicesAsync : ICrudServicesAsync {
                 Expression.Constant(Convert.ChangeType(keyValues[i], keys[i].ClrType), keys[i].ClrType));
             sameKey = sameKey is null ? equal : Expression.AndAlso(sameKey, equal);
         }
-        return query.SingleOrDefault(Expression.Lambda<Func<TEntity, bool>>(sameKey!, entity));
+        return Expression.Lambda<Func<TEntity, bool>>(sameKey!, entity);
     }
 
     private static IEnumerable<string> IncludeWhenSavePaths(Type entityType, string prefix, HashSet<Type> onPath) {

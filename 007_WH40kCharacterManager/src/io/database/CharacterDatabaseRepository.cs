@@ -194,8 +194,7 @@ public sealed class CharacterDatabaseRepository :
     }
 
     private Task<Character?> ReadChosenCharacterAsync(long characterId) =>
-        _databaseHandle.ReadManyNoTracked<Character>()
-            .SingleOrDefaultAsync(p => p.Id == characterId);
+        _databaseHandle.ReadSingleAsync<Character>(characterId);
 
     public async Task<IReadOnlyList<CharacterChangeBaseDataDto>> GetCharacterChangesHistoryAsync(long characterId)
     {
