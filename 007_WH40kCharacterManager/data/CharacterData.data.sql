@@ -474,16 +474,60 @@ INSERT INTO "TalentTraitRequirement" ("id", "talentId", "traitId") VALUES
     (6, 86, 15), -- Rite of Static Overload: Mechanicus Implants
     (7, 103, 15); -- The Flesh is Weak: Mechanicus Implants
 
--- Psychic powers named by the elite advances, in the power set of the Psyker advance (DH2Psychic).
+-- Psychic powers named by the elite advances, in the power set of the Psyker advance (DH2Psychic); then a Biomancy line of
+-- the DH2 core book whose prerequisites chain (DH2Psychic), and Only War core powers (OWPsychic for any OW psyker, the
+-- prerequisite-free ones a starting Sanctioned Psyker can take also in OWSanctionedPsyker, the IG_PSYKER speciality's set).
 INSERT INTO "Powers" ("id", "name", "discipline", "xp", "isMultiple", "briefDescription", "fullDescription") VALUES
     (1, 'Inferno', 'Pyromancy', 300, 0, 'Engulf a wide area in fire.', 'The psyker sets an area of 5 metres per psy rating ablaze; everyone within takes 1d10+PR energy damage and tests against catching fire.'),
     (2, 'Precognition', 'Divination', 200, 0, 'Glimpse the next moments.', 'The psyker''s next test gains a bonus of +10 per psy rating as he foresees its outcome.'),
-    (3, 'Winding Fate', 'Divination', 200, 0, 'Turn fate aside.', 'Once per turn the psyker lets a target re-roll a test, taking the better result.');
+    (3, 'Winding Fate', 'Divination', 200, 0, 'Turn fate aside.', 'Once per turn the psyker lets a target re-roll a test, taking the better result.'),
+    (4, 'Invigourate', 'Biomancy', 100, 0, 'Shake off weariness.', 'The psyker strips levels of fatigue, up to his psy rating in all, from himself and nearby allies; then he must rest for half a day.'),
+    (5, 'Smite', 'Biomancy', 200, 0, 'Hurl bio-lightning.', 'A barrage of lightning drawn from the psyker''s own body: 1d10+PR energy damage with penetration 4.'),
+    (6, 'Enfeeble', 'Biomancy', 100, 0, 'Sap a foe''s body.', 'A target that fails to resist is stunned for a round and, while the power lasts, tires whenever it rolls doubles.'),
+    (7, 'Life Leech', 'Biomancy', 400, 0, 'Drain a foe''s vigour.', 'The target loses 1d10+PR Toughness and the psyker grows tougher for as long as the drain lasts.'),
+    (8, 'Haemorrhage', 'Biomancy', 400, 0, 'Burst a foe''s veins.', 'The target bleeds for PR damage plus one per degree of failure, ignoring armour; if it dies, the power may leap to another foe nearby.'),
+    (9, 'Assail', 'Telekinesis', 200, 0, 'Fling debris at a foe.', 'The psyker tears up an object and hurls it for 1d10+PR impact damage with penetration 2; a strong hit knocks the target down.'),
+    (10, 'Crush', 'Telekinesis', 300, 0, 'Squeeze a foe in an unseen fist.', 'A target that fails a Toughness test takes 1d10+PR impact damage and is held fast for a while.'),
+    (11, 'Fire Shield', 'Pyromancy', 300, 0, 'Wreathe yourself in flame.', 'While sustained, anyone within range who strikes the psyker takes PR energy damage that armour and toughness do not reduce.'),
+    (12, 'Psychic Shriek', 'Telepathy', 300, 0, 'Scream into a mind.', 'A single target takes 1d10+2+2xPR explosive damage from a psychic howl, with Concussive (1).'),
+    (13, 'Endurance', 'Biomancy', 300, 0, 'Knit wounds, steady nerves.', 'The psyker and up to PR allies nearby regain half his psy rating in wounds and shake off pinning; usable once in 12 hours.');
 
 INSERT INTO "PowerSetMatcher" ("id", "powerId", "name") VALUES
     (1, 1, 'DH2Psychic'),
     (2, 2, 'DH2Psychic'),
-    (3, 3, 'DH2Psychic');
+    (3, 3, 'DH2Psychic'),
+    (4, 4, 'DH2Psychic'),
+    (5, 5, 'DH2Psychic'),
+    (6, 6, 'DH2Psychic'),
+    (7, 7, 'DH2Psychic'),
+    (8, 8, 'DH2Psychic'),
+    (9, 9, 'OWPsychic'),
+    (10, 10, 'OWPsychic'),
+    (11, 11, 'OWPsychic'),
+    (12, 12, 'OWPsychic'),
+    (13, 13, 'OWPsychic'),
+    (14, 9, 'OWSanctionedPsyker'),
+    (15, 11, 'OWSanctionedPsyker'),
+    (16, 12, 'OWSanctionedPsyker');
+
+-- Power prerequisites (DH2 core p. 200-202, Only War core): another power, a psy rating, a characteristic.
+INSERT INTO "PowerPowerRequirement" ("id", "powerId", "requirementId", "choice") VALUES
+    (1, 5, 4, 0), -- Smite: Invigourate
+    (2, 6, 5, 0), -- Enfeeble: Smite
+    (3, 7, 6, 0), -- Life Leech: Enfeeble
+    (4, 8, 7, 0), -- Haemorrhage: Life Leech
+    (5, 10, 9, 0); -- Crush: Assail
+
+INSERT INTO "PowerRatingRequirement" ("id", "powerId", "rating", "ratingType") VALUES
+    (1, 8, 4, 'Psyker'), -- Haemorrhage: Psy Rating 4
+    (2, 12, 3, 'Psyker'); -- Psychic Shriek: Psy Rating 3
+
+INSERT INTO "PowerCharacteristicRequirement" ("id", "powerId", "characteristicId", "value") VALUES
+    (1, 4, 4, 30), -- Invigourate: T 30
+    (2, 5, 8, 40), -- Smite: WP 40
+    (3, 6, 4, 35), -- Enfeeble: T 35
+    (4, 7, 4, 40), -- Life Leech: T 40
+    (5, 13, 4, 30); -- Endurance: T 30
 
 -- Mutations: per mutation set ("Default", "Obrivel") the rolls 1..100 are covered without gaps (5d10 and d100 rolls).
 INSERT INTO "Mutations" ("id", "set", "randomMinimum", "randomMaximum", "name", "woundsBonus", "description") VALUES

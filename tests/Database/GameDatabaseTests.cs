@@ -2,6 +2,7 @@ using System.Text.RegularExpressions;
 using CharacterData.data.dto;
 using CharacterData.data.dto.skill;
 using CharacterData.data.enums;
+using CharacterData.logic.elite;
 using CharacterManagementData.data.dto.character;
 using CharacterManagementData.logic.creation;
 using Microsoft.EntityFrameworkCore;
@@ -104,6 +105,25 @@ public sealed class GameDatabaseTests : IDisposable
         Assert.Equal(creationType.Contains("Obrivel"), malignancies.Count > 0);
         Assert.All(malignancies.Count > 0 ? Enumerable.Range(1, 100) : [],
             roll => Assert.Single(malignancies, m => roll >= m.RandomMinimum && roll <= m.RandomMaximum));
+    }
+
+    [Theory]
+    [InlineData("DH2Default", EliteAdvanceType.PSYKER)]
+    [InlineData("OWDefault", EliteAdvanceType.PSYKER)]
+    [InlineData("OWDefault", EliteAdvanceType.IG_PSYKER)]
+    public void EveryPsychicPowerSetTheCodeNamesHoldsPowers(string creationType, EliteAdvanceType advance)
+    {
+        var character = new CreatedCharacter
+        {
+            Name = "Test", CreationType = creationType,
+            TalentSet = creationType.ToCreationBuilder().GetCreationTypeFullBaseData().PossibleTalentSets[0]
+        };
+        character.AddEliteAdvance(new EliteAdvanceData(advance) { Active = true });
+        var powers = _connection.GetCharacterRepository().GetCharacterManagementSetForCreatedCharacter(character, _provider)
+            .PowerSource.GetAllVisiblePowers();
+
+        Assert.NotEmpty(powers);
+        Assert.All(powers, p => Assert.Contains(EliteAdvanceDataManager.GetPowerSetForAdvanceType(advance, creationType), p.SetNames));
     }
 
     private static IEnumerable<string> RulesSources() =>

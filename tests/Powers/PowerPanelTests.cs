@@ -3,6 +3,7 @@ using CharacterData.data.dto;
 using CharacterData.data.enums;
 using CharacterData.logic.talentSet;
 using CharacterManagementData.data.dto.character;
+using CharacterManagementData.data.dto.characteristic;
 using CharacterManagementData.logic;
 using CharacterManagementData.logic.creation;
 using WH40kCharacterManager.data.dto.character;
@@ -34,7 +35,8 @@ public sealed class PowerPanelTests
         using var panel = new PowerPanelFactory(setup.Context, setup.Costs, setup.Messages, setup.PlanEvents, setup.Settings)
             .GetTabContent();
 
-        Assert.Equal(["Inferno", "Precognition", "Winding Fate"], Rows<PowerTableRow>(panel).Select(r => r.ToString()));
+        Assert.Equal(["Enfeeble", "Haemorrhage", "Inferno", "Invigourate", "Life Leech", "Precognition", "Smite", "Winding Fate"],
+            Rows<PowerTableRow>(panel).Select(r => r.ToString()));
         Find<CheckBox>(Rows<PowerTableRow>(panel).Single(r => r.ToString() == "Precognition"), "_boughtCheckbox")
             .Checked = true;
 
@@ -49,8 +51,8 @@ public sealed class PowerPanelTests
         => panel.Controls.Find("_contentPanel", true).Single().Controls.OfType<T>();
 }
 
-/// <summary>A DH2 psyker with XP to spend, inserted into a copy of the built CharacterData.db (in a temporary folder
-/// that is the working folder meanwhile) and read back through the program's repository into a <see cref="CharacterContext"/>.</summary>
+/// <summary>A DH2 psyker with XP to spend and every characteristic 40, inserted into a copy of the built CharacterData.db
+/// (in a temporary folder that is the working folder meanwhile) and read back through the program's repository into a <see cref="CharacterContext"/>.</summary>
 internal sealed class LoadedCharacterSetup : IDisposable
 {
     public const int InitialXp = 1000;
@@ -74,7 +76,9 @@ internal sealed class LoadedCharacterSetup : IDisposable
         var created = new CreatedCharacter
         {
             Name = "Ione", Notes = "", CreationType = "DH2Default", TalentSet = TalentSet.ParseTalentSetName("DH2Default"),
-            XpToSpend = InitialXp
+            XpToSpend = InitialXp,
+            Characteristics = setup._connection.GetStaticCharacterRelatedDataProvider().CharacteristicSource.GetAllCharacteristics(true)
+                .Select(c => new ExtendedCharacterCharacteristic(c, 40)).ToList()
         };
         created.AddEliteAdvance(new EliteAdvanceData(EliteAdvanceType.PSYKER) { Active = true });
         await repository.InsertCharacterAsync(created);
