@@ -90,6 +90,9 @@ public sealed class MainForm : Form
 
     private void RecreateTabs()
     {
+        // On Mono, disposing the last page while a control on it has the focus hands the focus to the emptied
+        // TabControl, which still reads its old selected page and fails: the focus goes to the TabControl first.
+        _tabControl.Focus();
         foreach (TabPage page in _tabControl.TabPages.Cast<TabPage>().ToList())
             page.Dispose();
 
