@@ -27,11 +27,7 @@ public sealed class MainFormTests
         Assert.False(withoutCharacter.MenuStrip.Items[4].Enabled);
         Assert.Equal(0, withoutCharacter.TabControl.TabCount);
 
-        new RememberedCharacterFileRepository(new SettingsFile(settingsPath)).SetRememberedCharacter(1);
-        using MainForm form = Program.CreateMainForm(connection, new SettingsFile(settingsPath));
-        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });
-
-        Assert.True(SpinWait.SpinUntil(() => form.TabControl.TabCount > 0, TimeSpan.FromSeconds(30)));
+        using MainForm form = OpenedWithTheRememberedCharacter(connection);
         Assert.Equal(new[] { "Character", "Corruption and insanity", "Elite advances", "Characteristics", "Skills", "Talents", "Plans",
                              "Notes", "Changes history" },
             form.TabControl.TabPages.Cast<TabPage>().Select(page => page.Text));
@@ -42,11 +38,8 @@ public sealed class MainFormTests
     public void AbandonedCreationBringsBackTheCharacterWithAddXp()
     {
         using var stored = new LoadedCharacter();
-        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
-        new RememberedCharacterFileRepository(settings).SetRememberedCharacter(1);
         using var connection = new CharacterDatabaseConnectionManager();
-        using MainForm form = Program.CreateMainForm(connection, settings);
-        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });
+        using MainForm form = OpenedWithTheRememberedCharacter(connection);
         Assert.True(SpinWait.SpinUntil(() => form.MenuStrip.Items[4].Enabled, TimeSpan.FromSeconds(30)));
 
         var asked = new List<string>();
@@ -77,12 +70,8 @@ public sealed class MainFormTests
     public void LoadCharacterOnADamagedDatabaseAsksWhetherToSendAnErrorReport()
     {
         using var stored = new LoadedCharacter();
-        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
-        new RememberedCharacterFileRepository(settings).SetRememberedCharacter(1);
         using var connection = new CharacterDatabaseConnectionManager();
-        using MainForm form = Program.CreateMainForm(connection, settings);
-        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });
-        Assert.True(SpinWait.SpinUntil(() => form.TabControl.TabCount > 0, TimeSpan.FromSeconds(30)));
+        using MainForm form = OpenedWithTheRememberedCharacter(connection);
         using (var sql = new SqliteConnection($"Data Source={LocalCharacterDbContext.DatabaseName}"))
         {
             sql.Open();
@@ -106,5 +95,16 @@ public sealed class MainFormTests
 
         Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return asked.Count > 0; }, TimeSpan.FromSeconds(30)));
         Assert.Equal(new[] { "Unexpected error" }, asked);
+    }
+
+    /// <summary>The main window as Main starts it, the remembered character (the stored one) reopened at its Load.</summary>
+    private static MainForm OpenedWithTheRememberedCharacter(CharacterDatabaseConnectionManager connection)
+    {
+        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
+        new RememberedCharacterFileRepository(settings).SetRememberedCharacter(1);
+        MainForm form = Program.CreateMainForm(connection, settings);
+        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });
+        Assert.True(SpinWait.SpinUntil(() => form.TabControl.TabCount > 0, TimeSpan.FromSeconds(30)));
+        return form;
     }
 }
