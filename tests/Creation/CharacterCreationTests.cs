@@ -153,6 +153,23 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     [Fact]
+    public async Task DaemonWorldGivesItsCorruptionPointsToTheCharacter()
+    {
+        var character = await CreateWithStepsAsync(_connection, "DH2Default", ("Daemon World", []));
+
+        Assert.InRange(character.Corruption, 6, 15); // 1d10 + 5
+    }
+
+    [Fact]
+    public async Task StepPointsGoToTheChosenKind()
+    {
+        var character = await CreateWithStepsAsync(_connection, "RT2Default", ("Scavenger", ["Insanity"]));
+
+        Assert.InRange(character.Insanity, 1, 5); // 1d5
+        Assert.Equal(0, character.Corruption);
+    }
+
+    [Fact]
     public void DisorderNotInTheAskedFormIsRefused()
     {
         var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Divinations))
@@ -195,7 +212,7 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     /// <summary>Goes through the stages of the creation type choosing the named steps through the step's panel, typing
-    /// the texts into its boxes in turn, else the first step of each stage.</summary>
+    /// the texts into its boxes in turn (and checking the radio buttons so named), else the first step of each stage.</summary>
     internal static async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(
         CharacterDatabaseConnectionManager connection, string creationType, params (string name, string[] typed)[] namedSteps)
     {
@@ -233,6 +250,10 @@ public sealed class CharacterCreationTests : IDisposable
         foreach (var (box, text) in Descendants(manager.Control).OfType<TextBox>().Zip(typed, (box, text) => (box, text)))
         {
             box.Text = text;
+        }
+        foreach (var button in Descendants(manager.Control).OfType<RadioButton>().Where(b => typed.Contains(b.Text)))
+        {
+            button.Checked = true;
         }
         Assert.Empty(manager.ChoiceErrors);
         return manager.ApplyChanges();

@@ -4,10 +4,13 @@ using CharacterData.data.dto.creationStep;
 using CharacterData.data.enums;
 using CharacterManagementData.data.dto.choiceResult;
 using CharacterManagementData.data.dto.creation;
+using CharacterManagementData.data.enums;
 using CharacterManagementData.logic.characteristics;
 using CharacterManagementData.logic.common;
 using CharacterManagementData.logic.creation.step;
+using CharacterManagementData.logic.points.generation;
 using GuiBaseClasses;
+using WH40kCharacterManager.gui.common.points;
 
 namespace WH40kCharacterManager.gui.characterCreation.common;
 
@@ -25,6 +28,7 @@ public class CommonCreationStepGuiManager
     private readonly List<(TextBox box, IElementWithEditableSpeciality element)> _specialityBoxes = [];
     private readonly ComboBox? _bonusBox;
     private readonly TextBox? _disorderBox;
+    private readonly ICreationPointsGuiManager _pointsManager;
     private readonly TableLayoutPanel _control;
 
     private readonly List<AptitudeBaseData> _aptitudes;
@@ -74,6 +78,12 @@ public class CommonCreationStepGuiManager
             _control.Controls.Add(GuiUtils.GetLeftAnchorLabel("Bonus:"));
             _control.Controls.Add(_bonusBox);
         }
+
+        _pointsManager = GetPointsManager(step.CreationPointsData);
+        if (_pointsManager is ICreationPointsGuiManagerWithChoice withChoice)
+        {
+            _control.Controls.Add(withChoice.PointsControl);
+        }
     }
 
     public CommonCreationStepChoicesSet Step { get; }
@@ -104,7 +114,8 @@ public class CommonCreationStepGuiManager
             _modifiers.Concat(Chosen<CharacteristicModifierData>()),
             _disorderBox is null ? [] : [new Disorder(_disorderBox.Text.Trim())], Array.Empty<long>(), Array.Empty<long>(),
             [Step.AlternativeCharacteristicModifierForTalent], [Step.AlternativeCharacteristicModifierForSkill],
-            0, 0, Step.XpCosts?.FirstOrDefault() ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
+            _pointsManager.GetCorruptionPoints(), _pointsManager.GetInsanityPoints(),
+            Step.XpCosts?.FirstOrDefault() ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
             Step.RestrictOtherStepChoicesData);
     }
 
@@ -136,6 +147,19 @@ public class CommonCreationStepGuiManager
         {
             _control.Controls.Add(GuiUtils.GetLeftAnchorLabel($"{kind}s: " + string.Join(", ", forced.Select(e => e.Label))));
         }
+    }
+
+    private static ICreationPointsGuiManager GetPointsManager(CreationPointsData points)
+    {
+        var generator = new CreationPointsGeneratorFactory().GetGenerator(points.FixedPoints, points.PointsRollType);
+        return points.PointsChoiceType switch
+        {
+            PointsChoiceType.CORRUPTION => new CreationPointsGuiManagerWithCorruption(generator),
+            PointsChoiceType.INSANITY => new CreationPointsGuiManagerWithInsanity(generator),
+            PointsChoiceType.BOTH => new CreationPointsGuiManagerWithBothPoints(generator),
+            PointsChoiceType.CHOICE => new CreationPointsGuiManagerWithChoice(generator, "Points to gain:"),
+            _ => new EmptyCreationPointsGuiManager()
+        };
     }
 
     private static ComboBox NewComboBox<T>(IReadOnlyList<T> items)
