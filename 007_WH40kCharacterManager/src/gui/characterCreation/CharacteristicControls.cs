@@ -21,6 +21,7 @@ public sealed class CharacteristicControls {
 
         _rollValueLabel = GetRollControl<Label>();
         _rollValueSpinbox = GetRollControl<NumericUpDown>();
+        _rollValueSpinbox.AutoSize = false; // Mono sizes an auto-sized NumericUpDown 20x4 px
 
         int minimumRollValue = _creationManager.MinimumRollValue;
         _rollValueSpinbox.Minimum = minimumRollValue;
@@ -71,8 +72,9 @@ public sealed class CharacteristicControls {
         var toReturn = new CharacteristicControls(creationManager);
 
         controlsInLayout.Add(toReturn._nameLabel, 0, row);
-        controlsInLayout.Add(toReturn._rollValueLabel, 1, row);
-        controlsInLayout.Add(toReturn._rollValueSpinbox, 1, row);
+        var rollCell = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.None };
+        rollCell.Controls.AddRange([toReturn._rollValueLabel, toReturn._rollValueSpinbox]);
+        controlsInLayout.Add(rollCell, 1, row);
         controlsInLayout.Add(toReturn._fullValueLabel, 2, row);
 
         return toReturn;
