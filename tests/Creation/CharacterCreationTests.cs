@@ -165,6 +165,19 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     [Fact]
+    public void StepTextShowsTheChosenBonus()
+    {
+        var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Career))
+            .Single(s => s.Name == "Void-Master");
+        var manager = new CommonCreationStepGuiManager(step, CreationStage.Career);
+
+        Descendants(manager.Control).OfType<ComboBox>().Last().SelectedIndex = 1; // the bonus box comes last
+
+        Assert.Contains("You can re-roll all failed tests involving Shooting Actions aboard a starship.",
+            Descendants(manager.Control).OfType<Label>().First().Text);
+    }
+
+    [Fact]
     public async Task TalentsWithTypedSpecialitiesAreSaved()
     {
         var character = await CreateWithStepsAsync(_connection, "RT2Default", ("Duty to the Throne", ["Xenos", "Orks"]),

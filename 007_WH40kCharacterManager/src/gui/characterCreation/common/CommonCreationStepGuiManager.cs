@@ -44,7 +44,8 @@ public class CommonCreationStepGuiManager
         _modifiers = [.. step.CharacteristicModifierManager.ForcedElements];
 
         _control = new TableLayoutPanel { AutoSize = true, ColumnCount = 1 };
-        _control.Controls.Add(GetDescriptionLabel());
+        var description = GetDescriptionLabel();
+        _control.Controls.Add(description);
         AddChoices(step.AptitudeManager, _aptitudes, "Aptitude");
         AddChoices(step.TalentManager, _talents, "Talent");
         AddChoices(step.SkillManager, _skills, "Skill");
@@ -71,6 +72,8 @@ public class CommonCreationStepGuiManager
         if (step.BonusChoices is { Count: > 0 })
         {
             _bonusBox = NewComboBox(step.BonusChoices);
+            _bonusBox.SelectedIndexChanged += (_, _) => description.Text = DescriptionText();
+            description.Text = DescriptionText();
             _control.Controls.Add(GuiUtils.GetLeftAnchorLabel("Bonus:"));
             _control.Controls.Add(_bonusBox);
         }
@@ -110,12 +113,14 @@ public class CommonCreationStepGuiManager
 
     protected Label GetDescriptionLabel()
     {
-        var label = GuiUtils.GetLeftAnchorLabel(string.Join(Environment.NewLine,
-            new[] { Step.Name, Step.Bonus, Step.Additional }.Where(t => !string.IsNullOrWhiteSpace(t))));
+        var label = GuiUtils.GetLeftAnchorLabel(DescriptionText());
         label.MaximumSize = new Size(560, 0);
         label.AutoSize = true;
         return label;
     }
+
+    private string DescriptionText() => string.Join(Environment.NewLine,
+        new[] { Step.Name, Step.GetChosenStepBaseData(_bonusBox?.SelectedIndex).Bonus, Step.Additional }.Where(t => !string.IsNullOrWhiteSpace(t)));
 
     protected void TriggerChoiceMayBeCompleted() => ChoiceMayBeCompleted?.Invoke(this, EventArgs.Empty);
 
