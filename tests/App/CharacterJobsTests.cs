@@ -1,4 +1,5 @@
 using System.IO.Compression;
+using CharacterManagementData.logic;
 using Microsoft.Data.Sqlite;
 using WH40kCharacterManager.infrastructure.events;
 using WH40kCharacterManager.io;
@@ -32,6 +33,20 @@ public sealed class CharacterJobsTests
         Assert.False(await menu.CheckIfCurrentCharacterIsUnsavedAsync());
         Assert.Equal(1500L, Query("SELECT xpToSpend FROM Characters WHERE id = 1"));
         Assert.Equal(1L, Query("SELECT count(*) FROM CharacterChanges WHERE changeSet LIKE '%\"XpAdded\":500%'"));
+    }
+
+    [Fact]
+    public async Task ActivationKeepsThePowersBoughtBeforeIt()
+    {
+        // inactive, 300 of its 1000 starting XP spent on Precognition (200) and the rest of its creation
+        using var stored = new LoadedCharacter("UPDATE Characters SET active = 0, backupXp = 700, xpToSpend = 0;" +
+            "INSERT INTO CharacterPowers (characterId, howMany, minimumHowMany, powerId) VALUES (1, 1, 0, 2);");
+
+        await stored.Context.SaveCurrentCharacterAsync();
+
+        Assert.Equal((1L, 1L), ((long)Query("SELECT active FROM Characters"), (long)Query("SELECT minimumHowMany FROM CharacterPowers")));
+        Assert.Equal(1, stored.Context.CurrentCharacter.GetPsychicPowerByName("Precognition")!.MinimumHowMany);
+        Assert.Equal(300, stored.Context.CurrentCharacter.XpSpent);
     }
 
     [Fact]

@@ -17,6 +17,7 @@ public sealed class CurrentInactiveCharacterState : CurrentExistingCharacterStat
 
     public override async Task<CharacterSaveResult> SaveCharacterAsync()
     {
+        ManagementSet.Character.SetAllMinimalValuesEqualToCurrentValues();
         await CharacterRepository.ActivateCharacterAsync(ManagementSet.Character, ManagementSet.CreationType.BaseData);
 
         ICurrentCharacterState activatedCharacterState = await ReloadCurrentCharacterAsync();
