@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
+using CharacterData.data.dto.mutation;
 using Microsoft.Data.Sqlite;
 using WH40kCharacterManager.gui;
 using WH40kCharacterManager.io.database;
@@ -9,7 +10,7 @@ using Xunit;
 namespace WH40kCharacterManager.Tests;
 
 /// <summary>The composition as <see cref="Program.Main"/> starts it, without Application.Run: the window opens with its
-/// menu and no character, its Load reopens the remembered character with one tab per section, an abandoned New character brings it back, and a menu job that fails
+/// menu and no character, its Load reopens the remembered character with one tab per section, an abandoned New character brings it back, an added mutation shows on the other tabs at once, and a menu job that fails
 /// on the database ends in the error report question.</summary>
 [Collection(nameof(Database.GameDatabaseTests))]
 public sealed class MainFormTests
@@ -64,6 +65,23 @@ public sealed class MainFormTests
         Assert.Equal(new[] { "Character creation" }, asked);
         Assert.True(form.MenuStrip.Items[4].Enabled);
         Assert.Equal(9, form.TabControl.TabCount);
+    }
+
+    [Fact]
+    public void AddedMutationIsShownAtOnceOnTheCharacteristicsTab()
+    {
+        using var stored = new LoadedCharacter();
+        using var connection = new CharacterDatabaseConnectionManager();
+        using MainForm form = OpenedWithTheRememberedCharacter(connection);
+        Control Page(string name) => form.TabControl.TabPages.Cast<TabPage>().Single(page => page.Text == name);
+        var mutations = ControlTree.Descendants(Page("Corruption and insanity")).OfType<ComboBox>().First();
+
+        mutations.SelectedItem = mutations.Items.Cast<StandaloneMutation>().Single(m => m.Name == "Malformed Hands"); // WS and BS -10
+        ControlTree.Click(ControlTree.Descendants(Page("Corruption and insanity")).OfType<Button>().Single(b => b.Text == "Add mutation"));
+
+        var weaponSkill = ControlTree.Descendants(Page("Characteristics")).OfType<TableLayoutPanel>()
+            .Single(row => row.Controls.OfType<Label>().Any(l => l.Text == "Weapon Skill"));
+        Assert.Equal("20", weaponSkill.Controls.OfType<Label>().ElementAt(1).Text);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using CharacterData.data.dto.mutation;
 using WH40kCharacterManager.gui.factory;
+using WH40kCharacterManager.infrastructure.events;
 using Xunit;
 using static WH40kCharacterManager.Tests.ControlTree;
 
@@ -30,7 +31,8 @@ public sealed class CharacterPanelsTests : IDisposable
     public void XpIndependentPanelSetsCorruptionAndAddsTheChosenMutationOnce()
     {
         var character = _loaded.Context.CurrentCharacter;
-        var panel = new XpIndependentPanelFactory(_loaded.Context, _loaded.Provider.TraitSource).GetTabContent();
+        var panel = new XpIndependentPanelFactory(_loaded.Context, _loaded.Provider.TraitSource,
+            new CharacterDependentComponentsUpdateEventManager()).GetTabContent();
         var mutations = Descendants(panel).OfType<ComboBox>().First();
         var chosen = (StandaloneMutation)mutations.SelectedItem;
 

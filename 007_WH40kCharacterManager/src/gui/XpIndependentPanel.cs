@@ -34,6 +34,7 @@ public sealed partial class XpIndependentPanel : MainPanelBase
             // a mutation may change the characteristics, talents, traits and corruption
             _corruptionUpDown.Value = _viewModel.Corruption;
             RefreshLists();
+            _viewModel.RequestCharacterDependentComponentsRecreation();
         }
     }
 

@@ -8,6 +8,7 @@ using CharacterData.io;
 using CharacterManagementData.io.malignancy;
 using CharacterManagementData.io.mutation;
 using WH40kCharacterManager.data.dto.character;
+using WH40kCharacterManager.infrastructure.events;
 using WH40kCharacterManager.logic.character;
 using WH40kCharacterManager.logic.character.change;
 using WH40kCharacterManager.logic.mutation;
@@ -21,11 +22,13 @@ namespace WH40kCharacterManager.viewModel
         private readonly IMutationSource _mutationSource;
         private readonly IMalignancySource _malignancySource;
         private readonly MutationManager _mutationManager;
+        private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
 
         public XpIndependentViewModel(
             ICharacterChangeHandler xpSpentHandler,
             CharacterContext characterContext,
-            ICharacterTraitSource<ExtendedCharacterTrait> traitSource)
+            ICharacterTraitSource<ExtendedCharacterTrait> traitSource,
+            ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
         {
             _xpSpentHandler = xpSpentHandler;
             _character = characterContext.CurrentCharacter;
@@ -39,6 +42,7 @@ namespace WH40kCharacterManager.viewModel
                 traitSource,
                 characterContext.CurrentCreationType.PsykerFactory,
                 null);
+            _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
         }
 
         public int Corruption
@@ -87,6 +91,11 @@ namespace WH40kCharacterManager.viewModel
             _character.AddMutation(new ExtendedCharacterMutation(chosenMutation));
             _mutationManager.ApplyMutationEffects(chosenMutation);
             _character.SetAllMinimalValuesEqualToCurrentValues();
+        }
+
+        public void RequestCharacterDependentComponentsRecreation()
+        {
+            _characterDependentComponentsUpdateEventNotifier.RequestCharacterDependentComponentsRecreation();
         }
 
         public IReadOnlyList<StandaloneMutation> GetPossibleMutations()
