@@ -90,6 +90,7 @@ public abstract class PagedPanelWithFilters<FilterTarget, FilterGroupViewModel> 
     private void ShowPage()
     {
         _contentPanel.SuspendLayout();
+        _contentPanel.AutoScrollPosition = System.Drawing.Point.Empty;
         _contentPanel.Controls.Clear();
         _contentPanel.RowStyles.Clear();
         _contentPanel.RowCount = 0;
@@ -106,6 +107,7 @@ public abstract class PagedPanelWithFilters<FilterTarget, FilterGroupViewModel> 
         _previousPageButton.Enabled = _pageIndex > 0;
         _nextPageButton.Enabled = _pageIndex < PagesCount - 1;
         _contentPanel.ResumeLayout();
+        _contentPanel.PerformLayout(); // Mono sizes the scroll range before the layout places the rows: once more with them placed
     }
 
     private void HandleSortOptionChanged(object? sender, EventArgs e)
