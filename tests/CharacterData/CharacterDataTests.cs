@@ -127,4 +127,13 @@ public sealed class CharacterChangesCheckerTests
         Assert.Null(changes.TalentChanges);
         Assert.Null(new CharacterChangesChecker(stored).Check(Create("Bob", 200, 30, 1)));
     }
+
+    [Fact]
+    public void APowerBoughtAndUnboughtBeforeSavingIsNoChange()
+    {
+        var saved = Create("Bob", 200, 30, 1);
+        saved.AddPower(new ExtendedCharacterPower(new StandalonePower([]) { Id = 2 }) { HowMany = 0 });
+
+        Assert.Null(new CharacterChangesChecker(Create("Bob", 200, 30, 1)).Check(saved));
+    }
 }

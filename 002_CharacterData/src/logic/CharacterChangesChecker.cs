@@ -71,7 +71,8 @@ public sealed class CharacterChangesChecker
                 .Select(a => new EliteAdvanceChangeData(old, a))),
             PowerChanges = NullIfEmpty(newCharacter.Powers
                 .Except(old.Powers, new CharacterPowerChangeComparer())
-                .Select(p => new ElementChange(old, p))),
+                .Select(p => new ElementChange(old, p))
+                .Where(change => change.ValueChange != 0)),
             NewMutationIds = NullIfEmpty(newCharacter.Mutations.Select(m => m.MutationId)
                 .Except(old.Mutations.Select(m => m.MutationId))),
             NewMalignancyIds = NullIfEmpty(newCharacter.Malignancies.Select(m => m.MalignancyId)
