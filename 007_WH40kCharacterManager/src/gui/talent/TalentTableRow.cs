@@ -75,6 +75,7 @@ public class TalentTableRow : UserControl
 
     private void HandleCannotBeBoughtMore()
     {
+        _requirementsProvider.HandleRequirementsShouldBeHidden();
         _canBeBought = false;
         AdjustControls();
     }
