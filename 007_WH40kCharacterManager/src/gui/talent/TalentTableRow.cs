@@ -82,6 +82,7 @@ public class TalentTableRow : UserControl
 
     private void HandleCannotBeUnbought()
     {
+        _requirementsProvider.HandleRequirementsShouldBeHidden();
         _canBeUnbought = false;
         AdjustControls();
     }
