@@ -75,12 +75,14 @@ public class TalentTableRow : UserControl
 
     private void HandleCannotBeBoughtMore()
     {
+        _requirementsProvider.HandleRequirementsShouldBeHidden();
         _canBeBought = false;
         AdjustControls();
     }
 
     private void HandleCannotBeUnbought()
     {
+        _requirementsProvider.HandleRequirementsShouldBeHidden();
         _canBeUnbought = false;
         AdjustControls();
     }
