@@ -28,6 +28,11 @@ public sealed class CharacteristicControls {
         _rollValueSpinbox.Maximum = 20;
         _rollValueLabel.Text = minimumRollValue.ToString();
         _rollValueSpinbox.ValueChanged += HandleRollValueChangedByUser;
+        // Mono's NumericUpDown drops an edit that changes its text only once (a selected number typed over): take the text on leaving
+        _rollValueSpinbox.Leave += (_, _) => {
+            if (int.TryParse(_rollValueSpinbox.Text, out int typed))
+                _rollValueSpinbox.Value = Math.Max(_rollValueSpinbox.Minimum, Math.Min(_rollValueSpinbox.Maximum, typed));
+        };
     }
 
     private static TControl GetRollControl<TControl> ()
