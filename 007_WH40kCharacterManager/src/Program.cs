@@ -114,7 +114,7 @@ public static class Program
                 characterStateEvents),
             new MainTabPanelViewModel(characterContext,
                 new MainPanelFactoriesManager(characterContext, characterRepository, staticDataProvider, coreSettingsRepository,
-                    messageDisplayer, componentsUpdateEvents, componentsUpdateEvents),
+                    messageDisplayer, componentsUpdateEvents, componentsUpdateEvents, unexpectedExceptionHandler),
                 coreSettingsRepository, messageDisplayer, componentsUpdateEvents, characterStateEvents),
             new CharacterCreationDialogFactory(staticDataProvider, characterRepository, characterRepository, characterRepository,
                 new EliteAdvanceCreationChoiceResolverFactory(staticDataProvider, choiceHandlers), choiceHandlers.AptitudeChoiceHandler,

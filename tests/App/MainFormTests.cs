@@ -10,7 +10,7 @@ namespace WH40kCharacterManager.Tests;
 
 /// <summary>The composition as <see cref="Program.Main"/> starts it, without Application.Run: the window opens with its
 /// menu and no character, its Load reopens the remembered character with one tab per section, an abandoned New character brings it back, and a menu job that fails
-/// on the database ends in the error report question.</summary>
+/// on the database, or buying an elite advance that does, ends in the error report question.</summary>
 [Collection(nameof(Database.GameDatabaseTests))]
 public sealed class MainFormTests
 {
@@ -95,6 +95,34 @@ public sealed class MainFormTests
 
         Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return asked.Count > 0; }, TimeSpan.FromSeconds(30)));
         Assert.Equal(new[] { "Unexpected error" }, asked);
+    }
+
+    [Fact]
+    public void BuyingAnEliteAdvanceThatFailsOnTheDatabaseAsksWhetherToSendAnErrorReport()
+    {
+        // Influence 75: the Inquisitor's requirement; the Peer talent he gets is missing from the damaged database
+        using var stored = new LoadedCharacter(@"UPDATE CharacterCharacteristics SET value = 75, minimumValue = 75 WHERE characteristicId = 10;
+UPDATE Talents SET name = 'Peer (damaged)' WHERE name = 'Peer';");
+        using var connection = new CharacterDatabaseConnectionManager();
+        using MainForm form = OpenedWithTheRememberedCharacter(connection);
+        var buy = ControlTree.Descendants(form.TabControl.TabPages.Cast<TabPage>().Single(page => page.Text == "Elite advances"))
+            .OfType<TableLayoutPanel>().Single(row => row.Controls[0].Text == "Inquisitor").Controls.OfType<Button>().Single();
+
+        var asked = new List<string>();
+        using var answerNo = new System.Windows.Forms.Timer { Interval = 100 };
+        answerNo.Tick += (_, _) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+            {
+                asked.Add(box.Text);
+                box.DialogResult = DialogResult.No; // the Forbidden Lore speciality is asked first: cancelled
+            }
+        };
+        answerNo.Start();
+        ControlTree.Click(buy);
+
+        Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return asked.Contains("Unexpected error"); }, TimeSpan.FromSeconds(30)));
+        Assert.Equal("Unexpected error", asked.Last());
     }
 
     /// <summary>The main window as Main starts it, the remembered character (the stored one) reopened at its Load.</summary>

@@ -20,7 +20,7 @@ public sealed class EliteAdvancePanelTests : IDisposable
     {
         var character = _loaded.Context.CurrentCharacter;
         var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostAndRequirementsContext(_loaded.Context, null!, false),
-            new CharacterDependentComponentsUpdateEventManager()).GetTabContent();
+            new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
         var rows = panel.Controls[0].Controls.Cast<Control>().ToList();
         Button Buy(string advance) => rows.Single(r => r.Controls[0].Text == advance).Controls.OfType<Button>().Single();
 

@@ -26,7 +26,7 @@ public sealed class PsykerAdvanceTests
         var settings = new CoreSettingsFileRepository(new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt")));
         var components = new CharacterDependentComponentsUpdateEventManager();
         var states = new CharacterStateChangeEventManager();
-        var panels = new MainPanelFactoriesManager(stored.Context, stored.Repository, stored.Provider, settings, null!, components, components);
+        var panels = new MainPanelFactoriesManager(stored.Context, stored.Repository, stored.Provider, settings, null!, components, components, null!);
         var menu = new MenuStripViewModel(stored.Context,
             new ConfigAwareCurrentCharacterSaveHandler(stored.Repository, settings, new CharacterSavePreparationHandlerSource(settings)),
             null!, null!, components, states);

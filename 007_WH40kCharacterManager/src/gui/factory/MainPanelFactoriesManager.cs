@@ -1,3 +1,4 @@
+using WH40kCharacterManager.error;
 using WH40kCharacterManager.gui.characteristic.factory;
 using WH40kCharacterManager.gui.elite.factory;
 using WH40kCharacterManager.gui.main.cost;
@@ -24,6 +25,7 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
     private readonly ICoreSettingsRepository _coreSettingsRepository;
     private readonly IMessageDisplayer _messageDisplayer;
     private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
+    private readonly IUnexpectedExceptionHandler _unexpectedExceptionHandler;
     private ICostAndRequirementsContext _costAndRequirementsContext = null!;
     private PlanEventManager _planEventManager = null!;
 
@@ -34,7 +36,8 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
                                      ICoreSettingsRepository coreSettingsRepository,
                                      IMessageDisplayer messageDisplayer,
                                      ICharacterDependentComponentsUpdateEventPublisher characterDependentComponentsUpdateEventPublisher,
-                                     ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
+                                     ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier,
+                                     IUnexpectedExceptionHandler unexpectedExceptionHandler)
     {
         _characterContext = characterContext;
         _characterHistoryRepository = characterHistoryRepository;
@@ -42,6 +45,7 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
         _coreSettingsRepository = coreSettingsRepository;
         _messageDisplayer = messageDisplayer;
         _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
+        _unexpectedExceptionHandler = unexpectedExceptionHandler;
         characterDependentComponentsUpdateEventPublisher.CharacterDependentComponentsSetupRequested += CreateContext;
         characterDependentComponentsUpdateEventPublisher.CharacterDependentComponentsRecreationRequested += CreateContext;
     }
@@ -53,7 +57,8 @@ public sealed class MainPanelFactoriesManager : IMainPanelFactoriesManager
         CharacterSection.XP_INDEPENDENT => new TabContentSetupConfig("Corruption and insanity",
             new XpIndependentPanelFactory(_characterContext, _staticCharacterRelatedDataProvider.TraitSource)),
         CharacterSection.ELITE_ADVANCES => new TabContentSetupConfig("Elite advances",
-            new EliteAdvancePanelFactory(_characterContext, _costAndRequirementsContext, _characterDependentComponentsUpdateEventNotifier)),
+            new EliteAdvancePanelFactory(_characterContext, _costAndRequirementsContext, _characterDependentComponentsUpdateEventNotifier,
+                _unexpectedExceptionHandler)),
         CharacterSection.CHARACTERISTICS => new TabContentSetupConfig("Characteristics",
             new CharacteristicsPanelFactory(_characterContext, new CharacteristicRowsAbstractFactory(_costAndRequirementsContext, _planEventManager))),
         CharacterSection.SKILLS => new TabContentSetupConfig("Skills",

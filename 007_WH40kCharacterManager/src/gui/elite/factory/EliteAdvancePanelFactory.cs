@@ -1,3 +1,4 @@
+using WH40kCharacterManager.error;
 using WH40kCharacterManager.gui.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.infrastructure.events;
@@ -10,18 +11,21 @@ public sealed class EliteAdvancePanelFactory : ITabContentFactory, IEliteAdvance
     private readonly CharacterContext _characterContext;
     private readonly ICostAndRequirementsContext _costAndRequirementsContext;
     private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
+    private readonly IUnexpectedExceptionHandler _unexpectedExceptionHandler;
 
     public EliteAdvancePanelFactory(CharacterContext characterContext, ICostAndRequirementsContext costAndRequirementsContext,
-        ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
+        ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier,
+        IUnexpectedExceptionHandler unexpectedExceptionHandler)
     {
         _characterContext = characterContext;
         _costAndRequirementsContext = costAndRequirementsContext;
         _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
+        _unexpectedExceptionHandler = unexpectedExceptionHandler;
     }
 
     public EliteAdvancePanel GetPanel()
         => new(new EliteAdvanceRowsFactory(_characterContext, _costAndRequirementsContext.CharacterChangeHandler,
-            _characterDependentComponentsUpdateEventNotifier));
+            _characterDependentComponentsUpdateEventNotifier, _unexpectedExceptionHandler));
 
     public UserControl GetTabContent() => GetPanel();
 }

@@ -1,5 +1,6 @@
 using CharacterManagementData.logic.elite;
 using GuiBaseClasses;
+using WH40kCharacterManager.error;
 using WH40kCharacterManager.infrastructure.events;
 using WH40kCharacterManager.logic.character;
 using WH40kCharacterManager.logic.character.change;
@@ -16,13 +17,16 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
     private readonly CharacterContext _characterContext;
     private readonly ICharacterChangeHandler _characterChangeHandler;
     private readonly ICharacterDependentComponentsUpdateEventNotifier _characterDependentComponentsUpdateEventNotifier;
+    private readonly IUnexpectedExceptionHandler _unexpectedExceptionHandler;
 
     public EliteAdvanceRowsFactory(CharacterContext characterContext, ICharacterChangeHandler characterChangeHandler,
-        ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier)
+        ICharacterDependentComponentsUpdateEventNotifier characterDependentComponentsUpdateEventNotifier,
+        IUnexpectedExceptionHandler unexpectedExceptionHandler)
     {
         _characterContext = characterContext;
         _characterChangeHandler = characterChangeHandler;
         _characterDependentComponentsUpdateEventNotifier = characterDependentComponentsUpdateEventNotifier;
+        _unexpectedExceptionHandler = unexpectedExceptionHandler;
     }
 
     public IEnumerable<Control> GetEliteAdvanceRows()
@@ -41,7 +45,7 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
             .ToList();
     }
 
-    private static Control GetRow(EliteAdvanceRowViewModel viewModel, ToolTip descriptionToolTip)
+    private Control GetRow(EliteAdvanceRowViewModel viewModel, ToolTip descriptionToolTip)
     {
         TableLayoutPanel row = new() { ColumnCount = ColumnWidths.Length, RowCount = 1, AutoSize = true, Dock = DockStyle.Top };
         foreach (float width in ColumnWidths)
@@ -73,7 +77,17 @@ public sealed class EliteAdvanceRowsFactory : IEliteAdvanceRowsFactory
             refreshing = false;
         }
 
-        buyButton.Click += async (_, _) => await viewModel.BuyAsync();
+        buyButton.Click += async (_, _) =>
+        {
+            try
+            {
+                await viewModel.BuyAsync();
+            }
+            catch (Exception e)
+            {
+                await _unexpectedExceptionHandler.HandleAsync(e);
+            }
+        };
         ratingUpDown.ValueChanged += (_, _) =>
         {
             if (!refreshing)
