@@ -338,7 +338,13 @@ INSERT INTO "Talents" ("id", "name", "tier", "firstAptitudeId", "secondAptitudeI
     (113, 'Warp Sense', 1, 8, 14, 0, 0, 'Use Psyniscience as a free action.'), -- Perception, Psyker
     (114, 'Weapon Intuition', 2, 7, 12, 0, 0, 'Ignore penalties for unfamiliar weapons.'), -- Intelligence, Finesse
     (115, 'Weapon Training', 1, 1, 12, 1, 0, 'Use weapons of the chosen group without penalty.'), -- General, Finesse
-    (116, 'Weapon-Tech', 1, 7, 15, 0, 0, 'Tune a weapon to gain extra damage.'); -- Intelligence, Tech
+    (116, 'Weapon-Tech', 1, 7, 15, 0, 0, 'Tune a weapon to gain extra damage.'), -- Intelligence, Tech
+    -- given by the Only War advanced specialities (Longshooter, Fixer, Trailblazer, Enginseer Prime, Crimson Exemplar)
+    (117, 'The Bigger They Are', 2, 3, 11, 0, 0, 'Ranged attacks against foes of greater Size inflict extra damage.'), -- Ballistic Skill, Offence
+    (118, 'Ratling Requisitions', 2, 10, 19, 0, 0, 'Scrounges supplies: bonus to Logistics tests for the squad.'), -- Fellowship, Social
+    (119, 'Surefoot Wayfinder', 2, 6, 18, 0, 0, 'Crosses difficult terrain unhindered and leads others through it.'), -- Agility, Fieldcraft
+    (120, 'Ferric Summons', 1, 9, 15, 0, 0, 'Summon metal objects of up to 2 kg per Willpower bonus from 40 metres.'), -- Willpower, Tech
+    (121, 'Integrated Weapon Expertise', 2, 3, 15, 0, 0, 'Fights with the weapons built into his implants without penalty.'); -- Ballistic Skill, Tech
 
 -- Talent sets: every talent above belongs to each main talent set (the sets the creation types offer).
 INSERT INTO "TalentSetMatcher" ("talentId", "name")
@@ -472,7 +478,8 @@ INSERT INTO "TalentTraitRequirement" ("id", "talentId", "traitId") VALUES
     (4, 67, 15), -- Mechadendrite Use: Mechanicus Implants
     (5, 72, 15), -- Orthoproxy: Mechanicus Implants
     (6, 86, 15), -- Rite of Static Overload: Mechanicus Implants
-    (7, 103, 15); -- The Flesh is Weak: Mechanicus Implants
+    (7, 103, 15), -- The Flesh is Weak: Mechanicus Implants
+    (8, 120, 15); -- Ferric Summons: Mechanicus Implants
 
 -- Psychic powers named by the elite advances, in the power set of the Psyker advance (DH2Psychic); then a Biomancy line of
 -- the DH2 core book whose prerequisites chain (DH2Psychic), and Only War core powers (OWPsychic for any OW psyker, the

@@ -92,7 +92,7 @@ public sealed class GameDatabaseTests : IDisposable
         var sources = _connection.GetCharacterRepository().GetCharacterManagementSetForCreatedCharacter(character, _provider);
 
         var talentsInSet = await _provider.GetTalentsFromSetAsync(character.TalentSet.Name);
-        var talentNames = Literals(@"(?:GetTalentByName|GetTalentLackingSpecialityByName|TalentBaseData|GetCharacterTalentByName|GetCharacterTalentsFromSpecialityGroup)\(\s*""([^""]+)""")
+        var talentNames = Literals(@"(?:GetTalentByName|GetTalentLackingSpecialityByName|TalentBaseData|GetCharacterTalentByName|GetCharacterTalentsFromSpecialityGroup)\(\s*(?:name:\s*)?""([^""]+)""")
             .Concat(Literals(@"AddTalentsRequirement\(([^)]*)\)").SelectMany(arguments =>
                 Regex.Matches(arguments, @"""([^""]+)""").Cast<Match>().Select(m => m.Groups[1].Value)));
         Assert.All(talentNames, name =>
