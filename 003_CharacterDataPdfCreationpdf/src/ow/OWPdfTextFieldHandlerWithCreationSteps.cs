@@ -44,11 +44,22 @@ public class OWPdfTextFieldHandlerWithCreationSteps : OWPdfTextFieldHandler
         EliteAdvanceType.HeavyGunner, EliteAdvanceType.Medic, EliteAdvanceType.Operator, EliteAdvanceType.Sergeant, EliteAdvanceType.WeaponSpecialist,
         EliteAdvanceType.Commissar, EliteAdvanceType.PriestSpeciality, EliteAdvanceType.OgrynSpeciality, EliteAdvanceType.RatlingSpeciality,
         EliteAdvanceType.SanctionedPsyker, EliteAdvanceType.StormTrooper, EliteAdvanceType.TechPriestSpeciality,
+        // the specialities Change Speciality offers (the Ratling, Ogryn, Priest, Tech-Priest and Guardsman ones)
+        EliteAdvanceType.Fixer, EliteAdvanceType.Longshooter, EliteAdvanceType.Trailblazer,
+        EliteAdvanceType.BeloathedOgryn, EliteAdvanceType.VoxChanterOgryn, EliteAdvanceType.FacelessOgryn, EliteAdvanceType.WolfRiderOgryn,
+        EliteAdvanceType.IronPatienceOgryn, EliteAdvanceType.MaulOgryn, EliteAdvanceType.HunterOgryn, EliteAdvanceType.MachinistOgryn,
+        EliteAdvanceType.IncinerantPriest, EliteAdvanceType.Prelate, EliteAdvanceType.Praecentor, EliteAdvanceType.RectorErudite,
+        EliteAdvanceType.ArchitectusMagna, EliteAdvanceType.CrimsonExemplar, EliteAdvanceType.EnginseerPrime,
+        EliteAdvanceType.Brawler, EliteAdvanceType.Breacher, EliteAdvanceType.Commander, EliteAdvanceType.FieldChirurgeon,
+        EliteAdvanceType.MasterOfOrdnance, EliteAdvanceType.Militant, EliteAdvanceType.Missionary, EliteAdvanceType.Opportunist,
+        EliteAdvanceType.Platoonman, EliteAdvanceType.Priest, EliteAdvanceType.Sapper, EliteAdvanceType.Scout, EliteAdvanceType.Specialist,
+        EliteAdvanceType.TechPriest, EliteAdvanceType.TempestTrooper,
     }.ToFrozenSet();
 
     public OWPdfTextFieldHandlerWithCreationSteps(IPdfManagerBaseConfiguration configuration, IPdfSkillCheckboxManager pdfSkillManager)
         : base(configuration, pdfSkillManager)
     {
-        TextFieldDictionary["Speciality"] = SaveChangeableData ? Character.EliteAdvances.Single(advance => advance.Active && SpecialityAdvances.Contains(advance.Type)).Name : string.Empty;
+        // a speciality changed to is added after the one it replaces, which may stay active (a Guardsman's): the last one is the current
+        TextFieldDictionary["Speciality"] = SaveChangeableData ? Character.EliteAdvances.Last(advance => advance.Active && SpecialityAdvances.Contains(advance.Type)).Name : string.Empty;
     }
 }

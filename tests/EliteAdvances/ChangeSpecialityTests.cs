@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using CharacterData.data.dto;
+using CharacterData.data.enums;
+using CharacterDataPdfCreation.pdf.handlers;
+using PdfSharp.Pdf.AcroForms;
+using PdfSharp.Pdf.IO;
+using WH40kCharacterManager.gui.elite.factory;
+using WH40kCharacterManager.gui.main.cost;
+using WH40kCharacterManager.infrastructure.events;
+using WH40kCharacterManager.pdf;
+using Xunit;
+
+namespace WH40kCharacterManager.Tests.EliteAdvances;
+
+[Collection(nameof(Database.GameDatabaseTests))]
+public sealed class ChangeSpecialityTests
+{
+    // An Only War character at his first 2500 XP milestone; the owner's choices take the first option: the first speciality by name,
+    // then the first talent of each choice. The Ratling World Heavy Gunner keeps his Heavy Gunner advance active beside the new one.
+    [Theory]
+    [InlineData("(1, 1, 0, 'Ratling', 0, 0)", EliteAdvanceType.Fixer, "Ratling Requisitions")]
+    [InlineData("(1, 1, 0, 'Heavy Gunner', 0, 0), (0, 1, 0, 'Ratling', 0, NULL), (1, 1, 0, 'Guardsman', 0, NULL)", EliteAdvanceType.Brawler, "Pugilist")]
+    public void ChangedSpecialityGivesItsTalentAndIsOnTheSheet(string advances, EliteAdvanceType speciality, string talent)
+    {
+        using var loaded = new LoadedCharacter($@"
+UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', xpSpent = 2500 WHERE id = 1;
+INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, rating, threshold) VALUES {advances};");
+        var character = loaded.Context.CurrentCharacter;
+        var panel = new EliteAdvancePanelFactory(loaded.Context, new CostAndRequirementsContext(loaded.Context, null!, false),
+            new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
+
+        ControlTree.Click(ControlTree.Descendants(panel).OfType<TableLayoutPanel>()
+            .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single());
+
+        Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == talent), TimeSpan.FromSeconds(30)));
+        Assert.True(character.GetAdvanceByType(speciality)!.Active);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Only_War_PC_Sheet.pdf"), "Only_War_PC_Sheet.pdf");
+        string sheet = PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
+            .SaveCharacterSheetAttachment();
+        using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
+        Assert.Equal(EliteAdvanceData.AdvanceDictionary[speciality], ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
+    }
+}
