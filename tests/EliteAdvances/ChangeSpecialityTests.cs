@@ -40,4 +40,30 @@ INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, ra
         using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
         Assert.Equal(EliteAdvanceData.AdvanceDictionary[speciality], ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
     }
+
+    // A Ratling changed to Longshooter at his first milestone changes again at the second: Longshooter is not offered again,
+    // so the first option is Fixer.
+    [Fact]
+    public void SpecialityChangedBeforeIsChangedAgain()
+    {
+        using var loaded = new LoadedCharacter(@"
+UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', xpSpent = 5000, xpThresholds = 1 WHERE id = 1;
+INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, rating, threshold) VALUES
+(0, 1, 0, 'Ratling', 0, 0), (1, 1, 0, 'Longshooter', 0, 0);");
+        var character = loaded.Context.CurrentCharacter;
+        var panel = new EliteAdvancePanelFactory(loaded.Context, new CostAndRequirementsContext(loaded.Context, null!, false),
+            new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
+
+        ControlTree.Click(ControlTree.Descendants(panel).OfType<TableLayoutPanel>()
+            .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single());
+
+        Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == "Ratling Requisitions"), TimeSpan.FromSeconds(30)));
+        Assert.True(character.GetAdvanceByType(EliteAdvanceType.Fixer)!.Active);
+        Assert.False(character.GetAdvanceByType(EliteAdvanceType.Longshooter)!.Active);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Only_War_PC_Sheet.pdf"), "Only_War_PC_Sheet.pdf");
+        string sheet = PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
+            .SaveCharacterSheetAttachment();
+        using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
+        Assert.Equal("Fixer", ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
+    }
 }

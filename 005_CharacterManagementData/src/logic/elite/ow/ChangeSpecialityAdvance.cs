@@ -28,6 +28,11 @@ public sealed class ChangeSpecialityAdvance : EliteAdvance
         EliteAdvanceType.TechPriestSpeciality,
         EliteAdvanceType.ChosenGuardsmanSpeciality
     };
+
+    // the specialities a change takes: after a change the advances above are inactive, and the one taken last is the current one
+    private static readonly IReadOnlyCollection<EliteAdvanceType> TakenSpecialities = OgrynAdvance.OgrynSpecialities
+        .Concat(RatlingAdvance.RatlingSpecialities).Concat(MinistorumPriestAdvance.PriestSpecialities)
+        .Concat(TechPriestEnginseerAdvance.TechPriestSpecialities).Concat(GuardsmanAdvance.GuardsmanSpecialities).ToList();
     
     public ChangeSpecialityAdvance(IRequirementsDataSource requirementsDataSource)
         : base(EliteAdvanceType.ChangeSpeciality, 0, requirementsDataSource)
@@ -106,8 +111,8 @@ Requirements:
 
     private EliteAdvanceType GetCurrentActiveSpeciality(IRequirementsDataSource requirementsDataSource)
     {
-        return requirementsDataSource.Character.EliteAdvances
-            .Single(advance => advance.Active && DeactivableAdvances.Contains(advance.Type))
-            .Type;
+        var activeAdvances = requirementsDataSource.Character.EliteAdvances.Where(advance => advance.Active).ToList();
+        return (activeAdvances.SingleOrDefault(advance => DeactivableAdvances.Contains(advance.Type))
+            ?? activeAdvances.Last(advance => TakenSpecialities.Contains(advance.Type))).Type;
     }
 }
