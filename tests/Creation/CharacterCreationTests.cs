@@ -170,6 +170,14 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     [Fact]
+    public async Task TheChosenBonusCostsItsXp()
+    {
+        var character = await CreateWithStepsAsync(_connection, "RT2Default", ("Explorator", ["200 XP"]));
+
+        Assert.Equal((200, 1300), (character.XpSpent, character.XpToSpend));
+    }
+
+    [Fact]
     public void DisorderNotInTheAskedFormIsRefused()
     {
         var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Divinations))
@@ -225,7 +233,8 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     /// <summary>Goes through the stages of the creation type choosing the named steps through the step's panel, typing
-    /// the texts into its boxes in turn (and checking the radio buttons so named), else the first step of each stage.</summary>
+    /// the texts into its boxes in turn (and checking the radio buttons and choosing the list items so named), else the
+    /// first step of each stage.</summary>
     internal static async Task<WH40kCharacterManager.data.dto.character.Character> CreateWithStepsAsync(
         CharacterDatabaseConnectionManager connection, string creationType, params (string name, string[] typed)[] namedSteps)
     {
@@ -267,6 +276,10 @@ public sealed class CharacterCreationTests : IDisposable
         foreach (var button in Descendants(manager.Control).OfType<RadioButton>().Where(b => typed.Contains(b.Text)))
         {
             button.Checked = true;
+        }
+        foreach (var box in Descendants(manager.Control).OfType<ComboBox>())
+        {
+            box.SelectedItem = typed.FirstOrDefault(box.Items.Contains) ?? box.SelectedItem;
         }
         Assert.Empty(manager.ChoiceErrors);
         return manager.ApplyChanges();

@@ -118,7 +118,7 @@ public class CommonCreationStepGuiManager
             _disorderBox is null ? [] : [new Disorder(_disorderBox.Text.Trim())], Array.Empty<long>(), Array.Empty<long>(),
             [Step.AlternativeCharacteristicModifierForTalent], [Step.AlternativeCharacteristicModifierForSkill],
             _pointsManager.GetCorruptionPoints(), _pointsManager.GetInsanityPoints(),
-            Step.XpCosts?.FirstOrDefault() ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
+            Step.XpCosts?.ElementAtOrDefault(_bonusBox?.SelectedIndex ?? 0) ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
             Step.RestrictOtherStepChoicesData);
     }
 
