@@ -132,37 +132,36 @@ INSERT INTO "Skills" ("id", "name", "firstAptitudeId", "secondAptitudeId", "isSp
     (32, 'Trade', 7, 1, 1), -- Intelligence, General
     (33, 'Barter', 10, 19, 1), -- Fellowship, Social
     (34, 'CA', 6, 1, 0), -- Agility, General
-    (35, 'CD', 6, 1, 0), -- Agility, General
-    (36, 'Climb', 4, 1, 0), -- Strength, General
-    (37, 'Codex', 7, 16, 1), -- Intelligence, Knowledge
-    (38, 'Common Lore Tech', 7, 1, 0), -- Intelligence, General
-    (39, 'Conceal', 6, 16, 0), -- Agility, Knowledge
-    (40, 'Cool', 9, 13, 0), -- Willpower, Defence
-    (41, 'Drive', 6, 18, 0), -- Agility, Fieldcraft
-    (42, 'Evaluate', 7, 16, 0), -- Intelligence, Knowledge
-    (43, 'Fieldcraft', 7, 16, 1), -- Intelligence, Knowledge
-    (44, 'Investigation', 10, 19, 0), -- Fellowship, Social
-    (45, 'Lip Reading', 8, 18, 0), -- Perception, Fieldcraft
-    (46, 'Lore Adeptus Ministrorum', 7, 16, 0), -- Intelligence, Knowledge
-    (47, 'Literacy', 7, 1, 0), -- Intelligence, General
-    (48, 'Navigate', 7, 18, 0), -- Intelligence, Fieldcraft
-    (49, 'Navigate Primitive', 7, 18, 0), -- Intelligence, Fieldcraft
-    (50, 'Operate', 6, 18, 0), -- Agility, Fieldcraft
-    (51, 'Outsider', 8, 19, 0), -- Perception, Social
-    (52, 'Perception', 8, 1, 0), -- Perception, General
-    (53, 'Performer', 10, 19, 0), -- Fellowship, Social
-    (54, 'Pilot', 6, 18, 0), -- Agility, Fieldcraft
-    (55, 'Query', 10, 19, 0), -- Fellowship, Social
-    (56, 'Secret Tongue', 7, 19, 0), -- Intelligence, Social
-    (57, 'Significant Lore', 7, 16, 0), -- Intelligence, Knowledge
-    (58, 'SLC', 7, 16, 0), -- Intelligence, Knowledge
-    (59, 'Specialist', 7, 16, 1), -- Intelligence, Knowledge
-    (60, 'Specialist Weapons', 2, 12, 0), -- Weapon Skill, Finesse
-    (61, 'Streetwise', 10, 19, 0), -- Fellowship, Social
-    (62, 'Survivalist', 8, 18, 0), -- Perception, Fieldcraft
-    (63, 'Shadow', 6, 18, 0), -- Agility, Fieldcraft
-    (64, 'Tracking', 7, 18, 0), -- Intelligence, Fieldcraft
-    (65, 'Whip', 2, 12, 0); -- Weapon Skill, Finesse
+    (35, 'Climb', 4, 1, 0), -- Strength, General
+    (36, 'Codex', 7, 16, 1), -- Intelligence, Knowledge
+    (37, 'Common Lore Tech', 7, 1, 0), -- Intelligence, General
+    (38, 'Conceal', 6, 16, 0), -- Agility, Knowledge
+    (39, 'Cool', 9, 13, 0), -- Willpower, Defence
+    (40, 'Drive', 6, 18, 0), -- Agility, Fieldcraft
+    (41, 'Evaluate', 7, 16, 0), -- Intelligence, Knowledge
+    (42, 'Fieldcraft', 7, 16, 1), -- Intelligence, Knowledge
+    (43, 'Investigation', 10, 19, 0), -- Fellowship, Social
+    (44, 'Lip Reading', 8, 18, 0), -- Perception, Fieldcraft
+    (45, 'Lore Adeptus Ministrorum', 7, 16, 0), -- Intelligence, Knowledge
+    (46, 'Literacy', 7, 1, 0), -- Intelligence, General
+    (47, 'Navigate', 7, 18, 0), -- Intelligence, Fieldcraft
+    (48, 'Navigate Primitive', 7, 18, 0), -- Intelligence, Fieldcraft
+    (49, 'Operate', 6, 18, 0), -- Agility, Fieldcraft
+    (50, 'Outsider', 8, 19, 0), -- Perception, Social
+    (51, 'Perception', 8, 1, 0), -- Perception, General
+    (52, 'Performer', 10, 19, 0), -- Fellowship, Social
+    (53, 'Pilot', 6, 18, 0), -- Agility, Fieldcraft
+    (54, 'Query', 10, 19, 0), -- Fellowship, Social
+    (55, 'Secret Tongue', 7, 19, 0), -- Intelligence, Social
+    (56, 'Significant Lore', 7, 16, 0), -- Intelligence, Knowledge
+    (57, 'SLC', 7, 16, 0), -- Intelligence, Knowledge
+    (58, 'Specialist', 7, 16, 1), -- Intelligence, Knowledge
+    (59, 'Specialist Weapons', 2, 12, 0), -- Weapon Skill, Finesse
+    (60, 'Streetwise', 10, 19, 0), -- Fellowship, Social
+    (61, 'Survivalist', 8, 18, 0), -- Perception, Fieldcraft
+    (62, 'Shadow', 6, 18, 0), -- Agility, Fieldcraft
+    (63, 'Tracking', 7, 18, 0), -- Intelligence, Fieldcraft
+    (64, 'Whip', 2, 12, 0); -- Weapon Skill, Finesse
 
 -- Traits (StandaloneTrait.TraitDictionary).
 INSERT INTO "Traits" ("id", "name", "isMultiple", "description") VALUES

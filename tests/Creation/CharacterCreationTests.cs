@@ -153,6 +153,14 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     [Fact]
+    public async Task WarDivinationGivesDodge()
+    {
+        var character = await CreateWithStepsAsync(_connection, "DH2Default", ("To war is human.", []));
+
+        Assert.Equal(1, Assert.Single(character.Skills, s => s.Name == "Dodge").Rank);
+    }
+
+    [Fact]
     public async Task DaemonWorldGivesItsCorruptionPointsToTheCharacter()
     {
         var character = await CreateWithStepsAsync(_connection, "DH2Default", ("Daemon World", []));

@@ -55,7 +55,6 @@ public class StandaloneSkill : DtoWithId, ISkill, IEquatable<StandaloneSkill>, I
 		[SkillType.TRADE] = "Trade",
 		[SkillType.BARTER] = "Barter",
 		[SkillType.CA] = "CA",
-		[SkillType.CD] = "CD",
 		[SkillType.CLIMB] = "Climb",
 		[SkillType.CODEX] = "Codex",
 		[SkillType.COMMON_LORE_TECH] = "Common Lore Tech",
