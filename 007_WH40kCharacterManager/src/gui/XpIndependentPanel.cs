@@ -19,6 +19,14 @@ public sealed partial class XpIndependentPanel : MainPanelBase
         _insanityUpDown.Value = _viewModel.Insanity;
         _corruptionUpDown.ValueChanged += (_, _) => _viewModel.Corruption = (int)_corruptionUpDown.Value;
         _insanityUpDown.ValueChanged += (_, _) => _viewModel.Insanity = (int)_insanityUpDown.Value;
+        // Mono's NumericUpDown drops an edit that changes its text only once and takes a typed number only when left (a menu
+        // click, as Save, doesn't leave it): take the text as it changes
+        foreach (NumericUpDown upDown in new[] { _corruptionUpDown, _insanityUpDown })
+            upDown.TextChanged += (_, _) =>
+            {
+                if (int.TryParse(upDown.Text, out int typed))
+                    upDown.Value = Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, typed));
+            };
         _addMutationButton.Click += (_, _) => AddMutation();
         _addMalignancyButton.Click += (_, _) => AddMalignancy();
         _addDisorderButton.Click += (_, _) => AddDisorder();
