@@ -1,17 +1,21 @@
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using CharacterData.data.dto;
 using CharacterData.data.dto.aptitude;
 using CharacterData.logic.talentSet;
 using CharacterManagementData.data.dto.character;
 using CharacterSyncServer;
+using Microsoft.Data.Sqlite;
 using SmtpServer;
 using WH40kCharacterManager.data;
 using WH40kCharacterManager.error;
 using WH40kCharacterManager.error.character;
+using WH40kCharacterManager.gui;
 using WH40kCharacterManager.gui.modal;
+using WH40kCharacterManager.gui.remote;
 using WH40kCharacterManager.io;
 using WH40kCharacterManager.io.credentialsManager;
 using WH40kCharacterManager.io.database;
@@ -134,6 +138,46 @@ public sealed class RemoteTests : IDisposable
             Assert.Equal(strengthId, Assert.Single(downloaded.Aptitudes).AptitudeId);
             Assert.Equal("Phobia", Assert.Single(downloaded.Disorders).Name);
         }
+    }
+
+    [Fact]
+    public void FateChangedAfterAnUploadOfTheOpenCharacterIsSaved()
+    {
+        CreateUserAsync("Ione", "ione@example.org", "secret").GetAwaiter().GetResult();
+        using var stored = new LoadedCharacter(); // Fate 2
+        using var connection = new CharacterDatabaseConnectionManager();
+        new RememberedCharacterFileRepository(_settingsFile).SetRememberedCharacter(1);
+        using MainForm form = Program.CreateMainForm(connection, _settingsFile);
+        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, [EventArgs.Empty]);
+        Assert.True(SpinWait.SpinUntil(() => form.TabControl.TabCount > 0, TimeSpan.FromSeconds(30)));
+
+        bool performed = false;
+        using var performAndAnswerYes = new System.Windows.Forms.Timer { Interval = 100 };
+        performAndAnswerYes.Tick += (_, _) =>
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+            {
+                if (open is not UploadWindow)
+                    open.DialogResult = DialogResult.Yes; // the upload question and the messages
+                else if (!performed)
+                {
+                    performed = true; // clicked after this tick, which would otherwise wait for the whole upload
+                    open.BeginInvoke(new Action(() => ControlTree.Click(ControlTree.Find<Button>(open, "_performButton"))));
+                }
+            }
+        };
+        performAndAnswerYes.Start();
+        ((ToolStripMenuItem)form.MenuStrip.Items[1]).DropDownItems[0].PerformClick(); // returns when the upload window has closed
+        Assert.True(performed);
+
+        ControlTree.Descendants(form.TabControl.TabPages[0]).OfType<NumericUpDown>().Single().Value = 3;
+        ((ToolStripMenuItem)form.MenuStrip.Items[0]).DropDownItems[2].PerformClick();
+
+        using var sql = new SqliteConnection($"Data Source={LocalCharacterDbContext.DatabaseName}");
+        sql.Open();
+        using var command = sql.CreateCommand();
+        command.CommandText = "SELECT fate FROM Characters WHERE id = 1";
+        Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return (long)command.ExecuteScalar() == 3; }, TimeSpan.FromSeconds(30)));
     }
 
     [Fact]

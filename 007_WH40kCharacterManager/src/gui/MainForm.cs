@@ -57,8 +57,12 @@ public sealed class MainForm : Form
         characterMenu.DropDownItems.Add(_saveMenuItem);
         characterMenu.DropDownItems.Add(new ToolStripMenuItem("Delete character", null, HandleDeleteClicked));
         var remoteMenu = new ToolStripMenuItem("Remote");
-        remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Upload characters", null,
-            (_, _) => remoteCharacterManagementDialogFactory.GetUploadWindow().ShowDialog(this)));
+        remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Upload characters", null, (_, _) =>
+        {
+            // an upload reloads the open character: its tabs are made again from the new copy
+            if (remoteCharacterManagementDialogFactory.GetUploadWindow().ShowDialog(this) == DialogResult.OK)
+                _viewModel.SetupCharacterDependentComponentsIfNecessary();
+        }));
         remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Download characters", null,
             (_, _) => remoteCharacterManagementDialogFactory.GetDownloadWindow().ShowDialog(this)));
         remoteMenu.DropDownItems.Add(new ToolStripMenuItem("Create user", null, (_, _) => utilityModalDisplayer.DisplayUserCreationDialog()));

@@ -98,7 +98,7 @@ public sealed partial class UploadWindow : Form
 
         await UploadCharacterDataToRemoteServerAsync();
 
-        Close();
+        DialogResult = DialogResult.OK;
     }
 
     private async Task UploadCharacterDataToRemoteServerAsync()
