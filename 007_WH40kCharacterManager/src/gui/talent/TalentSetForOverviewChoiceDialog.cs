@@ -31,6 +31,7 @@ public sealed class TalentSetForOverviewChoiceDialog : Form
         Controls.Add(_overviewHost);
         Controls.Add(_talentSetComboBox);
         _talentSetComboBox.SelectedIndexChanged += HandleTalentSetChanged;
+        Load += (_, _) => KeepWithinWorkingArea(); // where Mono places it when shown without an owner
         _talentSetComboBox.SelectedIndex = 0;
     }
 
@@ -46,6 +47,17 @@ public sealed class TalentSetForOverviewChoiceDialog : Form
         var overviewPanel = _panelFactory.GetPanel(talents, _viewModel.AptitudeNames);
         overviewPanel.Dock = DockStyle.Fill;
         _overviewHost.Controls.Add(overviewPanel);
-        ClientSize = new Size(overviewPanel.MinimumSize.Width, _talentSetComboBox.Height + overviewPanel.MinimumSize.Height);
+        // the dialog stays within the screen's working area and scrolls to what doesn't fit
+        MaximumSize = Screen.FromControl(this).WorkingArea.Size;
+        AutoScrollMinSize = new Size(overviewPanel.MinimumSize.Width, _talentSetComboBox.Height + overviewPanel.MinimumSize.Height);
+        ClientSize = AutoScrollMinSize;
+        KeepWithinWorkingArea();
+    }
+
+    private void KeepWithinWorkingArea()
+    {
+        Rectangle workingArea = Screen.FromControl(this).WorkingArea;
+        Location = new Point(Math.Max(workingArea.Left, Math.Min(Left, workingArea.Right - Width)),
+            Math.Max(workingArea.Top, Math.Min(Top, workingArea.Bottom - Height)));
     }
 }
