@@ -167,7 +167,22 @@ public sealed class RemoteTests : IDisposable
             }
         };
         performAndAnswerYes.Start();
-        ((ToolStripMenuItem)form.MenuStrip.Items[1]).DropDownItems[0].PerformClick(); // returns when the upload window has closed
+        // Mono's WindowsFormsSynchronizationContext posts to a control made by the first thread that used it, maybe another
+        // test's, which runs no message loop: the upload window's awaits are to go on on this thread, which runs its loop
+        FieldInfo invokeControl =
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)!;
+        object previousInvokeControl = invokeControl.GetValue(null);
+        using var thisThreadsControl = new Control();
+        thisThreadsControl.CreateControl();
+        invokeControl.SetValue(null, thisThreadsControl);
+        try
+        {
+            ((ToolStripMenuItem)form.MenuStrip.Items[1]).DropDownItems[0].PerformClick(); // returns when the upload window has closed
+        }
+        finally
+        {
+            invokeControl.SetValue(null, previousInvokeControl);
+        }
         Assert.True(performed);
 
         ControlTree.Descendants(form.TabControl.TabPages[0]).OfType<NumericUpDown>().Single().Value = 3;
