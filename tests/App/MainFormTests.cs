@@ -144,9 +144,9 @@ UPDATE Talents SET name = 'Peer (damaged)' WHERE name = 'Peer';");
     }
 
     /// <summary>The main window as Main starts it, the remembered character (the stored one) reopened at its Load.</summary>
-    private static MainForm OpenedWithTheRememberedCharacter(CharacterDatabaseConnectionManager connection)
+    internal static MainForm OpenedWithTheRememberedCharacter(CharacterDatabaseConnectionManager connection, SettingsFile? settings = null)
     {
-        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
+        settings ??= new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
         new RememberedCharacterFileRepository(settings).SetRememberedCharacter(1);
         MainForm form = Program.CreateMainForm(connection, settings);
         typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, new object[] { EventArgs.Empty });

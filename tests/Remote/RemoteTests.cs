@@ -146,10 +146,7 @@ public sealed class RemoteTests : IDisposable
         CreateUserAsync("Ione", "ione@example.org", "secret").GetAwaiter().GetResult();
         using var stored = new LoadedCharacter(); // Fate 2
         using var connection = new CharacterDatabaseConnectionManager();
-        new RememberedCharacterFileRepository(_settingsFile).SetRememberedCharacter(1);
-        using MainForm form = Program.CreateMainForm(connection, _settingsFile);
-        typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(form, [EventArgs.Empty]);
-        Assert.True(SpinWait.SpinUntil(() => form.TabControl.TabCount > 0, TimeSpan.FromSeconds(30)));
+        using MainForm form = MainFormTests.OpenedWithTheRememberedCharacter(connection, _settingsFile);
 
         bool performed = false;
         using var performAndAnswerYes = new System.Windows.Forms.Timer { Interval = 100 };
