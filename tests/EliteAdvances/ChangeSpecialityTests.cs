@@ -4,6 +4,7 @@ using CharacterData.data.enums;
 using CharacterDataPdfCreation.pdf.handlers;
 using PdfSharp.Pdf.AcroForms;
 using PdfSharp.Pdf.IO;
+using WH40kCharacterManager.data.dto.character;
 using WH40kCharacterManager.gui.elite.factory;
 using WH40kCharacterManager.gui.main.cost;
 using WH40kCharacterManager.infrastructure.events;
@@ -22,8 +23,31 @@ public sealed class ChangeSpecialityTests
     [InlineData("(1, 1, 0, 'Heavy Gunner', 0, 0), (0, 1, 0, 'Ratling', 0, NULL), (1, 1, 0, 'Guardsman', 0, NULL)", EliteAdvanceType.Brawler, "Pugilist")]
     public void ChangedSpecialityGivesItsTalentAndIsOnTheSheet(string advances, EliteAdvanceType speciality, string talent)
     {
+        var (character, sheetSpeciality) = ChangeSpeciality("xpSpent = 2500", advances, talent);
+
+        Assert.True(character.GetAdvanceByType(speciality)!.Active);
+        Assert.Equal(EliteAdvanceData.AdvanceDictionary[speciality], sheetSpeciality);
+    }
+
+    // A Ratling changed to Longshooter at his first milestone changes again at the second: Longshooter is not offered again,
+    // so the first option is Fixer.
+    [Fact]
+    public void SpecialityChangedBeforeIsChangedAgain()
+    {
+        var (character, sheetSpeciality) = ChangeSpeciality("xpSpent = 5000, xpThresholds = 1",
+            "(0, 1, 0, 'Ratling', 0, 0), (1, 1, 0, 'Longshooter', 0, 0)", "Ratling Requisitions");
+
+        Assert.True(character.GetAdvanceByType(EliteAdvanceType.Fixer)!.Active);
+        Assert.False(character.GetAdvanceByType(EliteAdvanceType.Longshooter)!.Active);
+        Assert.Equal("Fixer", sheetSpeciality);
+    }
+
+    /// <summary>Clicks Change Speciality's Buy on the Elite advances tab of an Only War character with the given XP and
+    /// advances, waits for the talent the change gives, and returns the character and the Speciality of his sheet.</summary>
+    private static (Character character, string sheetSpeciality) ChangeSpeciality(string xp, string advances, string talent)
+    {
         using var loaded = new LoadedCharacter($@"
-UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', xpSpent = 2500 WHERE id = 1;
+UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', {xp} WHERE id = 1;
 INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, rating, threshold) VALUES {advances};");
         var character = loaded.Context.CurrentCharacter;
         var panel = new EliteAdvancePanelFactory(loaded.Context, new CostAndRequirementsContext(loaded.Context, null!, false),
@@ -33,37 +57,10 @@ INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, ra
             .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single());
 
         Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == talent), TimeSpan.FromSeconds(30)));
-        Assert.True(character.GetAdvanceByType(speciality)!.Active);
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Only_War_PC_Sheet.pdf"), "Only_War_PC_Sheet.pdf");
         string sheet = PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
             .SaveCharacterSheetAttachment();
         using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
-        Assert.Equal(EliteAdvanceData.AdvanceDictionary[speciality], ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
-    }
-
-    // A Ratling changed to Longshooter at his first milestone changes again at the second: Longshooter is not offered again,
-    // so the first option is Fixer.
-    [Fact]
-    public void SpecialityChangedBeforeIsChangedAgain()
-    {
-        using var loaded = new LoadedCharacter(@"
-UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', xpSpent = 5000, xpThresholds = 1 WHERE id = 1;
-INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, rating, threshold) VALUES
-(0, 1, 0, 'Ratling', 0, 0), (1, 1, 0, 'Longshooter', 0, 0);");
-        var character = loaded.Context.CurrentCharacter;
-        var panel = new EliteAdvancePanelFactory(loaded.Context, new CostAndRequirementsContext(loaded.Context, null!, false),
-            new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
-
-        ControlTree.Click(ControlTree.Descendants(panel).OfType<TableLayoutPanel>()
-            .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single());
-
-        Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == "Ratling Requisitions"), TimeSpan.FromSeconds(30)));
-        Assert.True(character.GetAdvanceByType(EliteAdvanceType.Fixer)!.Active);
-        Assert.False(character.GetAdvanceByType(EliteAdvanceType.Longshooter)!.Active);
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Only_War_PC_Sheet.pdf"), "Only_War_PC_Sheet.pdf");
-        string sheet = PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
-            .SaveCharacterSheetAttachment();
-        using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
-        Assert.Equal("Fixer", ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
+        return (character, ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
     }
 }
