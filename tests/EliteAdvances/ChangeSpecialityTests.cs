@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using CharacterData.data.dto;
 using CharacterData.data.enums;
 using CharacterDataPdfCreation.pdf.handlers;
+using CharacterManagementData.logic.elite;
 using PdfSharp.Pdf.AcroForms;
 using PdfSharp.Pdf.IO;
 using WH40kCharacterManager.data.dto.character;
@@ -23,7 +24,7 @@ public sealed class ChangeSpecialityTests
     [InlineData("(1, 1, 0, 'Heavy Gunner', 0, 0), (0, 1, 0, 'Ratling', 0, NULL), (1, 1, 0, 'Guardsman', 0, NULL)", EliteAdvanceType.Brawler, "Pugilist")]
     public void ChangedSpecialityGivesItsTalentAndIsOnTheSheet(string advances, EliteAdvanceType speciality, string talent)
     {
-        var (character, sheetSpeciality) = ChangeSpeciality("xpSpent = 2500", advances, talent);
+        var (character, sheetSpeciality, _) = ChangeSpeciality("xpSpent = 2500", advances, talent);
 
         Assert.True(character.GetAdvanceByType(speciality)!.Active);
         Assert.Equal(EliteAdvanceData.AdvanceDictionary[speciality], sheetSpeciality);
@@ -34,7 +35,7 @@ public sealed class ChangeSpecialityTests
     [Fact]
     public void SpecialityChangedBeforeIsChangedAgain()
     {
-        var (character, sheetSpeciality) = ChangeSpeciality("xpSpent = 5000, xpThresholds = 1",
+        var (character, sheetSpeciality, _) = ChangeSpeciality("xpSpent = 5000, xpThresholds = 1",
             "(0, 1, 0, 'Ratling', 0, 0), (1, 1, 0, 'Longshooter', 0, 0)", "Ratling Requisitions");
 
         Assert.True(character.GetAdvanceByType(EliteAdvanceType.Fixer)!.Active);
@@ -42,9 +43,23 @@ public sealed class ChangeSpecialityTests
         Assert.Equal("Fixer", sheetSpeciality);
     }
 
+    // A Ratling changed to Longshooter at his first milestone and to Fixer at his second takes Longshooter, which he holds, again
+    // at his third: it is his speciality again, with its aptitudes, and the Ratling's description names it as current.
+    [Fact]
+    public void SpecialityHeldBeforeIsTakenAgain()
+    {
+        var (character, sheetSpeciality, ratlingDescription) = ChangeSpeciality("xpSpent = 7500, xpThresholds = 2",
+            "(0, 1, 0, 'Ratling', 0, 0), (0, 1, 0, 'Longshooter', 0, 1), (1, 1, 0, 'Fixer', 0, 2)", "The Bigger They Are");
+
+        Assert.True(character.GetAdvanceByType(EliteAdvanceType.Longshooter)!.Active);
+        Assert.Contains(character.Aptitudes, aptitude => aptitude.Name == "Fieldcraft");
+        Assert.Equal("Longshooter", sheetSpeciality);
+        Assert.Contains("Current Ratling Speciality: Longshooter\nPrevious Ratling Specialities:\n- Fixer (on 5000 XP)\n", ratlingDescription);
+    }
+
     /// <summary>Clicks Change Speciality's Buy on the Elite advances tab of an Only War character with the given XP and
-    /// advances, waits for the talent the change gives, and returns the character and the Speciality of his sheet.</summary>
-    private static (Character character, string sheetSpeciality) ChangeSpeciality(string xp, string advances, string talent)
+    /// advances, waits for the talent the change gives, and returns the character, the Speciality of his sheet and the Ratling advance's description.</summary>
+    private static (Character character, string sheetSpeciality, string ratlingDescription) ChangeSpeciality(string xp, string advances, string talent)
     {
         using var loaded = new LoadedCharacter($@"
 UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', {xp} WHERE id = 1;
@@ -61,6 +76,7 @@ INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, ra
         string sheet = PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
             .SaveCharacterSheetAttachment();
         using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
-        return (character, ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text);
+        return (character, ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text, EliteAdvance.CreateNewAdvance(EliteAdvanceType.Ratling,
+            loaded.Context.RequirementsDataSource, loaded.Context.CurrentCreationType.PsykerFactory).Description);
     }
 }

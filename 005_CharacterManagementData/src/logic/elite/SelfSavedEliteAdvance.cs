@@ -24,11 +24,11 @@ namespace CharacterManagementData.logic.elite
         {
             EliteAdvanceChoiceResultsSet? resultsSet = null;
 
-            if (requirementsDataSource.Character.EliteAdvances.Any(advance => advance.Type == Type) == false)
+            if (requirementsDataSource.Character.EliteAdvances.Any(advance => advance.Type == Type && (advance.Active || !ActiveAtStart)) == false)
             {
                 resultsSet = new();
 
-                resultsSet.EliteAdvanceData = new(Type) { Active = ActiveAtStart, Threshold = IsThresholdImportant && ActiveAtStart ? 0 : null };
+                resultsSet.EliteAdvanceData = new(Type) { Active = ActiveAtStart, Threshold = IsThresholdImportant && ActiveAtStart ? requirementsDataSource.Character.XpThresholds : null };
             }
 
             return ApplySpecificChoiceChanges(requirementsDataSource, resultsSet);

@@ -25,7 +25,7 @@ public abstract class DeactivableAdvance : SelfSavedEliteAdvance
     
     public override EliteAdvanceChoiceResultsSet ApplySpecificChoiceChanges(IRequirementsDataSource requirementsDataSource, EliteAdvanceChoiceResultsSet? resultsSet)
     {
-        if (requirementsDataSource.Character.GetAdvanceByType(Type)?.Active == false) return resultsSet;
+        if (resultsSet == null && requirementsDataSource.Character.GetAdvanceByType(Type)?.Active == false) return resultsSet;
         
         resultsSet ??= new EliteAdvanceChoiceResultsSet();
 

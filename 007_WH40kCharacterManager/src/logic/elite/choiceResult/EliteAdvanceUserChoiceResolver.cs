@@ -74,7 +74,12 @@ public abstract class EliteAdvanceUserChoiceResolver<CharacteristicDto, SkillDto
             deactivatedData.Active = false;
         }
 
-        if (resultsSet.EliteAdvanceData != null)
+        if (resultsSet.EliteAdvanceData is { } taken && characterAdapter.GetCharacterAdvanceByType(taken.Type) is { } heldData)
+        {
+            heldData.Active = taken.Active;
+            heldData.Threshold = taken.Threshold;
+        }
+        else if (resultsSet.EliteAdvanceData != null)
         {
             characterAdapter.AddEliteAdvance(resultsSet.EliteAdvanceData);
         }
