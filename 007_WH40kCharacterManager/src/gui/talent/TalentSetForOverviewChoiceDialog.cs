@@ -46,11 +46,15 @@ public sealed class TalentSetForOverviewChoiceDialog : Form
             oldPanel.Dispose();
         var overviewPanel = _panelFactory.GetPanel(talents, _viewModel.AptitudeNames);
         overviewPanel.Dock = DockStyle.Fill;
+        overviewPanel.Visible = false; // shown once added, so that Mono lays out its filter groups' scroll bars as for the first one
         _overviewHost.Controls.Add(overviewPanel);
+        overviewPanel.Visible = true;
         // the dialog stays within the screen's working area and scrolls to what doesn't fit
         MaximumSize = Screen.FromControl(this).WorkingArea.Size;
         AutoScrollMinSize = new Size(overviewPanel.MinimumSize.Width, _talentSetComboBox.Height + overviewPanel.MinimumSize.Height);
         ClientSize = AutoScrollMinSize;
+        if (ClientSize.Height < AutoScrollMinSize.Height) // capped: room for the vertical scroll bar, so none sideways
+            Width += SystemInformation.VerticalScrollBarWidth;
         KeepWithinWorkingArea();
     }
 
