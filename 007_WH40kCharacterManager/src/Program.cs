@@ -54,8 +54,6 @@ public static class Program
         var characterStateEvents = new CharacterStateChangeEventManager();
         var messageEvents = new MessageEventManager();
         messageEvents.MessageRequestedToDisplay += messageDisplayer.Display;
-        coreSettingsRepository.RowsPerPageChanged += _ => componentsUpdateEvents.RequestCharacterDependentComponentsRecreation();
-        coreSettingsRepository.MasterModeChanged += _ => componentsUpdateEvents.RequestCharacterDependentComponentsRecreation();
         coreSettingsRepository.ScreenHeightSettingChanged += componentsUpdateEvents.RequestChangingScreenHeight;
 
         CharacterDatabaseRepository characterRepository = databaseConnectionManager.GetCharacterRepository();
@@ -109,6 +107,9 @@ public static class Program
         var endCreationEvents = new EndCharacterCreationEventManager();
         endCreationEvents.CharacterCreationFinished += (_, character) => componentsUpdateEvents.RequestNewCharacter(character.Id);
         var mainFormViewModel = new MainFormViewModel(componentsUpdateEvents, componentsUpdateEvents, characterStateEvents, coreSettingsRepository);
+        // a changed setting makes the tabs again only of an open character
+        coreSettingsRepository.RowsPerPageChanged += _ => mainFormViewModel.SetupCharacterDependentComponentsIfNecessary();
+        coreSettingsRepository.MasterModeChanged += _ => mainFormViewModel.SetupCharacterDependentComponentsIfNecessary();
         var mainForm = new MainForm(mainFormViewModel,
             new MenuStripViewModel(characterContext, saveHandler, updateManager, unexpectedExceptionHandler, componentsUpdateEvents,
                 characterStateEvents),

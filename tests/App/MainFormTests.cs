@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CharacterData.data.dto.mutation;
 using Microsoft.Data.Sqlite;
 using WH40kCharacterManager.gui;
+using WH40kCharacterManager.gui.modal;
 using WH40kCharacterManager.io.database;
 using WH40kCharacterManager.io.settings;
 using Xunit;
@@ -11,7 +12,7 @@ namespace WH40kCharacterManager.Tests;
 
 /// <summary>The composition as <see cref="Program.Main"/> starts it, without Application.Run: the window opens with its
 /// menu and no character, its Load reopens the remembered character with one tab per section, an abandoned New character brings it back, an added mutation shows on the other tabs at once, and a menu job that fails
-/// on the database, or buying an elite advance that does, ends in the error report question.</summary>
+/// on the database, or buying an elite advance that does, ends in the error report question; settings are saved with no character open.</summary>
 [Collection(nameof(Database.GameDatabaseTests))]
 public sealed class MainFormTests
 {
@@ -141,6 +142,36 @@ UPDATE Talents SET name = 'Peer (damaged)' WHERE name = 'Peer';");
 
         Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return asked.Contains("Unexpected error"); }, TimeSpan.FromSeconds(30)));
         Assert.Equal("Unexpected error", asked.Last());
+    }
+
+    [Fact]
+    public void SettingsAreSavedWithNoCharacterOpen()
+    {
+        using var stored = new LoadedCharacter();
+        var settings = new SettingsFile(Path.Combine(Environment.CurrentDirectory, "settings.txt"));
+        using var connection = new CharacterDatabaseConnectionManager();
+        using MainForm form = Program.CreateMainForm(connection, settings);
+
+        int ticksWithSettingsOpen = 0;
+        using var saveThirtyRows = new System.Windows.Forms.Timer { Interval = 100 };
+        saveThirtyRows.Tick += (_, _) =>
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().Where(open => open != form).ToList())
+            {
+                if (open is SettingsDialog && ticksWithSettingsOpen++ == 0)
+                {
+                    ControlTree.Descendants(open).OfType<NumericUpDown>().First().Value = 30;
+                    ControlTree.Click(ControlTree.Descendants(open).OfType<Button>().Single(button => button.Text == "Save"));
+                }
+                else
+                    open.Close(); // still open after Save, or an error window
+            }
+        };
+        saveThirtyRows.Start();
+        ((ToolStripMenuItem)form.MenuStrip.Items[2]).DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "Settings").PerformClick();
+
+        Assert.Equal(1, ticksWithSettingsOpen);
+        Assert.Equal(30, new CoreSettingsFileRepository(settings).GetCoreSettings().RowsPerPage);
     }
 
     /// <summary>The main window as Main starts it, the remembered character (the stored one) reopened at its Load.</summary>
