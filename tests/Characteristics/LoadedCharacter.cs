@@ -24,7 +24,7 @@ namespace WH40kCharacterManager.Tests;
 /// of the built CharacterData.db in a temporary folder and set as the current character the way the program sets one
 /// (the states, the repository and the elite advance resolver). The program reads the database from the working
 /// folder, so the tests using this run in the non-parallel collection of the database tests.
-/// The owner's choices are answered by <see cref="Choices"/>: always the first option.
+/// The owner's choices are answered by <see cref="Choices"/>: the first option, unless an elite advance to take is set.
 /// </summary>
 public sealed class LoadedCharacter : IDisposable
 {
@@ -84,6 +84,9 @@ INSERT INTO CharacterAptitudes (characterId, aptitudeId) SELECT 1, id FROM Aptit
     {
         public List<string> Asked { get; } = [];
 
+        /// <summary>The elite advance taken instead of the first option, when set.</summary>
+        public EliteAdvanceType? EliteAdvanceTaken { get; set; }
+
         public AptitudeBaseData GetAptitudeChosenByUser(IReadOnlyList<AptitudeBaseData> aptitudesToChooseFrom)
             => Answer("aptitude", aptitudesToChooseFrom[0]);
 
@@ -97,7 +100,7 @@ INSERT INTO CharacterAptitudes (characterId, aptitudeId) SELECT 1, id FROM Aptit
             => Answer("talents", talentManager.ChoiceElements.SelectMany(choice => choice[0].AsEnumerable()).ToList());
 
         public EliteAdvanceType GetChosenEliteAdvanceType(IReadOnlyList<EliteAdvanceType> eliteAdvanceTypesToChooseFrom)
-            => Answer("elite advance", eliteAdvanceTypesToChooseFrom[0]);
+            => Answer("elite advance", EliteAdvanceTaken ?? eliteAdvanceTypesToChooseFrom[0]);
 
         private T Answer<T>(string question, T answer)
         {

@@ -57,13 +57,32 @@ public sealed class ChangeSpecialityTests
         Assert.Contains("Current Ratling Speciality: Longshooter\nPrevious Ratling Specialities:\n- Fixer (on 5000 XP)\n", ratlingDescription);
     }
 
+    // A Guardsman Heavy Gunner changed to Brawler at his first milestone and to Breacher at his second takes Heavy Gunner, whose row
+    // stayed active, again at his third: the row gets the third milestone, so the Guardsman's description names it as current.
+    [Fact]
+    public void ActiveCreationSpecialityIsTakenAgain()
+    {
+        var (character, sheetSpeciality, guardsmanDescription) = ChangeSpeciality("xpSpent = 7500, xpThresholds = 2",
+            "(1, 1, 0, 'Heavy Gunner', 0, 0), (0, 1, 0, 'Ratling', 0, NULL), (0, 1, 0, 'Guardsman', 0, NULL), (0, 1, 0, 'Brawler', 0, 1), " +
+            "(1, 1, 0, 'Breacher', 0, 2)", "Ballistic Skill", EliteAdvanceType.HeavyGunner, EliteAdvanceType.Guardsman);
+
+        Assert.Equal(3, character.GetAdvanceByType(EliteAdvanceType.HeavyGunner)!.Threshold);
+        Assert.False(character.GetAdvanceByType(EliteAdvanceType.Breacher)!.Active);
+        Assert.Equal("Heavy Gunner", sheetSpeciality);
+        Assert.Contains("Current Guardsman Speciality: Heavy Gunner\nPrevious Guardsman Specialities:\n- Breacher (on 5000 XP)\n" +
+                        "- Brawler (on 2500 XP)\n", guardsmanDescription);
+    }
+
     /// <summary>Clicks Change Speciality's Buy on the Elite advances tab of an Only War character with the given XP and
-    /// advances, waits for the talent the change gives, and returns the character, the Speciality of his sheet and the Ratling advance's description.</summary>
-    private static (Character character, string sheetSpeciality, string ratlingDescription) ChangeSpeciality(string xp, string advances, string talent)
+    /// advances, the owner taking the first speciality offered or <paramref name="taken"/>, waits for the talent or aptitude the
+    /// change gives, and returns the character, the Speciality of his sheet and the description of the Ratling (or <paramref name="described"/>) advance.</summary>
+    private static (Character character, string sheetSpeciality, string description) ChangeSpeciality(string xp, string advances, string given,
+        EliteAdvanceType? taken = null, EliteAdvanceType described = EliteAdvanceType.Ratling)
     {
         using var loaded = new LoadedCharacter($@"
 UPDATE Characters SET creationType = 'OWDefault', talentSet = 'OWDefault', {xp} WHERE id = 1;
 INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, rating, threshold) VALUES {advances};");
+        loaded.Choices.EliteAdvanceTaken = taken;
         var character = loaded.Context.CurrentCharacter;
         var panel = new EliteAdvancePanelFactory(loaded.Context, new CostAndRequirementsContext(loaded.Context, null!, false),
             new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
@@ -71,12 +90,13 @@ INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, ra
         ControlTree.Click(ControlTree.Descendants(panel).OfType<TableLayoutPanel>()
             .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single());
 
-        Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == talent), TimeSpan.FromSeconds(30)));
+        Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == given) || character.Aptitudes.Any(a => a.Name == given),
+            TimeSpan.FromSeconds(30)));
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Only_War_PC_Sheet.pdf"), "Only_War_PC_Sheet.pdf");
         string sheet = PdfManagerFactory.GetInstance(new PdfManagerFullConfiguration(character, new VerboseWarningAndErrorHandler()))
             .SaveCharacterSheetAttachment();
         using var document = PdfReader.Open(sheet, PdfDocumentOpenMode.Import);
-        return (character, ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text, EliteAdvance.CreateNewAdvance(EliteAdvanceType.Ratling,
+        return (character, ((PdfTextField)document.AcroForm!.Fields["Speciality"]!).Text, EliteAdvance.CreateNewAdvance(described,
             loaded.Context.RequirementsDataSource, loaded.Context.CurrentCreationType.PsykerFactory).Description);
     }
 }

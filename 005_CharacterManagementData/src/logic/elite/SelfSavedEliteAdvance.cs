@@ -24,7 +24,7 @@ namespace CharacterManagementData.logic.elite
         {
             EliteAdvanceChoiceResultsSet? resultsSet = null;
 
-            if (requirementsDataSource.Character.EliteAdvances.Any(advance => advance.Type == Type && (advance.Active || !ActiveAtStart)) == false)
+            if (requirementsDataSource.Character.EliteAdvances.Any(advance => advance.Type == Type && ((advance.Active && !IsThresholdImportant) || !ActiveAtStart)) == false)
             {
                 resultsSet = new();
 
