@@ -178,6 +178,17 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     [Fact]
+    public async Task StepsGivingARandomMutationOrMalignancyAddThem()
+    {
+        var character = await CreateWithStepsAsync(_connection, "RT2Obrivel", ("Contaminated Environs", []), ("Mutant", []),
+            ("No Joy Unexplored", []));
+
+        Assert.Equal(2, character.Mutations.Select(m => m.MutationId).Distinct().Count()); // one roll each, a roll named twice is made again
+        Assert.Single(character.Malignancies);
+        Assert.Empty((await CreateWithStepsAsync(_connection, "RT2Default", ("No Joy Unexplored", []))).Malignancies); // none in its talent set
+    }
+
+    [Fact]
     public async Task TheChosenBonusCostsItsXp()
     {
         var character = await CreateWithStepsAsync(_connection, "RT2Default", ("Explorator", ["200 XP"]));
@@ -190,7 +201,7 @@ public sealed class CharacterCreationTests : IDisposable
     {
         var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Divinations))
             .Single(s => s.Name == "Trust in your fear.");
-        var manager = new CommonCreationStepGuiManager(step, CreationStage.Divinations);
+        var manager = new CommonCreationStepGuiManager(step, CreationStage.Divinations, null!);
 
         Descendants(manager.Control).OfType<TextBox>().Single().Text = "Fear of rats";
 
@@ -202,12 +213,16 @@ public sealed class CharacterCreationTests : IDisposable
     {
         var step = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Career))
             .Single(s => s.Name == "Void-Master");
-        var manager = new CommonCreationStepGuiManager(step, CreationStage.Career);
+        var manager = new CommonCreationStepGuiManager(step, CreationStage.Career, null!);
 
         Descendants(manager.Control).OfType<ComboBox>().Last().SelectedIndex = 1; // the bonus box comes last
 
         Assert.Contains("You can re-roll all failed tests involving Shooting Actions aboard a starship.",
             Descendants(manager.Control).OfType<Label>().First().Text);
+        var seneschal = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(CreationStage.Career))
+            .Single(s => s.Name == "Seneschal");
+        var text = Descendants(new CommonCreationStepGuiManager(seneschal, CreationStage.Career, null!).Control).OfType<Label>().First().Text;
+        Assert.Equal(text.IndexOf("You may spend a Fate point"), text.LastIndexOf("You may spend a Fate point")); // its bonus is its text
     }
 
     [Fact]
@@ -264,7 +279,8 @@ public sealed class CharacterCreationTests : IDisposable
                 var steps = CreationStepFactory.GetStepList(new StandardAvailableStepChoicesRequest(context.CurrentStage, forbidden));
                 var named = namedSteps.FirstOrDefault(n => steps.Any(s => s.Name == n.name));
                 stages.SetOutputForChosenStageOptions(named.name is null ? Output(context.CurrentStage, steps[0].Name).output
-                    : Typed(new CommonCreationStepGuiManager(steps.Single(s => s.Name == named.name), context.CurrentStage), named.typed),
+                    : Typed(new CommonCreationStepGuiManager(steps.Single(s => s.Name == named.name), context.CurrentStage,
+                        context.CharacterGenerator), named.typed),
                     context.CurrentStage);
             }
             stages.HandleNextCreationStage();

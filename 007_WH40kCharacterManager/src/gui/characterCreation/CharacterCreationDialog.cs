@@ -249,11 +249,11 @@ public sealed partial class CharacterCreationDialog : Form
         return Column(GuiUtils.GetLeftAnchorLabel(CreationStep.StagesDictionary[stage]), Row(stepList, stepPanel));
     }
 
-    private static (IReadOnlyList<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>)
+    private (IReadOnlyList<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>)
         GetStepManagers(IReadOnlyList<CommonCreationStepChoicesSet> steps, CreationStage stage, MultipleStageViewModel viewModel)
     {
         ICommonCreationStageGuiManagerState state = new IncompleteCreationStageState(viewModel, stage);
-        var managers = steps.Select(step => new CommonCreationStepGuiManager(step, stage)).ToList();
+        var managers = steps.Select(step => new CommonCreationStepGuiManager(step, stage, _context!.CharacterGenerator)).ToList();
         void Report(CommonCreationStepGuiManager manager) => state = state.HandleChoiceMayBeCompleted(manager.ChoiceErrors.ToList());
         foreach (var manager in managers)
         {
@@ -263,10 +263,11 @@ public sealed partial class CharacterCreationDialog : Form
         return (managers, Report, manager => state.HandleNextButtonClicked(manager));
     }
 
-    private static (IReadOnlyList<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>)
+    private (IReadOnlyList<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>, Action<CommonCreationStepGuiManager>)
         GetDivinationManagers(IReadOnlyList<CommonCreationStepChoicesSet> divinations, MultipleStageViewModel viewModel)
     {
-        var choiceContext = new DivinationChoiceContext(new IncompleteCreationStageState(viewModel, CreationStage.Divinations));
+        var choiceContext = new DivinationChoiceContext(new IncompleteCreationStageState(viewModel, CreationStage.Divinations),
+            _context!.CharacterGenerator);
         var managers = divinations.Select(divination =>
             divination.AlternativeCharacteristicModifierForTalent.PrimaryUpdate.HasEditableSpeciality
                 ? new DivinationGuiManagerWithCustomTalentSpeciality(divination, choiceContext)

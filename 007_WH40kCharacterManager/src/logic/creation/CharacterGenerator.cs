@@ -1,6 +1,9 @@
+using CharacterData.data.dto.malignancy;
+using CharacterData.data.dto.mutation;
 using CharacterData.data.dto.trait;
 using CharacterManagementData.data.dto.character;
 using CharacterManagementData.data.dto.creation;
+using CharacterManagementData.logic.character;
 using CharacterManagementData.logic.creation;
 using CharacterManagementData.logic.creation.builder;
 using CharacterManagementData.logic.creation.step;
@@ -30,6 +33,7 @@ public sealed class CharacterGenerator
     private readonly IEliteAdvanceCreationChoiceResolverFactory<ExtendedCharacterTrait> _choiceResolverFactory;
     private readonly AptitudeGenerator _aptitudeGenerator;
     private readonly CharacteristicsGenerationStorage _characteristicsGenerationStorage;
+    private CreatedCharacterManagementSet? _randomSources;
 
     public CharacterGenerator(ICreationTypeBuilder creationTypeBuilder,
         CreationTypeFullBaseData creationTypeBaseData,
@@ -54,14 +58,19 @@ public sealed class CharacterGenerator
 
     public ICharacteristicsGenerationStorage CharacteristicsGenerationStorage => _characteristicsGenerationStorage;
 
+    /// <summary>The mutation a step that gives a random one adds, rolled as the creation type rolls one.</summary>
+    public StandaloneMutation GetRandomMutation() => _creationTypeBuilder.BuildSingleMutationGeneratorFactory()
+        .GetSingleMutationGenerator(RandomSources.MutationSource).GetRandomMutation();
+
+    /// <summary>The malignancy a step that gives a random one adds; null where the talent set has no malignancies.</summary>
+    public StandaloneMalignancy? GetRandomMalignancy() => RandomSources.MalignancySource.GetRandomMalignancy();
+
+    private CreatedCharacterManagementSet RandomSources =>
+        _randomSources ??= _dataSetsSource.GetCharacterManagementSetForCreatedCharacter(NewCharacter(string.Empty), _staticDataProvider);
+
     public async Task<CreatedCharacter> GenerateCharacterAsync(string name)
     {
-        var character = new CreatedCharacter
-        {
-            Name = name,
-            CreationType = _creationTypeBaseData.Name,
-            TalentSet = _creationTypeBaseData.PossibleTalentSets[0]
-        };
+        var character = NewCharacter(name);
 
         var managementSet = _dataSetsSource.GetCharacterManagementSetForCreatedCharacter(character, _staticDataProvider);
         var choiceResolver = _choiceResolverFactory.GetResolver(managementSet);
@@ -92,4 +101,11 @@ public sealed class CharacterGenerator
 
         return character;
     }
+
+    private CreatedCharacter NewCharacter(string name) => new()
+    {
+        Name = name,
+        CreationType = _creationTypeBaseData.Name,
+        TalentSet = _creationTypeBaseData.PossibleTalentSets[0]
+    };
 }

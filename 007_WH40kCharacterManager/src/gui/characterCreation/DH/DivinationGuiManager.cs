@@ -14,7 +14,7 @@ public class DivinationGuiManager : CommonCreationStepGuiManager
     private Control? _divinationControl;
 
     public DivinationGuiManager(CommonCreationStepChoicesSet divination, DivinationChoiceContext divinationChoiceContext)
-        : base(divination, CreationStage.Divinations)
+        : base(divination, CreationStage.Divinations, divinationChoiceContext.CharacterGenerator)
     {
         ChoiceMayBeCompleted += (_, _) => divinationChoiceContext.HandleChoiceMayBeCompleted(ChoiceErrors.ToList());
     }

@@ -11,12 +11,14 @@ using CharacterManagementData.logic.creation.step;
 using CharacterManagementData.logic.points.generation;
 using GuiBaseClasses;
 using WH40kCharacterManager.gui.common.points;
+using WH40kCharacterManager.logic.creation;
 
 namespace WH40kCharacterManager.gui.characterCreation.common;
 
 /// <summary>
 /// One step offered at a creation stage: its description, a list for each choice the step asks for, a box for each
-/// speciality to give and the bonus to pick; applying the choices gives the stage's output.
+/// speciality to give and the bonus to pick; applying the choices gives the stage's output, with the random mutation and
+/// malignancy the step gives rolled by the creation's character generator.
 /// </summary>
 public class CommonCreationStepGuiManager
 {
@@ -24,6 +26,7 @@ public class CommonCreationStepGuiManager
     private const string DisorderError = "Provide the disorder in the form shown";
 
     private readonly CreationStage _stage;
+    private readonly CharacterGenerator _characterGenerator;
     private readonly List<ComboBox> _choiceBoxes = [];
     private readonly List<(TextBox box, IElementWithEditableSpeciality element)> _specialityBoxes = [];
     private readonly ComboBox? _bonusBox;
@@ -37,10 +40,11 @@ public class CommonCreationStepGuiManager
     private readonly List<TraitBaseData> _traits;
     private readonly List<CharacteristicModifierData> _modifiers;
 
-    public CommonCreationStepGuiManager(CommonCreationStepChoicesSet step, CreationStage stage)
+    public CommonCreationStepGuiManager(CommonCreationStepChoicesSet step, CreationStage stage, CharacterGenerator characterGenerator)
     {
         Step = step;
         _stage = stage;
+        _characterGenerator = characterGenerator;
         _aptitudes = [.. step.AptitudeManager.ForcedElements];
         _talents = [.. step.TalentManager.ForcedElements];
         _skills = [.. step.SkillManager.ForcedElements];
@@ -115,7 +119,9 @@ public class CommonCreationStepGuiManager
             _skills.Concat(Chosen<SkillBaseData>()).Concat(Step.SkillManager.SpecialityElements),
             _traits.Concat(Chosen<TraitBaseData>()),
             _modifiers.Concat(Chosen<CharacteristicModifierData>()),
-            _disorderBox is null ? [] : [new Disorder(_disorderBox.Text.Trim())], Array.Empty<long>(), Array.Empty<long>(),
+            _disorderBox is null ? [] : [new Disorder(_disorderBox.Text.Trim())],
+            Step.MutationRollType == RollType.NONE ? [] : [_characterGenerator.GetRandomMutation().Id],
+            Step.GivesRandomMalignancy && _characterGenerator.GetRandomMalignancy() is { } malignancy ? [malignancy.Id] : [],
             [Step.AlternativeCharacteristicModifierForTalent], [Step.AlternativeCharacteristicModifierForSkill],
             _pointsManager.GetCorruptionPoints(), _pointsManager.GetInsanityPoints(),
             Step.XpCosts?.ElementAtOrDefault(_bonusBox?.SelectedIndex ?? 0) ?? 0, Step.FateModifier ?? 0, Step.WoundsModifier ?? 0,
@@ -131,7 +137,7 @@ public class CommonCreationStepGuiManager
     }
 
     private string DescriptionText() => string.Join(Environment.NewLine,
-        new[] { Step.Name, Step.GetChosenStepBaseData(_bonusBox?.SelectedIndex).Bonus, Step.Additional }.Where(t => !string.IsNullOrWhiteSpace(t)));
+        new[] { Step.Name, Step.GetChosenStepBaseData(_bonusBox?.SelectedIndex).Bonus, Step.Additional }.Where(t => !string.IsNullOrWhiteSpace(t)).Distinct());
 
     protected void TriggerChoiceMayBeCompleted() => ChoiceMayBeCompleted?.Invoke(this, EventArgs.Empty);
 
