@@ -111,6 +111,7 @@ public static class EliteAdvanceDataManager
             { "OWObrivel", "OWPsychic" },
             { "RT2Obrivel", "DH2Psychic" },
             { "RT2Default", "DH2Psychic" },
+            { "DWObrivel", "OWPsychic" },
         }.ToFrozenDictionary();
 
     public static IEnumerable<string> GetTalentSetsForAdvances(
