@@ -37,7 +37,7 @@ public class OWDefaultCreationBuilder : CreationTypeBaseDataBuilderBase, ICreati
 
     public override int BuildStartingXp() => 600;
 
-    public override CharacteristicGenerationData BuildCharacteristicGenerationData() => new CharacteristicGenerationData(20, 6, false, false);
+    public override CharacteristicGenerationData BuildCharacteristicGenerationData() => new CharacteristicGenerationData(20, 2, false, false);
 
     public override IPsykerAdvanceFactory BuildPsykerFactory() => new PsykerAdvanceFactory();
 
