@@ -51,7 +51,10 @@ public abstract class CreationStepsMatrixHandler<TDataType>
         
         var stagesToCheck = stagesToHandle.Except(_stagesWithNoChanceForAnyMatch).ToList();
         
-        CheckStages(stagesToCheck, new Dictionary<CreationStage, CommonCreationStepChoicesSet>());
+        if (stagesToCheck.Any())
+        {
+            CheckStages(stagesToCheck, new Dictionary<CreationStage, CommonCreationStepChoicesSet>());
+        }
         
         return _matchingsSteps;
     }
