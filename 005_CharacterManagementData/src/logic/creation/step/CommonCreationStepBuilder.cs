@@ -83,7 +83,7 @@ namespace CharacterManagementData.logic.creation.step
             _stepToBuild.CharacteristicModifierManager.ChoiceElements.AddRange(BuildChoiceCharacteristicModifiers() ?? Array.Empty<CharacteristicModifierData[]>());
             _stepToBuild.CharacteristicModifierManager.ChoiceElementsLimit = BuildChoiceCharacteristicModifiersLimit();
 
-            _stepToBuild.Tags.AddRange(BuildTags());
+            _stepToBuild.Tags.AddRange(BuildTags() ?? Array.Empty<string>());
         }
 
         protected static SkillBaseData GetSkillLackingSpecialityByType(SkillType type)
