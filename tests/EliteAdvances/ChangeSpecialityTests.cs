@@ -18,10 +18,12 @@ namespace WH40kCharacterManager.Tests.EliteAdvances;
 public sealed class ChangeSpecialityTests
 {
     // An Only War character at his first 2500 XP milestone; the owner's choices take the first option: the first speciality by name,
-    // then the first talent of each choice. The Ratling World Heavy Gunner keeps his Heavy Gunner advance active beside the new one.
+    // then the first talent of each choice. The Ratling World Heavy Gunner keeps his Heavy Gunner advance active beside the new one,
+    // as does a Guardsman of any other origin.
     [Theory]
     [InlineData("(1, 1, 0, 'Ratling', 0, 0)", EliteAdvanceType.Fixer, "Ratling Requisitions")]
     [InlineData("(1, 1, 0, 'Heavy Gunner', 0, 0), (0, 1, 0, 'Ratling', 0, NULL), (1, 1, 0, 'Guardsman', 0, NULL)", EliteAdvanceType.Brawler, "Pugilist")]
+    [InlineData("(1, 1, 0, 'Heavy Gunner', 0, 0), (1, 1, 0, 'Guardsman', 0, NULL)", EliteAdvanceType.Brawler, "Pugilist")]
     public void ChangedSpecialityGivesItsTalentAndIsOnTheSheet(string advances, EliteAdvanceType speciality, string talent)
     {
         var (character, sheetSpeciality, _) = ChangeSpeciality("xpSpent = 2500", advances, talent);
@@ -87,8 +89,10 @@ INSERT INTO CharacterEliteAdvances (active, characterId, initialRating, name, ra
         var panel = new EliteAdvancePanelFactory(loaded.Context, new CostAndRequirementsContext(loaded.Context, null!, false),
             new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
 
-        ControlTree.Click(ControlTree.Descendants(panel).OfType<TableLayoutPanel>()
-            .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single());
+        var buyButton = ControlTree.Descendants(panel).OfType<TableLayoutPanel>()
+            .Single(row => row.Controls[0].Text == "Change Speciality").Controls.OfType<Button>().Single();
+        Assert.True(buyButton.Enabled);
+        ControlTree.Click(buyButton);
 
         Assert.True(SpinWait.SpinUntil(() => character.Talents.Any(t => t.Name == given) || character.Aptitudes.Any(a => a.Name == given),
             TimeSpan.FromSeconds(30)));

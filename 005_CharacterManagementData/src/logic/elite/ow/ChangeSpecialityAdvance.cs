@@ -18,7 +18,8 @@ public sealed class ChangeSpecialityAdvance : EliteAdvance
         EliteAdvanceType.OgrynSpeciality,
         EliteAdvanceType.RatlingSpeciality,
         EliteAdvanceType.PriestSpeciality,
-        EliteAdvanceType.TechPriestSpeciality
+        EliteAdvanceType.TechPriestSpeciality,
+        EliteAdvanceType.ChosenGuardsmanSpeciality
     };
 
     private static readonly IReadOnlyCollection<EliteAdvanceType> DeactivableAdvances = new[] {
