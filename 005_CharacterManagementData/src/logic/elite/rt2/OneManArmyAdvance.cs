@@ -27,7 +27,7 @@ public sealed class OneManArmyAdvance(IRequirementsDataSource requirementsDataSo
         checker.CharacteristicRequirements[CharacteristicType.BallisticSkill] = 55;
         checker.CharacteristicRequirements[CharacteristicType.WeaponSkill] = 50;
         checker.CharacteristicRequirements[CharacteristicType.Agility] = 50;
-        checker.AddSimpleSkillRequirement(SkillType.Dodge, 2);
+        checker.AddSimpleSkillRequirement(SkillType.Dodge, 3);
         checker.AddTalentsRequirement(new TalentBaseData("Weapon Intuition"), new TalentBaseData("Bulging Biceps"));
         checker.AddTalentsRequirement(new TalentBaseData("Step Aside"), new TalentBaseData("True Grit"));
         checker.CreationStepRequirements[CreationStage.CareerTypesAndCareers] = "Arch-Militant";
