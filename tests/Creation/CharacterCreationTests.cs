@@ -236,7 +236,7 @@ public sealed class CharacterCreationTests : IDisposable
     }
 
     [Fact]
-    public void BackShowsTheStepChosenBefore()
+    public void BackShowsTheStepChosenAndTheCharacteristicsRolledBefore()
     {
         var repository = _connection.GetCharacterRepository();
         using var dialog = new CharacterCreationDialog(new CreationTypeComponentsFactory().GetComponentsSet(),
@@ -244,12 +244,17 @@ public sealed class CharacterCreationTests : IDisposable
                 new NoEliteAdvanceResolverFactory(), new LoadedCharacter.FirstOptionChoices(), repository),
             [], new EndCharacterCreationStrategyFactory(new EndCharacterCreationEventManager()));
         ListBox Homeworlds() => Descendants(dialog).OfType<ListBox>().Single();
+        string Rolls() => string.Join(" ", Descendants(dialog).OfType<Label>().Select(label => label.Text));
 
         Click(Find<Button>(dialog, "_startButton"));
         Descendants(dialog).OfType<TextBox>().Single().Text = "Vex";
         Click(Find<Button>(dialog, "_nextButton"));
         Homeworlds().SelectedItem = "Feral World";
         Click(Find<Button>(dialog, "_nextButton"));
+        string rolls = Rolls();
+        Click(Find<Button>(dialog, "_nextButton"));
+        Click(Find<Button>(dialog, "_backButton"));
+        Assert.Equal(rolls, Rolls());
         Click(Find<Button>(dialog, "_backButton"));
 
         Assert.Equal("Feral World", Homeworlds().SelectedItem);

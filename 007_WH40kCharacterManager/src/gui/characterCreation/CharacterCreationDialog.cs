@@ -40,6 +40,7 @@ public sealed partial class CharacterCreationDialog : Form
     private Func<IReadOnlyCollection<string>> _applyStage = () => [];
     private IEndCharacterCreationStrategy? _finishStrategy;
     private string _characterName = string.Empty;
+    private bool _characteristicsShown;
 
     public CharacterCreationDialog(CreationTypeComponentsSet componentsSet,
         Func<ICreationTypeBuilder, CreationContext> creationContextFactory,
@@ -119,6 +120,7 @@ public sealed partial class CharacterCreationDialog : Form
     {
         _context = null;
         _chosenSteps.Clear();
+        _characteristicsShown = false;
         _stagePanel.Controls.Clear();
         _typePanel.Enabled = true;
         _backButton.Enabled = _nextButton.Enabled = false;
@@ -206,7 +208,8 @@ public sealed partial class CharacterCreationDialog : Form
 
         randomButton.CheckedChanged += (_, _) => ShowSource(randomButton.Checked, randomButton.Checked);
         rollButton.Click += (_, _) => ShowSource(true, true);
-        ShowSource(!storage.ExternalSource, !storage.ExternalSource);
+        ShowSource(!storage.ExternalSource, !storage.ExternalSource && !_characteristicsShown);
+        _characteristicsShown = true;
         _applyStage = () => Advance(viewModel.HandleNextCreationStage);
 
         return Column(Row(randomButton, externalButton, rollButton), description, table);
