@@ -109,11 +109,11 @@ public sealed partial class UploadWindow : Form
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components != null)
+        if (disposing)
         {
             _remoteMessagesPublisher.RemoteOperationPerformedSuccessfully -= HandleRemoteOperationPerformedSuccessfully;
             _remoteMessagesPublisher.RemoteOperationEndedWithErrors -= HandleRemoteOperationEndedWithErrors;
-            components.Dispose();
+            components?.Dispose();
         }
 
         base.Dispose(disposing);
