@@ -1,4 +1,4 @@
--- Static game data of CharacterData.db: what the program's sources name or read (issue 8).
+-- Static game data of CharacterData.db: what the program's sources name or read.
 -- Ids are fixed: characteristics are read ordered by id (Weapon Skill .. Fellowship, then Influence),
 -- in the order of CharacteristicType; aptitude, skill and trait names are those of the enum dictionaries.
 
