@@ -12,7 +12,7 @@ public sealed class RatlingWorldBuilder : OriginBuilderBase
 
 
     public override StandardAvailableStepChoicesRequest BuildOtherStepChoicesRestriction()
-        => new (CreationStage.HOMEWORLD, [
+        => new (CreationStage.PSYKER_AND_TECH_TRAINING, [
             "Tech-Priest Enginseer",
             "Commissar",
             "Ministorum Priest",

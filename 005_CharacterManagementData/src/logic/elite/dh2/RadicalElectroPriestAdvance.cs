@@ -36,7 +36,7 @@ public sealed class RadicalElectroPriestAdvance : SelfSavedEliteAdvance
         {
             CreationStepRequirements =
             {
-                [CreationStage.Home] = "Adeptus Mechanicus"
+                [CreationStage.Background] = "Adeptus Mechanicus"
             },
             CharacteristicRequirements =
             {
