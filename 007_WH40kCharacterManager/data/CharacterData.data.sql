@@ -343,7 +343,9 @@ INSERT INTO "Talents" ("id", "name", "tier", "firstAptitudeId", "secondAptitudeI
     (118, 'Ratling Requisitions', 2, 10, 19, 0, 0, 'Scrounges supplies: bonus to Logistics tests for the squad.'), -- Fellowship, Social
     (119, 'Surefoot Wayfinder', 2, 6, 18, 0, 0, 'Crosses difficult terrain unhindered and leads others through it.'), -- Agility, Fieldcraft
     (120, 'Ferric Summons', 1, 9, 15, 0, 0, 'Summon metal objects of up to 2 kg per Willpower bonus from 40 metres.'), -- Willpower, Tech
-    (121, 'Integrated Weapon Expertise', 2, 3, 15, 0, 0, 'Fights with the weapons built into his implants without penalty.'); -- Ballistic Skill, Tech
+    (121, 'Integrated Weapon Expertise', 2, 3, 15, 0, 0, 'Fights with the weapons built into his implants without penalty.'), -- Ballistic Skill, Tech
+    -- given by the Gen-Heretek elite advance
+    (122, 'Enemy', 1, 10, 19, 1, 0, '-10 to Fellowship tests with the chosen group.'); -- Fellowship, Social
 
 -- Talent sets: every talent above belongs to each main talent set (the sets the creation types offer).
 INSERT INTO "TalentSetMatcher" ("talentId", "name")

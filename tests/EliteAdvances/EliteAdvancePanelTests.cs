@@ -10,8 +10,10 @@ namespace WH40kCharacterManager.Tests.EliteAdvances;
 [Collection(nameof(Database.GameDatabaseTests))]
 public sealed class EliteAdvancePanelTests : IDisposable
 {
-    // Influence 75: the Inquisitor's requirement
-    private readonly LoadedCharacter _loaded = new("UPDATE CharacterCharacteristics SET value = 75, minimumValue = 75 WHERE characteristicId = 10;");
+    // Influence 75: the Inquisitor's requirement; Toughness and Intelligence 50, Medicae and Forbidden Lore (Mutants) +10: the Gen-Heretek's
+    private readonly LoadedCharacter _loaded = new(@"UPDATE CharacterCharacteristics SET value = 75, minimumValue = 75 WHERE characteristicId = 10;
+UPDATE CharacterCharacteristics SET value = 50, minimumValue = 50 WHERE characteristicId IN (4, 6);
+INSERT INTO CharacterSkills (characterId, minimumRank, rank, skillId, speciality) VALUES (1, 2, 2, 16, NULL), (1, 2, 2, 10, 'Mutants');");
 
     public void Dispose() => _loaded.Dispose();
 
@@ -19,10 +21,7 @@ public sealed class EliteAdvancePanelTests : IDisposable
     public void BuyingTheInquisitorSpendsItsXpAndGivesWhatItGrantsAskingTheSpeciality()
     {
         var character = _loaded.Context.CurrentCharacter;
-        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostAndRequirementsContext(_loaded.Context, null!, false),
-            new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
-        var rows = panel.Controls[0].Controls.Cast<Control>().ToList();
-        Button Buy(string advance) => rows.Single(r => r.Controls[0].Text == advance).Controls.OfType<Button>().Single();
+        var Buy = BuyButtons();
 
         Assert.False(Buy("Astropath").Enabled);
         Assert.True(Buy("Inquisitor").Enabled);
@@ -37,5 +36,24 @@ public sealed class EliteAdvancePanelTests : IDisposable
         Assert.Equal(new[] { "skill speciality" }, _loaded.Choices.Asked);
         Assert.Equal("Bought", Buy("Inquisitor").Text);
         Assert.False(Buy("Inquisitor").Enabled);
+    }
+
+    [Fact]
+    public void BuyingTheGenHeretekGivesTheTalentsItsDescriptionNames()
+    {
+        var character = _loaded.Context.CurrentCharacter;
+        BuyButtons()("Gen-Heretek").PerformClick();
+        Assert.True(SpinWait.SpinUntil(() => character.XpSpent > 0, TimeSpan.FromSeconds(30)));
+
+        Assert.Subset(character.Talents.Select(t => $"{t.Name} ({t.Speciality})").ToHashSet(),
+            new HashSet<string> { "Hardy ()", "Enemy (Puritans)", "Enemy (Adeptus Mechanicus)" });
+    }
+
+    private Func<string, Button> BuyButtons()
+    {
+        var panel = new EliteAdvancePanelFactory(_loaded.Context, new CostAndRequirementsContext(_loaded.Context, null!, false),
+            new CharacterDependentComponentsUpdateEventManager(), null!).GetTabContent();
+        var rows = panel.Controls[0].Controls.Cast<Control>().ToList();
+        return advance => rows.Single(r => r.Controls[0].Text == advance).Controls.OfType<Button>().Single();
     }
 }

@@ -18,7 +18,7 @@ public sealed class GenHeretekAdvance : SelfSavedEliteAdvance
         resultsSet ??= new EliteAdvanceChoiceResultsSet();
 
         resultsSet.MandatoryAptitudesData = [new AptitudeBaseData(AptitudeType.Defence)];
-        resultsSet.MandatoryTalentsData = [new TalentBaseData("Hardy")];
+        resultsSet.MandatoryTalentsData = [new TalentBaseData("Hardy"), new TalentBaseData("Enemy", "Puritans"), new TalentBaseData("Enemy", "Adeptus Mechanicus")];
 
         resultsSet.MandatoryCharacteristicsModifiers =
         [
