@@ -235,6 +235,21 @@ public sealed class CharacterCreationTests : IDisposable
             new HashSet<string> { "Hatred (Orks)", "Hatred (House Vane)", "Peer (Navigators)", "Weapon Training (Las)" });
     }
 
+    [Theory]
+    [InlineData("OWDefault", "Phlegmatic, Medic", "Common Lore (Imperial Guard)")] // a Medic has no lore of his own
+    [InlineData("OWDefault", "Supine", "Common Lore (Ecclesiarchy)")]
+    [InlineData("RT2Default", "Dark Visionary", "Forbidden Lore (Daemonology)")]
+    [InlineData("RT2Default", "Archeotechnologist", "Forbidden Lore (Archeotech)")]
+    [InlineData("RT2Default", "Duty to the Dynasty", "Scholastic Lore (Imperial Warrants)")]
+    [InlineData("RT2Obrivel", "Unnerving Clarity", "Scholastic Lore (Imperial Creed)")]
+    public async Task StepsGiveTheLoreSkillsTheyName(string creationType, string stepNames, string skill)
+    {
+        var character = await CreateWithStepsAsync(_connection, creationType,
+            stepNames.Split([", "], StringSplitOptions.None).Select(name => (name, new string[0])).ToArray());
+
+        Assert.Contains(skill, character.Skills.Select(s => $"{s.Name} ({s.Speciality})"));
+    }
+
     [Fact]
     public void BackShowsTheStepChosenAndTheCharacteristicsRolledBefore()
     {

@@ -23,7 +23,7 @@ internal sealed class ArcheotechnologistBuilder : LureBuilderBase {
 	}
 
 	protected override IEnumerable<SkillBaseData> BuildForcedSkills() {
-		yield return GetSkillByType(SkillType.SPECIALIST, "Archeotech");
+		yield return GetSkillByType(SkillType.FORBIDDEN_LORE, "Archeotech");
 	}
 
 	protected override IEnumerable<TalentBaseData> BuildForcedTalents() {

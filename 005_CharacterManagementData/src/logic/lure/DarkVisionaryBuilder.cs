@@ -19,9 +19,9 @@ internal class DarkVisionaryBuilder : LureBuilderBase {
 
 	protected override IEnumerable<SkillBaseData[]> BuildChoiceSkills() {
 		yield return new[] {
-			GetSkillByType(SkillType.SPECIALIST, "Daemonology"),
-			GetSkillByType(SkillType.SPECIALIST, "Archeotech"),
-			GetSkillByType(SkillType.SPECIALIST, "Chaos S.M."),
+			GetSkillByType(SkillType.FORBIDDEN_LORE, "Daemonology"),
+			GetSkillByType(SkillType.FORBIDDEN_LORE, "Archeotech"),
+			GetSkillByType(SkillType.FORBIDDEN_LORE, "Chaos S.M."),
 		};
 	}
 

@@ -36,7 +36,7 @@ internal class DutyToTheDynastyBuilder : LureBuilderBase
 
     protected override IEnumerable<SkillBaseData> BuildForcedSkills()
     {
-        yield return GetSkillByType(SkillType.INTERROGATION, "Imperial Warrants");
+        yield return GetSkillByType(SkillType.SCHOLASTIC_LORE, "Imperial Warrants");
     }
 
     protected override IEnumerable<TalentBaseData> BuildForcedTalents()

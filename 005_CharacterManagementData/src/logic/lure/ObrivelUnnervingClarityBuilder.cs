@@ -35,7 +35,7 @@ internal class ObrivelUnnervingClarityBuilder : LureBuilderBase
     protected override IEnumerable<SkillBaseData> BuildForcedSkills()
     {
         yield return GetSkillByType(SkillType.LORE_ADEPTUS_MINISTRORUM);
-        yield return GetSkillByType(SkillType.INTERROGATION, "Imperial Creed");
+        yield return GetSkillByType(SkillType.SCHOLASTIC_LORE, "Imperial Creed");
     }
 
     protected override IEnumerable<TalentBaseData> BuildForcedTalents()

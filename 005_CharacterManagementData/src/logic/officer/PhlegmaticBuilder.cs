@@ -14,8 +14,8 @@ namespace CharacterManagementData.logic.officer
 
         protected override IEnumerable<data.dto.choiceResult.SkillBaseData> BuildForcedSkills()
         {
-            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "Imperial Guard");
-            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "War");
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.CommonLore, "Imperial Guard");
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.CommonLore, "War");
         }
 
         protected override IEnumerable<data.dto.choiceResult.TalentBaseData> BuildForcedTalents()

@@ -14,8 +14,8 @@ namespace CharacterManagementData.logic.officer
 
         protected override IEnumerable<data.dto.choiceResult.SkillBaseData> BuildForcedSkills()
         {
-            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "Imperial Creed");
-            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.Fieldcraft, "Ecclesiarchy");
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.CommonLore, "Imperial Creed");
+            yield return CommonCreationStepBuilder.GetSkillByType(SkillType.CommonLore, "Ecclesiarchy");
         }
 
         protected override IEnumerable<data.dto.choiceResult.TalentBaseData> BuildForcedTalents()
